@@ -1,0 +1,884 @@
+using System.Windows.Forms;
+using LibCyretra.Navigator;
+
+namespace Der {
+    public partial class frmDPJ26Input : LibFrmBaseInput {
+        
+        #region Component Designer generated code
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        void InitializeComponent() {
+            lblEjercicioHasta = new Label();
+            dtpEjercicioHasta = new DateTimePicker();
+            dtpEjercicioDesde = new DateTimePicker();
+            lblMontoUnidadTributaria = new Label();
+            txtMontoUnidadTributaria = new TextBox();
+            chkTienePapelesDeTrabajo = new CheckBox();
+            tbcDPJ26 = new TabControl();
+            tbpSeccionA = new TabPage();
+            pnlManejosEspeciales = new Panel();
+            lneManejosEspeciales = new Label();
+            chkUsaPapelesDeTrabajo = new CheckBox();
+            chkCompensarPerdidas = new CheckBox();
+            pnlProrroga = new Panel();
+            lneDatosProrroga = new Label();
+            dtpFechaResolucion = new DateTimePicker();
+            lblFechaResolucion = new Label();
+            txtNoResolucion = new TextBox();
+            lblNoResolucion = new Label();
+            chkProrrogaParaDeclarar = new CheckBox();
+            pnlDeclaracionSustitutiva = new Panel();
+            lneDatosSustitutiva = new Label();
+            lblFechaDeclSustitutiva = new Label();
+            dtpFechaDeclSustitutiva = new DateTimePicker();
+            txtNoPlanilla = new TextBox();
+            lblNoPlanilla = new Label();
+            txtAnteriorH = new TextBox();
+            lblAnteriorH = new Label();
+            chkEsDeclSustitutiva = new CheckBox();
+            tbpSeccionC = new TabPage();
+            gcuSeccionC = new Syncfusion.Windows.Forms.Grid.GridControl();
+            tbpSeccionCNw = new TabPage();
+            gcuSeccionCNw = new Syncfusion.Windows.Forms.Grid.GridControl();
+            tbpSeccionD = new TabPage();
+            gcuSeccionD = new Syncfusion.Windows.Forms.Grid.GridControl();
+            tbpSeccionE = new TabPage();
+            btnPapelesDeTrabajo = new Button();
+            gcuSeccionE = new Syncfusion.Windows.Forms.Grid.GridControl();
+            tbpSeccionF = new TabPage();
+            gcuSeccionF = new Syncfusion.Windows.Forms.Grid.GridControl();
+            tbpSeccionG = new TabPage();
+            gcuSeccionG = new Syncfusion.Windows.Forms.Grid.GridControl();
+            tbpSeccionH = new TabPage();
+            gcuSeccionH = new Syncfusion.Windows.Forms.Grid.GridControl();
+            tbpSeccionI = new TabPage();
+            gcuSeccionI = new Syncfusion.Windows.Forms.Grid.GridControl();
+            tbpSeccionJ = new TabPage();
+            gcuSeccionJ = new Syncfusion.Windows.Forms.Grid.GridControl();
+            tbpSeccionK = new TabPage();
+            gcuSeccionK = new Syncfusion.Windows.Forms.Grid.GridControl();
+            lblCodigoMoneda = new Label();
+            txtCodigoMoneda = new TextBox();
+            label1 = new Label();
+            btnImpuesto = new Button();
+            lneDatosContribuyente = new Label();
+            lblEsONoSustitutiva = new Label();
+            btnConexion = new Button();
+            lblMoneda = new Label();
+            cmbMonedasVenezolanas = new ComboBox();
+            lblPapelesDeTrabajo = new Label();
+            lblCompensacionAplicada = new Label();
+            tbcDPJ26.SuspendLayout();
+            tbpSeccionA.SuspendLayout();
+            pnlManejosEspeciales.SuspendLayout();
+            pnlProrroga.SuspendLayout();
+            pnlDeclaracionSustitutiva.SuspendLayout();
+            tbpSeccionC.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.gcuSeccionC).BeginInit();
+            tbpSeccionCNw.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.gcuSeccionCNw).BeginInit();
+            tbpSeccionD.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.gcuSeccionD).BeginInit();
+            tbpSeccionE.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.gcuSeccionE).BeginInit();
+            tbpSeccionF.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.gcuSeccionF).BeginInit();
+            tbpSeccionG.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.gcuSeccionG).BeginInit();
+            tbpSeccionH.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.gcuSeccionH).BeginInit();
+            tbpSeccionI.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.gcuSeccionI).BeginInit();
+            tbpSeccionJ.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.gcuSeccionJ).BeginInit();
+            tbpSeccionK.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.gcuSeccionK).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnPrevious
+            // 
+            this.btnPrevious.Location = new System.Drawing.Point(488, 431);
+            this.btnPrevious.Size = new System.Drawing.Size(80, 24);
+            this.btnPrevious.TabIndex = 19;
+            // 
+            // btnNext
+            // 
+            this.btnNext.Location = new System.Drawing.Point(576, 431);
+            this.btnNext.Size = new System.Drawing.Size(80, 24);
+            this.btnNext.TabIndex = 20;
+            // 
+            // btnStore
+            // 
+            this.btnStore.Location = new System.Drawing.Point(400, 431);
+            this.btnStore.Size = new System.Drawing.Size(80, 24);
+            this.btnStore.TabIndex = 18;
+            // 
+            // btnExit
+            // 
+            this.btnExit.Location = new System.Drawing.Point(664, 431);
+            this.btnExit.Size = new System.Drawing.Size(80, 24);
+            this.btnExit.TabIndex = 21;
+            // 
+            // txtLastModified
+            // 
+            this.txtLastModified.Location = new System.Drawing.Point(6, 438);
+            this.txtLastModified.TabIndex = 15;
+            // 
+            // lblLastModified
+            // 
+            this.lblLastModified.Location = new System.Drawing.Point(6, 425);
+            this.lblLastModified.Size = new System.Drawing.Size(112, 17);
+            this.lblLastModified.TabIndex = 14;
+            // 
+            // lblEjercicioHasta
+            // 
+            this.lblEjercicioHasta.AutoSize = true;
+            this.lblEjercicioHasta.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEjercicioHasta.ForeColor = System.Drawing.Color.Navy;
+            this.lblEjercicioHasta.Location = new System.Drawing.Point(252, 38);
+            this.lblEjercicioHasta.Name = "lblEjercicioHasta";
+            this.lblEjercicioHasta.Size = new System.Drawing.Size(35, 13);
+            this.lblEjercicioHasta.TabIndex = 4;
+            this.lblEjercicioHasta.Text = "Hasta";
+            // 
+            // dtpEjercicioHasta
+            // 
+            this.dtpEjercicioHasta.CalendarFont = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpEjercicioHasta.CustomFormat = "dd/MM/yyyy";
+            this.dtpEjercicioHasta.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpEjercicioHasta.Format = DateTimePickerFormat.Custom;
+            this.dtpEjercicioHasta.Location = new System.Drawing.Point(298, 34);
+            this.dtpEjercicioHasta.Name = "dtpEjercicioHasta";
+            this.dtpEjercicioHasta.Size = new System.Drawing.Size(96, 20);
+            this.dtpEjercicioHasta.TabIndex = 5;
+            // 
+            // dtpEjercicioDesde
+            // 
+            this.dtpEjercicioDesde.CalendarFont = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpEjercicioDesde.CustomFormat = "dd/MM/yyyy";
+            this.dtpEjercicioDesde.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpEjercicioDesde.Format = DateTimePickerFormat.Custom;
+            this.dtpEjercicioDesde.Location = new System.Drawing.Point(149, 34);
+            this.dtpEjercicioDesde.Name = "dtpEjercicioDesde";
+            this.dtpEjercicioDesde.Size = new System.Drawing.Size(96, 20);
+            this.dtpEjercicioDesde.TabIndex = 3;
+            // 
+            // lblMontoUnidadTributaria
+            // 
+            this.lblMontoUnidadTributaria.AutoSize = true;
+            this.lblMontoUnidadTributaria.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMontoUnidadTributaria.ForeColor = System.Drawing.Color.Navy;
+            this.lblMontoUnidadTributaria.Location = new System.Drawing.Point(3, 62);
+            this.lblMontoUnidadTributaria.Name = "lblMontoUnidadTributaria";
+            this.lblMontoUnidadTributaria.Size = new System.Drawing.Size(121, 13);
+            this.lblMontoUnidadTributaria.TabIndex = 6;
+            this.lblMontoUnidadTributaria.Text = "Monto Unidad Tributaria";
+            // 
+            // txtMontoUnidadTributaria
+            // 
+            this.txtMontoUnidadTributaria.Enabled = false;
+            this.txtMontoUnidadTributaria.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtMontoUnidadTributaria.Location = new System.Drawing.Point(149, 58);
+            this.txtMontoUnidadTributaria.MaxLength = 20;
+            this.txtMontoUnidadTributaria.Name = "txtMontoUnidadTributaria";
+            this.txtMontoUnidadTributaria.Size = new System.Drawing.Size(96, 20);
+            this.txtMontoUnidadTributaria.TabIndex = 7;
+            this.txtMontoUnidadTributaria.TextAlign = HorizontalAlignment.Right;
+            // 
+            // chkTienePapelesDeTrabajo
+            // 
+            this.chkTienePapelesDeTrabajo.Location = new System.Drawing.Point(0, 0);
+            this.chkTienePapelesDeTrabajo.Name = "chkTienePapelesDeTrabajo";
+            this.chkTienePapelesDeTrabajo.Size = new System.Drawing.Size(104, 24);
+            this.chkTienePapelesDeTrabajo.TabIndex = 0;
+            // 
+            // tbcDPJ26
+            // 
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionA);
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionC);
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionCNw);
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionD);
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionE);
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionF);
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionG);
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionH);
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionI);
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionJ);
+            this.tbcDPJ26.Controls.Add(this.tbpSeccionK);
+            this.tbcDPJ26.Location = new System.Drawing.Point(2, 79);
+            this.tbcDPJ26.Name = "tbcDPJ26";
+            this.tbcDPJ26.SelectedIndex = 0;
+            this.tbcDPJ26.Size = new System.Drawing.Size(745, 340);
+            this.tbcDPJ26.TabIndex = 13;
+            // 
+            // tbpSeccionA
+            // 
+            this.tbpSeccionA.BackColor = System.Drawing.SystemColors.Control;
+            this.tbpSeccionA.Controls.Add(this.pnlManejosEspeciales);
+            this.tbpSeccionA.Controls.Add(this.pnlProrroga);
+            this.tbpSeccionA.Controls.Add(this.pnlDeclaracionSustitutiva);
+            this.tbpSeccionA.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionA.Name = "tbpSeccionA";
+            this.tbpSeccionA.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionA.TabIndex = 0;
+            this.tbpSeccionA.Text = "Datos Generales";
+            // 
+            // pnlManejosEspeciales
+            // 
+            this.pnlManejosEspeciales.BorderStyle = BorderStyle.FixedSingle;
+            this.pnlManejosEspeciales.Controls.Add(this.lneManejosEspeciales);
+            this.pnlManejosEspeciales.Controls.Add(this.chkUsaPapelesDeTrabajo);
+            this.pnlManejosEspeciales.Controls.Add(this.chkCompensarPerdidas);
+            this.pnlManejosEspeciales.Location = new System.Drawing.Point(6, 141);
+            this.pnlManejosEspeciales.Name = "pnlManejosEspeciales";
+            this.pnlManejosEspeciales.Size = new System.Drawing.Size(304, 119);
+            this.pnlManejosEspeciales.TabIndex = 99;
+            // 
+            // lneManejosEspeciales
+            // 
+            this.lneManejosEspeciales.AutoSize = true;
+            this.lneManejosEspeciales.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lneManejosEspeciales.ForeColor = System.Drawing.Color.Maroon;
+            this.lneManejosEspeciales.Location = new System.Drawing.Point(7, 13);
+            this.lneManejosEspeciales.Name = "lneManejosEspeciales";
+            this.lneManejosEspeciales.Size = new System.Drawing.Size(119, 13);
+            this.lneManejosEspeciales.TabIndex = 100;
+            this.lneManejosEspeciales.Text = "Manejos Especiales";
+            // 
+            // chkUsaPapelesDeTrabajo
+            // 
+            this.chkUsaPapelesDeTrabajo.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.chkUsaPapelesDeTrabajo.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkUsaPapelesDeTrabajo.ForeColor = System.Drawing.Color.Navy;
+            this.chkUsaPapelesDeTrabajo.Location = new System.Drawing.Point(24, 83);
+            this.chkUsaPapelesDeTrabajo.Name = "chkUsaPapelesDeTrabajo";
+            this.chkUsaPapelesDeTrabajo.Size = new System.Drawing.Size(152, 16);
+            this.chkUsaPapelesDeTrabajo.TabIndex = 99;
+            this.chkUsaPapelesDeTrabajo.Text = "Usar Papeles de Trabajo";
+            // 
+            // chkCompensarPerdidas
+            // 
+            this.chkCompensarPerdidas.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.chkCompensarPerdidas.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkCompensarPerdidas.ForeColor = System.Drawing.Color.Navy;
+            this.chkCompensarPerdidas.Location = new System.Drawing.Point(24, 43);
+            this.chkCompensarPerdidas.Name = "chkCompensarPerdidas";
+            this.chkCompensarPerdidas.Size = new System.Drawing.Size(152, 16);
+            this.chkCompensarPerdidas.TabIndex = 98;
+            this.chkCompensarPerdidas.Text = "Compensar Pérdidas";
+            // 
+            // pnlProrroga
+            // 
+            this.pnlProrroga.BorderStyle = BorderStyle.FixedSingle;
+            this.pnlProrroga.Controls.Add(this.lneDatosProrroga);
+            this.pnlProrroga.Controls.Add(this.dtpFechaResolucion);
+            this.pnlProrroga.Controls.Add(this.lblFechaResolucion);
+            this.pnlProrroga.Controls.Add(this.txtNoResolucion);
+            this.pnlProrroga.Controls.Add(this.lblNoResolucion);
+            this.pnlProrroga.Controls.Add(this.chkProrrogaParaDeclarar);
+            this.pnlProrroga.Location = new System.Drawing.Point(428, 11);
+            this.pnlProrroga.Name = "pnlProrroga";
+            this.pnlProrroga.Size = new System.Drawing.Size(304, 119);
+            this.pnlProrroga.TabIndex = 98;
+            // 
+            // lneDatosProrroga
+            // 
+            this.lneDatosProrroga.AutoSize = true;
+            this.lneDatosProrroga.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lneDatosProrroga.ForeColor = System.Drawing.Color.Maroon;
+            this.lneDatosProrroga.Location = new System.Drawing.Point(12, 14);
+            this.lneDatosProrroga.Name = "lneDatosProrroga";
+            this.lneDatosProrroga.Size = new System.Drawing.Size(92, 13);
+            this.lneDatosProrroga.TabIndex = 28;
+            this.lneDatosProrroga.Text = "Datos Prorroga";
+            // 
+            // dtpFechaResolucion
+            // 
+            this.dtpFechaResolucion.CustomFormat = "dd/MM/yyyy";
+            this.dtpFechaResolucion.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpFechaResolucion.Format = DateTimePickerFormat.Custom;
+            this.dtpFechaResolucion.Location = new System.Drawing.Point(140, 85);
+            this.dtpFechaResolucion.Name = "dtpFechaResolucion";
+            this.dtpFechaResolucion.Size = new System.Drawing.Size(136, 20);
+            this.dtpFechaResolucion.TabIndex = 27;
+            // 
+            // lblFechaResolucion
+            // 
+            this.lblFechaResolucion.AutoSize = true;
+            this.lblFechaResolucion.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFechaResolucion.ForeColor = System.Drawing.Color.Navy;
+            this.lblFechaResolucion.Location = new System.Drawing.Point(28, 87);
+            this.lblFechaResolucion.Name = "lblFechaResolucion";
+            this.lblFechaResolucion.Size = new System.Drawing.Size(106, 13);
+            this.lblFechaResolucion.TabIndex = 26;
+            this.lblFechaResolucion.Text = "Fecha de la Prórroga";
+            // 
+            // txtNoResolucion
+            // 
+            this.txtNoResolucion.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtNoResolucion.Location = new System.Drawing.Point(137, 55);
+            this.txtNoResolucion.MaxLength = 15;
+            this.txtNoResolucion.Name = "txtNoResolucion";
+            this.txtNoResolucion.Size = new System.Drawing.Size(128, 20);
+            this.txtNoResolucion.TabIndex = 25;
+            // 
+            // lblNoResolucion
+            // 
+            this.lblNoResolucion.AutoSize = true;
+            this.lblNoResolucion.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblNoResolucion.ForeColor = System.Drawing.Color.Navy;
+            this.lblNoResolucion.Location = new System.Drawing.Point(28, 62);
+            this.lblNoResolucion.Name = "lblNoResolucion";
+            this.lblNoResolucion.Size = new System.Drawing.Size(125, 13);
+            this.lblNoResolucion.TabIndex = 24;
+            this.lblNoResolucion.Text = "Nº de la Resolución        ";
+            // 
+            // chkProrrogaParaDeclarar
+            // 
+            this.chkProrrogaParaDeclarar.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.chkProrrogaParaDeclarar.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkProrrogaParaDeclarar.ForeColor = System.Drawing.Color.Navy;
+            this.chkProrrogaParaDeclarar.Location = new System.Drawing.Point(25, 33);
+            this.chkProrrogaParaDeclarar.Name = "chkProrrogaParaDeclarar";
+            this.chkProrrogaParaDeclarar.Size = new System.Drawing.Size(144, 16);
+            this.chkProrrogaParaDeclarar.TabIndex = 23;
+            this.chkProrrogaParaDeclarar.Text = "Prórroga para Declarar:";
+            // 
+            // pnlDeclaracionSustitutiva
+            // 
+            this.pnlDeclaracionSustitutiva.BorderStyle = BorderStyle.FixedSingle;
+            this.pnlDeclaracionSustitutiva.Controls.Add(this.lneDatosSustitutiva);
+            this.pnlDeclaracionSustitutiva.Controls.Add(this.lblFechaDeclSustitutiva);
+            this.pnlDeclaracionSustitutiva.Controls.Add(this.dtpFechaDeclSustitutiva);
+            this.pnlDeclaracionSustitutiva.Controls.Add(this.txtNoPlanilla);
+            this.pnlDeclaracionSustitutiva.Controls.Add(this.lblNoPlanilla);
+            this.pnlDeclaracionSustitutiva.Controls.Add(this.txtAnteriorH);
+            this.pnlDeclaracionSustitutiva.Controls.Add(this.lblAnteriorH);
+            this.pnlDeclaracionSustitutiva.Controls.Add(this.chkEsDeclSustitutiva);
+            this.pnlDeclaracionSustitutiva.Location = new System.Drawing.Point(6, 11);
+            this.pnlDeclaracionSustitutiva.Name = "pnlDeclaracionSustitutiva";
+            this.pnlDeclaracionSustitutiva.Size = new System.Drawing.Size(304, 119);
+            this.pnlDeclaracionSustitutiva.TabIndex = 97;
+            // 
+            // lneDatosSustitutiva
+            // 
+            this.lneDatosSustitutiva.AutoSize = true;
+            this.lneDatosSustitutiva.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lneDatosSustitutiva.ForeColor = System.Drawing.Color.Maroon;
+            this.lneDatosSustitutiva.Location = new System.Drawing.Point(7, 11);
+            this.lneDatosSustitutiva.Name = "lneDatosSustitutiva";
+            this.lneDatosSustitutiva.Size = new System.Drawing.Size(104, 13);
+            this.lneDatosSustitutiva.TabIndex = 29;
+            this.lneDatosSustitutiva.Text = "Datos Sustitutiva";
+            // 
+            // lblFechaDeclSustitutiva
+            // 
+            this.lblFechaDeclSustitutiva.AutoSize = true;
+            this.lblFechaDeclSustitutiva.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFechaDeclSustitutiva.ForeColor = System.Drawing.Color.Navy;
+            this.lblFechaDeclSustitutiva.Location = new System.Drawing.Point(24, 92);
+            this.lblFechaDeclSustitutiva.Name = "lblFechaDeclSustitutiva";
+            this.lblFechaDeclSustitutiva.Size = new System.Drawing.Size(115, 13);
+            this.lblFechaDeclSustitutiva.TabIndex = 28;
+            this.lblFechaDeclSustitutiva.Text = "Fecha de la Sustitutiva";
+            // 
+            // dtpFechaDeclSustitutiva
+            // 
+            this.dtpFechaDeclSustitutiva.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpFechaDeclSustitutiva.Format = DateTimePickerFormat.Custom;
+            this.dtpFechaDeclSustitutiva.Location = new System.Drawing.Point(144, 90);
+            this.dtpFechaDeclSustitutiva.Name = "dtpFechaDeclSustitutiva";
+            this.dtpFechaDeclSustitutiva.Size = new System.Drawing.Size(136, 20);
+            this.dtpFechaDeclSustitutiva.TabIndex = 27;
+            // 
+            // txtNoPlanilla
+            // 
+            this.txtNoPlanilla.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtNoPlanilla.Location = new System.Drawing.Point(144, 61);
+            this.txtNoPlanilla.MaxLength = 10;
+            this.txtNoPlanilla.Name = "txtNoPlanilla";
+            this.txtNoPlanilla.Size = new System.Drawing.Size(104, 20);
+            this.txtNoPlanilla.TabIndex = 26;
+            // 
+            // lblNoPlanilla
+            // 
+            this.lblNoPlanilla.AutoSize = true;
+            this.lblNoPlanilla.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblNoPlanilla.ForeColor = System.Drawing.Color.Navy;
+            this.lblNoPlanilla.Location = new System.Drawing.Point(83, 63);
+            this.lblNoPlanilla.Name = "lblNoPlanilla";
+            this.lblNoPlanilla.Size = new System.Drawing.Size(58, 13);
+            this.lblNoPlanilla.TabIndex = 25;
+            this.lblNoPlanilla.Text = "Nº Planilla:";
+            // 
+            // txtAnteriorH
+            // 
+            this.txtAnteriorH.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAnteriorH.Location = new System.Drawing.Point(32, 61);
+            this.txtAnteriorH.MaxLength = 4;
+            this.txtAnteriorH.Name = "txtAnteriorH";
+            this.txtAnteriorH.Size = new System.Drawing.Size(45, 20);
+            this.txtAnteriorH.TabIndex = 24;
+            // 
+            // lblAnteriorH
+            // 
+            this.lblAnteriorH.AutoSize = true;
+            this.lblAnteriorH.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAnteriorH.ForeColor = System.Drawing.Color.Navy;
+            this.lblAnteriorH.Location = new System.Drawing.Point(11, 63);
+            this.lblAnteriorH.Name = "lblAnteriorH";
+            this.lblAnteriorH.Size = new System.Drawing.Size(16, 13);
+            this.lblAnteriorH.TabIndex = 23;
+            this.lblAnteriorH.Text = "F-";
+            // 
+            // chkEsDeclSustitutiva
+            // 
+            this.chkEsDeclSustitutiva.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.chkEsDeclSustitutiva.Enabled = false;
+            this.chkEsDeclSustitutiva.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkEsDeclSustitutiva.ForeColor = System.Drawing.Color.Navy;
+            this.chkEsDeclSustitutiva.Location = new System.Drawing.Point(11, 30);
+            this.chkEsDeclSustitutiva.Name = "chkEsDeclSustitutiva";
+            this.chkEsDeclSustitutiva.Size = new System.Drawing.Size(184, 16);
+            this.chkEsDeclSustitutiva.TabIndex = 22;
+            this.chkEsDeclSustitutiva.Text = "Es una Declaración Sustitutiva :";
+            // 
+            // tbpSeccionC
+            // 
+            this.tbpSeccionC.BackColor = System.Drawing.SystemColors.Control;
+            this.tbpSeccionC.Controls.Add(this.gcuSeccionC);
+            this.tbpSeccionC.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionC.Name = "tbpSeccionC";
+            this.tbpSeccionC.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionC.TabIndex = 0;
+            this.tbpSeccionC.Text = "Sección C";
+            // 
+            // gcuSeccionC
+            //
+            this.gcuSeccionC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gcuSeccionC.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
+            new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
+            this.gcuSeccionC.Location = new System.Drawing.Point(8, 8);
+            this.gcuSeccionC.Name = "gcuSeccionC";
+            this.gcuSeccionC.Size = new System.Drawing.Size(712, 303);
+            this.gcuSeccionC.SmartSizeBox = false;
+            this.gcuSeccionC.TabIndex = 0;
+            this.gcuSeccionC.Text = "gcuSeccionC";
+            // 
+            // tbpSeccionCNw
+            // 
+            this.tbpSeccionCNw.Controls.Add(this.gcuSeccionCNw);
+            this.tbpSeccionCNw.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionCNw.Name = "tbpSeccionCNw";
+            this.tbpSeccionCNw.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionCNw.TabIndex = 10;
+            this.tbpSeccionCNw.Text = "Sección C";
+            this.tbpSeccionCNw.UseVisualStyleBackColor = true;
+            // 
+            // gcuSeccionCNw
+            //
+            this.gcuSeccionCNw.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gcuSeccionCNw.Location = new System.Drawing.Point(8, 8);
+            this.gcuSeccionCNw.Name = "gcuSeccionCNw";
+            this.gcuSeccionCNw.SerializeCellsBehavior = Syncfusion.Windows.Forms.Grid.GridSerializeCellsBehavior.SerializeIntoCode;
+            this.gcuSeccionCNw.Size = new System.Drawing.Size(714, 303);
+            this.gcuSeccionCNw.SmartSizeBox = false;
+            this.gcuSeccionCNw.TabIndex = 0;
+            this.gcuSeccionCNw.Text = "gridControl1";
+            // 
+            // tbpSeccionD
+            // 
+            this.tbpSeccionD.BackColor = System.Drawing.SystemColors.Control;
+            this.tbpSeccionD.Controls.Add(this.gcuSeccionD);
+            this.tbpSeccionD.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionD.Name = "tbpSeccionD";
+            this.tbpSeccionD.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionD.TabIndex = 2;
+            this.tbpSeccionD.Text = "Sección D";
+            // 
+            // gcuSeccionD
+            //
+            this.gcuSeccionD.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gcuSeccionD.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
+            new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
+            this.gcuSeccionD.Location = new System.Drawing.Point(8, 4);
+            this.gcuSeccionD.Name = "gcuSeccionD";
+            this.gcuSeccionD.Size = new System.Drawing.Size(712, 309);
+            this.gcuSeccionD.SmartSizeBox = false;
+            this.gcuSeccionD.TabIndex = 0;
+            this.gcuSeccionD.Text = "gcuSeccionD";
+            // 
+            // tbpSeccionE
+            // 
+            this.tbpSeccionE.BackColor = System.Drawing.SystemColors.Control;
+            this.tbpSeccionE.Controls.Add(this.btnPapelesDeTrabajo);
+            this.tbpSeccionE.Controls.Add(this.gcuSeccionE);
+            this.tbpSeccionE.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionE.Name = "tbpSeccionE";
+            this.tbpSeccionE.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionE.TabIndex = 3;
+            this.tbpSeccionE.Text = "Sección E";
+            // 
+            // btnPapelesDeTrabajo
+            // 
+            this.btnPapelesDeTrabajo.BackColor = System.Drawing.Color.White;
+            this.btnPapelesDeTrabajo.FlatStyle = FlatStyle.Flat;
+            this.btnPapelesDeTrabajo.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPapelesDeTrabajo.Location = new System.Drawing.Point(8, 285);
+            this.btnPapelesDeTrabajo.Name = "btnPapelesDeTrabajo";
+            this.btnPapelesDeTrabajo.Size = new System.Drawing.Size(144, 24);
+            this.btnPapelesDeTrabajo.TabIndex = 2;
+            this.btnPapelesDeTrabajo.Text = "Papeles de Trabajo";
+            this.btnPapelesDeTrabajo.UseVisualStyleBackColor = false;
+            // 
+            // gcuSeccionE
+            //
+            this.gcuSeccionE.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gcuSeccionE.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
+            new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
+            this.gcuSeccionE.Location = new System.Drawing.Point(8, 8);
+            this.gcuSeccionE.Name = "gcuSeccionE";
+            this.gcuSeccionE.Size = new System.Drawing.Size(696, 273);
+            this.gcuSeccionE.SmartSizeBox = false;
+            this.gcuSeccionE.TabIndex = 0;
+            this.gcuSeccionE.Text = "gcuSeccionE";
+            // 
+            // tbpSeccionF
+            // 
+            this.tbpSeccionF.BackColor = System.Drawing.SystemColors.Control;
+            this.tbpSeccionF.Controls.Add(this.gcuSeccionF);
+            this.tbpSeccionF.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionF.Name = "tbpSeccionF";
+            this.tbpSeccionF.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionF.TabIndex = 4;
+            this.tbpSeccionF.Text = "Sección F";
+            // 
+            // gcuSeccionF
+            //
+            this.gcuSeccionF.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gcuSeccionF.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
+            new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
+            this.gcuSeccionF.Location = new System.Drawing.Point(8, 8);
+            this.gcuSeccionF.Name = "gcuSeccionF";
+            this.gcuSeccionF.Size = new System.Drawing.Size(711, 303);
+            this.gcuSeccionF.SmartSizeBox = false;
+            this.gcuSeccionF.TabIndex = 0;
+            this.gcuSeccionF.Text = "gcuSeccionF";
+            // 
+            // tbpSeccionG
+            // 
+            this.tbpSeccionG.BackColor = System.Drawing.SystemColors.Control;
+            this.tbpSeccionG.Controls.Add(this.gcuSeccionG);
+            this.tbpSeccionG.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionG.Name = "tbpSeccionG";
+            this.tbpSeccionG.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionG.TabIndex = 5;
+            this.tbpSeccionG.Text = "Sección G";
+            // 
+            // gcuSeccionG
+            //
+            this.gcuSeccionG.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gcuSeccionG.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
+            new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
+            this.gcuSeccionG.Location = new System.Drawing.Point(8, 8);
+            this.gcuSeccionG.Name = "gcuSeccionG";
+            this.gcuSeccionG.Size = new System.Drawing.Size(709, 303);
+            this.gcuSeccionG.SmartSizeBox = false;
+            this.gcuSeccionG.TabIndex = 0;
+            this.gcuSeccionG.Text = "gcuSeccionG";
+            // 
+            // tbpSeccionH
+            // 
+            this.tbpSeccionH.BackColor = System.Drawing.SystemColors.Control;
+            this.tbpSeccionH.Controls.Add(this.gcuSeccionH);
+            this.tbpSeccionH.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionH.Name = "tbpSeccionH";
+            this.tbpSeccionH.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionH.TabIndex = 6;
+            this.tbpSeccionH.Text = "Sección H";
+            // 
+            // gcuSeccionH
+            //
+            this.gcuSeccionH.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gcuSeccionH.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
+            new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
+            this.gcuSeccionH.Location = new System.Drawing.Point(8, 8);
+            this.gcuSeccionH.Name = "gcuSeccionH";
+            this.gcuSeccionH.Size = new System.Drawing.Size(696, 303);
+            this.gcuSeccionH.SmartSizeBox = false;
+            this.gcuSeccionH.TabIndex = 0;
+            this.gcuSeccionH.Text = "gcuSeccionH";
+            // 
+            // tbpSeccionI
+            // 
+            this.tbpSeccionI.BackColor = System.Drawing.SystemColors.Control;
+            this.tbpSeccionI.Controls.Add(this.gcuSeccionI);
+            this.tbpSeccionI.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionI.Name = "tbpSeccionI";
+            this.tbpSeccionI.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionI.TabIndex = 7;
+            this.tbpSeccionI.Text = "Sección I";
+            // 
+            // gcuSeccionI
+            //
+            this.gcuSeccionI.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gcuSeccionI.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
+            new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
+            this.gcuSeccionI.Location = new System.Drawing.Point(8, 8);
+            this.gcuSeccionI.Name = "gcuSeccionI";
+            this.gcuSeccionI.Size = new System.Drawing.Size(696, 303);
+            this.gcuSeccionI.SmartSizeBox = false;
+            this.gcuSeccionI.TabIndex = 0;
+            this.gcuSeccionI.Text = "gcuSeccionI";
+            // 
+            // tbpSeccionJ
+            // 
+            this.tbpSeccionJ.BackColor = System.Drawing.SystemColors.Control;
+            this.tbpSeccionJ.Controls.Add(this.gcuSeccionJ);
+            this.tbpSeccionJ.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionJ.Name = "tbpSeccionJ";
+            this.tbpSeccionJ.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionJ.TabIndex = 8;
+            this.tbpSeccionJ.Text = "Sección J";
+            // 
+            // gcuSeccionJ
+            //
+            this.gcuSeccionJ.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gcuSeccionJ.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
+            new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
+            this.gcuSeccionJ.Location = new System.Drawing.Point(8, 8);
+            this.gcuSeccionJ.Name = "gcuSeccionJ";
+            this.gcuSeccionJ.Size = new System.Drawing.Size(696, 303);
+            this.gcuSeccionJ.SmartSizeBox = false;
+            this.gcuSeccionJ.TabIndex = 0;
+            this.gcuSeccionJ.Text = "gcuSeccionJ";
+            // 
+            // tbpSeccionK
+            // 
+            this.tbpSeccionK.BackColor = System.Drawing.SystemColors.Control;
+            this.tbpSeccionK.Controls.Add(this.gcuSeccionK);
+            this.tbpSeccionK.Location = new System.Drawing.Point(4, 22);
+            this.tbpSeccionK.Name = "tbpSeccionK";
+            this.tbpSeccionK.Size = new System.Drawing.Size(737, 314);
+            this.tbpSeccionK.TabIndex = 9;
+            this.tbpSeccionK.Text = "Sección K";
+            // 
+            // gcuSeccionK
+            //
+            this.gcuSeccionK.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.gcuSeccionK.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
+            new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
+            this.gcuSeccionK.Location = new System.Drawing.Point(8, 8);
+            this.gcuSeccionK.Name = "gcuSeccionK";
+            this.gcuSeccionK.Size = new System.Drawing.Size(696, 303);
+            this.gcuSeccionK.SmartSizeBox = false;
+            this.gcuSeccionK.TabIndex = 0;
+            this.gcuSeccionK.Text = "gcuSeccionK";
+            // 
+            // lblCodigoMoneda
+            // 
+            this.lblCodigoMoneda.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCodigoMoneda.ForeColor = System.Drawing.Color.Navy;
+            this.lblCodigoMoneda.Location = new System.Drawing.Point(798, 15);
+            this.lblCodigoMoneda.Name = "lblCodigoMoneda";
+            this.lblCodigoMoneda.Size = new System.Drawing.Size(92, 16);
+            this.lblCodigoMoneda.TabIndex = 220;
+            this.lblCodigoMoneda.Text = "Codigo Moneda";
+            // 
+            // txtCodigoMoneda
+            // 
+            this.txtCodigoMoneda.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCodigoMoneda.Location = new System.Drawing.Point(896, 12);
+            this.txtCodigoMoneda.MaxLength = 4;
+            this.txtCodigoMoneda.Name = "txtCodigoMoneda";
+            this.txtCodigoMoneda.Size = new System.Drawing.Size(61, 20);
+            this.txtCodigoMoneda.TabIndex = 7;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.ForeColor = System.Drawing.Color.Navy;
+            this.label1.Location = new System.Drawing.Point(3, 38);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(144, 13);
+            this.label1.TabIndex = 2;
+            this.label1.Text = "Ejercicio Gravable: Desde el ";
+            // 
+            // btnImpuesto
+            // 
+            this.btnImpuesto.FlatStyle = FlatStyle.Flat;
+            this.btnImpuesto.Location = new System.Drawing.Point(157, 431);
+            this.btnImpuesto.Name = "btnImpuesto";
+            this.btnImpuesto.Size = new System.Drawing.Size(80, 24);
+            this.btnImpuesto.TabIndex = 16;
+            this.btnImpuesto.Text = "Impuesto";
+            // 
+            // lneDatosContribuyente
+            //
+            this.lneDatosContribuyente.BackColor = System.Drawing.Color.Transparent;
+            this.lneDatosContribuyente.BorderStyle = BorderStyle.FixedSingle;
+            this.lneDatosContribuyente.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lneDatosContribuyente.ForeColor = System.Drawing.Color.Firebrick;
+            this.lneDatosContribuyente.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
+            this.lneDatosContribuyente.Location = new System.Drawing.Point(3, 3);
+            this.lneDatosContribuyente.Name = "lneDatosContribuyente";
+            this.lneDatosContribuyente.Size = new System.Drawing.Size(537, 28);
+            this.lneDatosContribuyente.TabIndex = 0;
+            this.lneDatosContribuyente.Text = "lneDatosContribuyente";
+            // 
+            // lblEsONoSustitutiva
+            //
+            this.lblEsONoSustitutiva.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblEsONoSustitutiva.Font = new System.Drawing.Font("Microsoft Sans Serif", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEsONoSustitutiva.ForeColor = System.Drawing.Color.DarkRed;
+            this.lblEsONoSustitutiva.Location = new System.Drawing.Point(652, 18);
+            this.lblEsONoSustitutiva.Name = "lblEsONoSustitutiva";
+            this.lblEsONoSustitutiva.Size = new System.Drawing.Size(96, 16);
+            this.lblEsONoSustitutiva.TabIndex = 10;
+            this.lblEsONoSustitutiva.Text = "Sustitutiva";
+            this.lblEsONoSustitutiva.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblEsONoSustitutiva.Visible = false;
+            // 
+            // btnConexion
+            // 
+            this.btnConexion.FlatStyle = FlatStyle.Flat;
+            this.btnConexion.Location = new System.Drawing.Point(253, 431);
+            this.btnConexion.Name = "btnConexion";
+            this.btnConexion.Size = new System.Drawing.Size(120, 24);
+            this.btnConexion.TabIndex = 17;
+            this.btnConexion.Text = "Restablecer Valores";
+            this.btnConexion.Visible = false;
+            this.btnConexion.Click += new System.EventHandler(this.btnConexion_Click);
+            // 
+            // lblMoneda
+            // 
+            this.lblMoneda.BackColor = System.Drawing.Color.Transparent;
+            this.lblMoneda.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(8.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMoneda.ForeColor = System.Drawing.Color.Navy;
+            this.lblMoneda.Location = new System.Drawing.Point(252, 60);
+            this.lblMoneda.Name = "lblMoneda";
+            this.lblMoneda.Size = new System.Drawing.Size(54, 16);
+            this.lblMoneda.TabIndex = 8;
+            this.lblMoneda.Text = "Moneda";
+            this.lblMoneda.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            // 
+            // cmbMonedasVenezolanas
+            // 
+            this.cmbMonedasVenezolanas.FormattingEnabled = true;
+            this.cmbMonedasVenezolanas.Location = new System.Drawing.Point(298, 58);
+            this.cmbMonedasVenezolanas.Name = "cmbMonedasVenezolanas";
+            this.cmbMonedasVenezolanas.Size = new System.Drawing.Size(96, 21);
+            this.cmbMonedasVenezolanas.TabIndex = 9;
+            // 
+            // lblPapelesDeTrabajo
+            // 
+            this.lblPapelesDeTrabajo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblPapelesDeTrabajo.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(9F), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPapelesDeTrabajo.ForeColor = System.Drawing.Color.DarkGreen;
+            this.lblPapelesDeTrabajo.Location = new System.Drawing.Point(472, 36);
+            this.lblPapelesDeTrabajo.Name = "lblPapelesDeTrabajo";
+            this.lblPapelesDeTrabajo.Size = new System.Drawing.Size(276, 17);
+            this.lblPapelesDeTrabajo.TabIndex = 11;
+            this.lblPapelesDeTrabajo.Text = "Declaración sin Papeles de Trabajo ";
+            this.lblPapelesDeTrabajo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblPapelesDeTrabajo.Visible = false;
+            // 
+            // lblCompensacionAplicada
+
+            this.lblCompensacionAplicada.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblCompensacionAplicada.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(9F), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCompensacionAplicada.ForeColor = System.Drawing.Color.DarkRed;
+            this.lblCompensacionAplicada.Location = new System.Drawing.Point(400, 55);
+            this.lblCompensacionAplicada.Name = "lblCompensacionAplicada";
+            this.lblCompensacionAplicada.Size = new System.Drawing.Size(348, 18);
+            this.lblCompensacionAplicada.TabIndex = 12;
+            this.lblCompensacionAplicada.Text = "Compensar Pérdida Territorial con Ingreso Extraterritorial ";
+            this.lblCompensacionAplicada.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblCompensacionAplicada.Visible = false;
+            
+            // 
+            // frmDPJ26Input
+            // 
+            
+            this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+            this.ClientSize = new System.Drawing.Size(750, 458);
+            this.Controls.Add(this.lblCompensacionAplicada);
+            this.Controls.Add(this.lblPapelesDeTrabajo);
+            this.Controls.Add(this.cmbMonedasVenezolanas);
+            this.Controls.Add(this.lblMoneda);
+            this.Controls.Add(this.txtCodigoMoneda);
+            this.Controls.Add(this.lblCodigoMoneda);
+            this.Controls.Add(this.btnConexion);
+            this.Controls.Add(this.lblEsONoSustitutiva);
+            this.Controls.Add(this.txtMontoUnidadTributaria);
+            this.Controls.Add(this.dtpEjercicioDesde);
+            this.Controls.Add(this.lneDatosContribuyente);
+            this.Controls.Add(this.btnImpuesto);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.tbcDPJ26);
+            this.Controls.Add(this.lblMontoUnidadTributaria);
+            this.Controls.Add(this.dtpEjercicioHasta);
+            this.Controls.Add(this.lblEjercicioHasta);
+            this.Name = "frmDPJ26Input";
+            this.Text = "frmDPJ26Input";
+            this.Controls.SetChildIndex(this.lblLastModified, 0);
+            this.Controls.SetChildIndex(this.txtLastModified, 0);
+            this.Controls.SetChildIndex(this.btnPrevious, 0);
+            this.Controls.SetChildIndex(this.btnNext, 0);
+            this.Controls.SetChildIndex(this.btnStore, 0);
+            this.Controls.SetChildIndex(this.btnExit, 0);
+            this.Controls.SetChildIndex(this.lblEjercicioHasta, 0);
+            this.Controls.SetChildIndex(this.dtpEjercicioHasta, 0);
+            this.Controls.SetChildIndex(this.lblMontoUnidadTributaria, 0);
+            this.Controls.SetChildIndex(this.tbcDPJ26, 0);
+            this.Controls.SetChildIndex(this.label1, 0);
+            this.Controls.SetChildIndex(this.btnImpuesto, 0);
+            this.Controls.SetChildIndex(this.lneDatosContribuyente, 0);
+            this.Controls.SetChildIndex(this.dtpEjercicioDesde, 0);
+            this.Controls.SetChildIndex(this.txtMontoUnidadTributaria, 0);
+            this.Controls.SetChildIndex(this.lblEsONoSustitutiva, 0);
+            this.Controls.SetChildIndex(this.btnConexion, 0);
+            this.Controls.SetChildIndex(this.lblCodigoMoneda, 0);
+            this.Controls.SetChildIndex(this.txtCodigoMoneda, 0);
+            this.Controls.SetChildIndex(this.lblMoneda, 0);
+            this.Controls.SetChildIndex(this.cmbMonedasVenezolanas, 0);
+            this.Controls.SetChildIndex(this.lblPapelesDeTrabajo, 0);
+            this.Controls.SetChildIndex(this.lblCompensacionAplicada, 0);
+            this.tbcDPJ26.ResumeLayout(false);
+            this.tbpSeccionA.ResumeLayout(false);
+            this.pnlManejosEspeciales.ResumeLayout(false);
+            this.pnlManejosEspeciales.PerformLayout();
+            this.pnlProrroga.ResumeLayout(false);
+            this.pnlProrroga.PerformLayout();
+            this.pnlDeclaracionSustitutiva.ResumeLayout(false);
+            this.pnlDeclaracionSustitutiva.PerformLayout();
+            this.tbpSeccionC.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcuSeccionC)).EndInit();
+            this.tbpSeccionCNw.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcuSeccionCNw)).EndInit();
+            this.tbpSeccionD.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcuSeccionD)).EndInit();
+            this.tbpSeccionE.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcuSeccionE)).EndInit();
+            this.tbpSeccionF.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcuSeccionF)).EndInit();
+            this.tbpSeccionG.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcuSeccionG)).EndInit();
+            this.tbpSeccionH.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcuSeccionH)).EndInit();
+            this.tbpSeccionI.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcuSeccionI)).EndInit();
+            this.tbpSeccionJ.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcuSeccionJ)).EndInit();
+            this.tbpSeccionK.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcuSeccionK)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+        #endregion
+    }
+}
