@@ -1,9 +1,7 @@
 using System;
-using LibCyretra.SysCfg.Base;
 using System.Diagnostics;
 using System.Security.Principal;
 using System.Windows.Forms;
-using LibCyretra.Controls.Forms.Utils;
 
 namespace LibCyretra.Base {
    public class LibText : LibString

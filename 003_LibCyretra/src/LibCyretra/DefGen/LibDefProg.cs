@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using LibCyretra.Licensing;
 
 
 

@@ -1,12 +1,10 @@
 using System;
 using System.Text;
 using System.Diagnostics;
-using LibCyretra.SysCfg.Base;
 using System.IO;
  using System.ComponentModel;
 using LibCyretra.Encrypt;
 using LibCyretra.Base;
-using LibCyretra.Base.Win32;
 using LibCyretra.IOMng;
 using LibCyretra.DefGen;
 
