@@ -107,9 +107,18 @@ namespace Syncfusion.Windows.Forms.Grid
 
       public string Text
       {
-         get { return Convert.ToString(CellValue, CultureInfo.CurrentCulture) ?? ""; }
+         get
+         {
+            object value = CellValue;
+            if (value is DateTime)
+               return ((DateTime)value).ToString(DateFormat, CultureInfo.InvariantCulture);
+            return Convert.ToString(value, CultureInfo.CurrentCulture) ?? "";
+         }
          set { CellValue = ParseText(value); }
       }
+
+      // Dates show and are typed day first, as the program writes them everywhere.
+      private const string DateFormat = "dd/MM/yyyy";
 
       /// <summary>Typed text becomes a value of the cell's kind when it reads as one; otherwise it stays text.</summary>
       internal object ParseText(string text)
@@ -121,6 +130,9 @@ namespace Syncfusion.Windows.Forms.Grid
             return text;
          if (text.Trim() == "")
             return null;
+         DateTime date;
+         if (type == typeof(DateTime))
+            return DateTime.TryParseExact(text.Trim(), "d/M/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? (object)date : text;
          try { return Convert.ChangeType(text, type, CultureInfo.CurrentCulture); }
          catch (FormatException) { return text; }
          catch (OverflowException) { return text; }
