@@ -41,6 +41,11 @@ namespace LibCyretra.Base
             return result;
         }
 
+        public static bool IsValidTextForDate(string valValue)
+        {
+            return IsValidTextForDate(valValue, false);
+        }
+
         public static bool IsValidTextForDate(string valValue, bool valShowMessage)
         {
             bool result = false;

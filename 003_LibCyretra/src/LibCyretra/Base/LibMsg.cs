@@ -136,6 +136,11 @@ namespace LibCyretra.Base
             return "\t" + "*" + "  ";
         }
 
+        public static void Show(string valMessage)
+        {
+            GeneralMessage(valMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+        }
+
         public static void Aly(string valMessage)
         {
             GeneralMessage(valMessage, "ALY", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);

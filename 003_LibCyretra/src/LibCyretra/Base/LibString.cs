@@ -217,6 +217,10 @@ namespace LibCyretra.Base
         /// <param name="valStartAt">Posición de la cadena completa desde donde se iniciará la búsqueda.
         /// Valor 0 es la posición del primer caráter a la izquierad</param>
         /// <returns>Valor entr 0 y n, depende del tamaño de la cadena completa, Si no se encuentra la subcadena retornará -1</returns>
+        public static int InStr(string valSource, string valTextToSearch)
+        {
+            return InStr(valSource, valTextToSearch, 0);
+        }
         public static int InStr(string valSource, string valTextToSearch, int valStartAt)
         {
             return InStr(valSource, valTextToSearch, valStartAt, true);
