@@ -217,6 +217,11 @@ public class LibPlanilla
       refData[valRowIndex, valColIndex] = vLoc_Style.Store;
    }
 
+   public void FormatColumnCurrency(GridControl refGrid, int valColIndex)
+   {
+      FormatColumnCurrency(refGrid, valColIndex, 2);
+   }
+
    public void FormatColumnCurrency(GridControl refGrid, int valColIndex, byte valDecimalDigits)   
    {
       LibGridUnbound.SetFormatCurrency(refGrid, valColIndex, valDecimalDigits);
@@ -261,7 +266,7 @@ public class LibPlanilla
       LibGridUnbound.SetFormatDate(refGrid, valColIndex, "dd/MM/yyyy");
    }
 
-   public void FormatCellsDate(GridControl refGrid, int valColIndex, int[] valRows)
+   public void FormatCellsDate(GridControl refGrid, int valColIndex, params int[] valRows)
    {
         LibGridUnbound.SetFormatDateToCells(refGrid, valColIndex, valRows, "dd/MM/yyyy");
    }
@@ -488,11 +493,19 @@ public class LibPlanilla
    /// found. For example, {"A","","","B"} puts A in column 1, covers columns 1..3 when B is
    /// reached, and puts B in column 4. An empty first entry still writes a title cell in column 1.
    /// </summary>
-   public void AddLineOfColumnsTitles(GridControl refGrid, string[] valArrayOfTitles)
+   public void AddLineOfColumnsTitles(GridControl refGrid, params string[] valArrayOfTitles)
    {
       int vLoc_Col=-1;
       int vLoc_SubtitleStartCol=0;
       int vLoc_SubtitleExtent=0;
+      // Titles given one by one may start with the section's row header, one more than ColCount.
+      if (valArrayOfTitles.Length == refGrid.ColCount + 1)
+      {
+         string[] vLoc_Titles = new string[refGrid.ColCount];
+         Array.Copy(valArrayOfTitles, 1, vLoc_Titles, 0, refGrid.ColCount);
+         AddLineOfColumnsTitles(refGrid, valArrayOfTitles[0], vLoc_Titles);
+         return;
+      }
       if (valArrayOfTitles.Length > refGrid.ColCount)
       {
          LibMsg.Programmer("La dimensión del arreglo debe ser <= " + refGrid.ColCount.ToString());
@@ -720,7 +733,7 @@ if (valNumberOfCellsCoveredsByText > 0)
       AddLineOfInput(refGrid, valText, valNumberOfCellsCoveredsByText, null, null, null);
    }
 
-   public void AddLineOfInput(GridControl refGrid, string valText, int valNumberOfCellsCoveredsByText, int[] valArrayOfEditableColumns)
+   public void AddLineOfInput(GridControl refGrid, string valText, int valNumberOfCellsCoveredsByText, params int[] valArrayOfEditableColumns)
    {
       AddLineOfInput(refGrid, valText, valNumberOfCellsCoveredsByText, valArrayOfEditableColumns, null, null);
    }

@@ -5,7 +5,7 @@ using LibCyretra.Base;
 using System.Reflection;
 
 namespace LibCyretra.Base {
-   public class LibBaseApi {
+   public partial class LibBaseApi {
       #region constructores
 
       protected LibBaseApi() {

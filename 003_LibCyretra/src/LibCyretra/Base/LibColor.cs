@@ -5,7 +5,7 @@ namespace LibCyretra.Base
     /// <summary>
     /// Fixed label colors, so every screen shows the same palette.
     /// </summary>
-    public class LibColor
+    public partial class LibColor
     {
         protected LibColor() { }
 

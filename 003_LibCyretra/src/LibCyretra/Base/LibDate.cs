@@ -17,7 +17,7 @@ namespace LibCyretra.Base
 
         #region Métodos
 
-        private static DateTime EmptyDate()
+        public static DateTime EmptyDate()
         {
             // Parsed day-first through LibConvert.ToDate, giving 1 January 1980.
             return LibConvert.ToDate("01/01/1980");

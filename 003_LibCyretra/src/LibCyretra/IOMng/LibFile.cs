@@ -2,7 +2,7 @@ using System.IO;
 using LibCyretra.Base;
 
 namespace LibCyretra.IOMng {
-   public class LibFile : LibIO {
+   public partial class LibFile : LibIO {
       public LibFile() {
       }
 
