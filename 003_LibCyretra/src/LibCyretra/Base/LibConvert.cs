@@ -5,7 +5,7 @@ using LibCyretra.Base;
 
 namespace LibCyretra.Base
 {
-    public class LibConvert
+    public partial class LibConvert
     {
         #region Constructores
         private LibConvert() { }

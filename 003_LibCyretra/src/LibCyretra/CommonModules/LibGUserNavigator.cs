@@ -1,0 +1,58 @@
+using System;
+using LibCyretra.Base;
+using LibCyretra.DefGen;
+using LibCyretra.Navigator;
+using LibDb;
+
+namespace LibCyretra.CommonModules {
+   /// <summary>The program's users: name and status (active or not, stored in its one-character form).</summary>
+   public class LibGUserNavigator : LibBaseNavigator {
+      private string mUserName;
+      private string mStatus;
+
+      public string UserName { get { return mUserName; } set { mUserName = LibString.Mid(value, 0, 10); } }
+      public string Status { get { return mStatus; } set { mStatus = value; } }
+
+      public string GetFN_UserName() { return "UserName"; }
+      public string GetFN_Status() { return "Status"; }
+
+      public override string MessageName() { return "Usuario"; }
+      public override string ClassName() { return "LibGUserNavigator"; }
+      public override string GetTableName() { return GetTablePrefix() + "GUser"; }
+      public override string PrimaryKeyFields() { return GetFN_UserName(); }
+
+      public override void ClrRecord() {
+         UserName = "";
+         Status = LibConvert.EnumToDbValue(0);
+         NombreOperador = LibCurrentUser.UserName;
+         FechaUltimaModificacion = LibDate.Today();
+      }
+
+      public override bool RecordWasModifiedByCurrentUser() {
+         return FieldIsNullOrDifferentTo(GetFN_UserName(), UserName) || FieldIsNullOrDifferentTo(GetFN_Status(), Status);
+      }
+
+      public override void SetDataSetWithValues(eAccionSR valAction) {
+         mDataRow[GetFN_UserName()] = UserName;
+         mDataRow[GetFN_Status()] = Status;
+         mDataRow[GetFN_NombreOperador()] = NombreOperador;
+         mDataRow[GetFN_FechaUltimaModificacion()] = FechaUltimaModificacion;
+      }
+
+      public override void SetValuesWithDataSet() {
+         if (mDataRow == null) {
+            return;
+         }
+         if (ColumnInTable(GetFN_UserName())) { UserName = LibConvert.ToStr(mDataRow[GetFN_UserName()]); }
+         if (ColumnInTable(GetFN_Status())) { Status = LibConvert.ToStr(mDataRow[GetFN_Status()]); }
+         if (ColumnInTable(GetFN_NombreOperador())) { NombreOperador = LibConvert.ToStr(mDataRow[GetFN_NombreOperador()]); }
+         if (ColumnInTable(GetFN_FechaUltimaModificacion())) { FechaUltimaModificacion = LibConvert.ToDate(mDataRow[GetFN_FechaUltimaModificacion()]); }
+      }
+
+      public override string SQLCreateTable() {
+         return Sql.CreateTable(GetTableName()) + " (" + GetFN_UserName() + Sql.VarCharTypeForDb(10) + " NOT NULL, "
+            + GetFN_Status() + Sql.CharTypeForDb(1) + " NOT NULL, " + GetFN_NombreOperador() + Sql.VarCharTypeForDb(10) + ", "
+            + GetFN_FechaUltimaModificacion() + Sql.DateTypeForDb() + ", " + GetFN_TimeStamp() + Sql.TimeStampTypeForDb() + ")";
+      }
+   }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Text.RegularExpressions;
+using LibCyretra.Base;
+
+namespace LibCyretra.DefGen {
+   /// <summary>
+   /// Captions of the actions, as the menus show them; ToInt turns a clicked caption back into the
+   /// action. An action with several names in eAccionSR has one caption.
+   /// </summary>
+   public class LibEAccionSR : LibEnum {
+      public override string Name() {
+         return "AccionSR";
+      }
+
+      public override string ToString(int valEnumValue) {
+         switch ((eAccionSR)valEnumValue) {
+            case eAccionSR.Insertar: return "Insertar";
+            case eAccionSR.Modificar: return "Modificar";
+            case eAccionSR.Eliminar: return "Eliminar";
+            case eAccionSR.Consultar: return "Consultar";
+            case eAccionSR.Imprimir: return "Imprimir";
+            case eAccionSR.Buscar: return "Buscar";
+            case eAccionSR.Salir: return "Salir";
+            case eAccionSR.Importar: return "Importar";
+            case eAccionSR.Instalar: return "Instalar";
+            case eAccionSR.ReInstalar: return "Reinstalar";
+            case eAccionSR.ReImprimir: return "Reimprimir";
+            case eAccionSR.Cancelar: return "Cancelar";
+            case eAccionSR.ImTheLastDontUseMe: return "";
+         }
+         string vName = Enum.GetName(typeof(eAccionSR), valEnumValue);
+         // Other names are shown as words: "VerRegistrosRelacionados" becomes "Ver Registros Relacionados".
+         return vName == null ? "" : Regex.Replace(vName, "(?<=[a-z])(?=[A-Z])", " ");
+      }
+
+      public override int LastEnum() {
+         return (int)eAccionSR.ImTheLastDontUseMe - 1;
+      }
+
+      public static string ToString(eAccionSR valAction) {
+         return new LibEAccionSR().ToString((int)valAction);
+      }
+   }
+}
