@@ -232,9 +232,10 @@ namespace Protection
                     // The logic unit directory always ends with a slash; the program directory is
                     // taken from the folder part of the DESTINO path.
                     LibWorkPaths.LogicUnitDir = LibIO.AddSlashCharToEndOfPathIfRequired(vlUls);
+                    LibWorkPaths.DataBaseDir = LibWorkPaths.LogicUnitDir;
                     LibWorkPaths.ProgramDir = LibIO.DirectoryName(vlDestino);
-                    clsDefProg.ConnectionString = vlcs;
-                    clsDefProg.ProtectFileName = vlDestino;
+                    global::clsDefProg.ConnectionString = vlcs;
+                    global::clsDefProg.ProtectFileName = vlDestino;
                     
                 }
 

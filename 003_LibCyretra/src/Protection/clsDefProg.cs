@@ -19,7 +19,7 @@ namespace Protection
         public static string PathTORVATRO = "";
         public static clsLicence License = null;
         public static string SmartCardCode = "";
-        static public string Version="";
+        static public string Version=global::clsDefProg.Version;
         /// <summary>
         /// Only in demo mode: shows the demo notice, then marks the demo licence item as captured
         /// so the flag is set once and stays set.

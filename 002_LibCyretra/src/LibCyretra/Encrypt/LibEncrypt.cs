@@ -142,14 +142,14 @@ namespace LibCyretra.Encrypt
 	    private byte Asc(string valCharacter )
 	    {
 		    byte _ret;
-		    byte[] _cc=System.Text.Encoding.Default.GetBytes(valCharacter);
+		    byte[] _cc=System.Text.Encoding.GetEncoding(1252).GetBytes(valCharacter);
 		    _ret=_cc[0];
 		    return _ret;
 	    }
 	    private string Char(byte valCode){
 		    string _ret;
 		    byte[] _valCode=new byte[] {valCode};
-		    _ret= System.Text.Encoding.Default.GetString(_valCode);
+		    _ret= System.Text.Encoding.GetEncoding(1252).GetString(_valCode);
 		    return _ret;
 	    }
 	    private string ToStr(byte valValue){

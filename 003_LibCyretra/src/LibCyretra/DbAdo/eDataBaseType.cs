@@ -7,6 +7,7 @@ namespace LibCyretra.DbAdo
     {
         DbAccess,
         DbSqlServer,
+        DbSQLite,
         NotAssigned
     }
 }

@@ -1178,6 +1178,8 @@ namespace LibCyretra.Protection{
 					return " CREATE TABLE " + valTableName;
 				case LibCyretra.DbAdo.eDataBaseType.DbSqlServer:
 					return " CREATE TABLE dbo." + valTableName;
+				case LibCyretra.DbAdo.eDataBaseType.DbSQLite:
+					return " CREATE TABLE " + valTableName;
 				default:
 					LibCyretra.Base.LibMsg.Programmer("Falta programar");
 					return "";
@@ -1301,8 +1303,8 @@ namespace LibCyretra.Protection{
 					mDbType = LibCyretra.DbAdo.eDataBaseType.DbSqlServer;
 				}
 			} else if (LibCyretra.DefGen.LibDefGen.ProgramInfo.ProgramCoreLang == "C") {
-				mProviderName = "System.Data.SqlClient";
-				mDbType = LibCyretra.DbAdo.eDataBaseType.DbSqlServer;
+				mProviderName = "Mono.Data.Sqlite";
+				mDbType = LibCyretra.DbAdo.eDataBaseType.DbSQLite;
 			} else if (LibCyretra.DefGen.LibDefGen.ProgramInfo.ProgramCoreLang == "P") {
 				// Core language "P" keeps the record in a file: the decrypted connection string is
 				// then the file path.

@@ -76,7 +76,7 @@ namespace LibCyretra.Protection
                LibCyretra.Base.LibMsg.Programmer("Acción no válida para ExecuteCALLANOR");
             } else {
                string florencia_Path = "";            
-               florencia_Path = AppDomain.CurrentDomain.BaseDirectory + "CALLANOR.exe ";
+               florencia_Path = AppDomain.CurrentDomain.BaseDirectory + "CALLANOR.exe";
 
                if(LibIO.FileExists(florencia_Path)) {
                   ProcessStartInfo florenceProcess = new ProcessStartInfo();

@@ -123,7 +123,7 @@ namespace LibCyretra.Protection
             return valText;
         }
 
-        bool fSiNoExisteElNumeroSerialThenLoCrea()
+        internal bool fSiNoExisteElNumeroSerialThenLoCrea()
         {
             bool varResul;
             varResul = fExisteElNumeroSerial(true);
