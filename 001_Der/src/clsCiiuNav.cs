@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using LibDb;
+using Der;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
 using LibCyretra.DataTransfering;
@@ -271,7 +272,7 @@ public class clsCiiuNav: LibBaseNavigator
       ClrRecord();
       SetValuesWithDataRow(valRow);
       outErrorMsg = null;
-      return InsertRecord(ref outErrorMsg);
+      return InsertRecord(out outErrorMsg);
    }
 
    private void LeeFileDeCiiuYGrabaRecordsEnLaTabla(bool valInvokedFromCreateTable)

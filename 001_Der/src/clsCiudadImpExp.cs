@@ -3,6 +3,7 @@ using LibCyretra.DataTransfering;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
 using System.Text;
+using Der;
 
 /// <summary>
 /// Import and export adapter for city records; InitNavigator must run before any other member,

@@ -4,6 +4,7 @@ using LibCyretra.Navigator;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
 using LibDb;
+using Der;
 
 public class clsMonedaNav : LibBaseNavigator
 {

@@ -8,10 +8,7 @@ using LibCyretra.DefGen;
 using LibCyretra.Navigator;
 using LibDb;
 using LibCyretra;
-using Der.Tablas.Impositivo.L01Basico.ImpExp;
-using Der.Tablas.Impositivo.L01Basico.rptBasico;
 using System.Data.Common;
-using LibCyretra.Aos.Base.Forms;
 
 /// <summary>
 /// Navigator for the country table. A country row cannot be deleted or updated while a local

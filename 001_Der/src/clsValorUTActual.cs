@@ -2,13 +2,8 @@ using System;
 using System.Windows.Forms;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using LibCyretra.DefGen.IVADoc;
-using LibCyretra.DefGen.BcoDoc;
-using LibCyretra.Navigator.ToolBar;
-using LibCyretra.Printer;
-using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Document;
 using LibCyretra.Navigator;
+using Der;
 
 public class clsValorUTActual
 {

@@ -2,17 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using LibCyretra.DefGen;
-using LibCyretra.DbTracer;
-using Syncfusion.Windows.Forms.Grid;
 using LibCyretra.Base;
-using LibCyretra.Db;
-using LibCyretra.DefGen.Auth;
-using LibXml;
 using LibDb;
 using LibCyretra.Navigator;
-using FrmGen.Inputs;
-using FrmGen.Base;
-using FrmGen.Search;
+using Der;
 
 public class clsValorUTNav : LibBaseNavigator {
     private DateTime mFechaEnGacetaOficial;

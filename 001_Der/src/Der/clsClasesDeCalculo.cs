@@ -1,7 +1,5 @@
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using LibCyretra.Reports;
-using LibCyretra.DefGen.DataTransfering;
 
 namespace Der
 {

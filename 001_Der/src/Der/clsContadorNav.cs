@@ -311,7 +311,7 @@ namespace Der {
             ClrRecord();
             SetValuesWithDataRow(valRow);
             outErrorMsg = "";
-            return InsertRecord(ref outErrorMsg);
+            return InsertRecord(out outErrorMsg);
         }
         public bool IsValidNombre(eAccionSR valAction, string valNombre, ref string refErrorMessage) {
             bool valid = true;

@@ -1,14 +1,9 @@
 using LibDb;
 using LibCyretra.Base;
 using System.Windows.Forms;
-using LibCyretra.Base.WinForms;
 using LibCyretra.DataTransfering;
 using LibCyretra.DefGen;
-using LibCyretra.DefGen.DataTransfering;
-using LibCyretra.DefGen.WinForms;
-using LibCyretra.Reports;
 using LibCyretra.Navigator;
-using LibCyretra.Navigator.WindowsForms;
 
 namespace Der
 {

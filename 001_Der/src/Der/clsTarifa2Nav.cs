@@ -5,8 +5,6 @@ using LibCyretra.DefGen;
 using LibCyretra.Navigator;
 using LibCyretra.Base;
 using Der;
-using LibCyretra.Customizable;
-using LibCyretra.Scheduler;
 
 namespace Der {
    public class clsTarifa2Nav : LibBaseDetailNavigator {

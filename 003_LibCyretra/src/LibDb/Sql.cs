@@ -65,7 +65,7 @@ namespace LibDb {
          return AddWithAnd(valWhere, vField + valOperator + "'" + valValue.ToString(valFormat, CultureInfo.InvariantCulture) + "'");
       }
 
-      public static string SqlExpressionItsAFixedValueDate(string valExpression) {
+      public static bool SqlExpressionItsAFixedValueDate(string valExpression) {
          DateTime vDate;
          string vText = (valExpression ?? "").Trim().Trim('\'');
          return DateTime.TryParseExact(vText, DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out vDate);

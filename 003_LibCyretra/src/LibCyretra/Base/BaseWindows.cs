@@ -4,7 +4,7 @@ using System.Security.Principal;
 using System.Windows.Forms;
 
 namespace LibCyretra.Base {
-   public class LibText : LibString
+   public partial class LibText : LibString
    {
       protected LibText() { }
 

@@ -14,6 +14,10 @@ namespace LibCyretra.Base {
          return Convert.ToDecimal(valValue);
       }
 
+      public static decimal ToDec(object valValue, int valDecimals) {
+         return Math.Round(ToDec(valValue), valDecimals, MidpointRounding.AwayFromZero);
+      }
+
       public static decimal ToDec(string valValue) {
          decimal vResult;
          return decimal.TryParse(valValue, NumberStyles.Any, CultureInfo.CurrentCulture, out vResult) ? vResult : 0;

@@ -2,7 +2,7 @@ using System;
 
 namespace LibCyretra.Base
 {
-    public class LibDate
+    public partial class LibDate
     {
         public LibDate()
         {
@@ -17,13 +17,13 @@ namespace LibCyretra.Base
 
         #region Métodos
 
-        private static DateTime EmptyDate()
+        public static DateTime EmptyDate()
         {
             // Parsed day-first through LibConvert.ToDate, giving 1 January 1980.
             return LibConvert.ToDate("01/01/1980");
         }
 
-        private static bool IsDate(object valExpression)
+        public static bool IsDate(object valExpression)
         {
             bool result = false;
             try

@@ -2,7 +2,7 @@ using System;
 
 namespace LibCyretra.Base
 {
-    public class LibMath
+    public partial class LibMath
     {
 
         protected LibMath() { }

@@ -8,7 +8,7 @@ namespace LibCyretra.Base
     /// <summary>
     /// Static-only helper for dialogs; the private constructor keeps it from being instantiated.
     /// </summary>
-    public class LibMsg
+    public partial class LibMsg
     {
         private LibMsg() { }
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace LibCyretra.Base
 {
-    public class LibString
+    public partial class LibString
     {
         protected LibString() { }
 

@@ -8,7 +8,7 @@ namespace LibCyretra.DefGen {
    /// Static working folders for the process. Callers set these and must end them with a backslash,
    /// because the getters add subfolder names directly.
    /// </summary>
-   public class LibWorkPaths {
+   public partial class LibWorkPaths {
       private static string mProgramDir;
       private static string mDataBaseDir;
       private static string mLogicUnitDir;

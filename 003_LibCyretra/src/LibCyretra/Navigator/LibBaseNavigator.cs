@@ -67,6 +67,11 @@ namespace LibCyretra.Navigator {
       public virtual bool ShowListSelect(string valFieldName, string valFieldValue) {
          return SearchByFieldString(valFieldName, valFieldValue, true);
       }
+
+      /// <summary>As ShowListSelect, among the rows that valWhere allows.</summary>
+      public bool ShowListSelect(string valFieldName, string valFieldValue, string valWhere) {
+         return SearchBySqlWhereClause(Sql.SqlValueWithAnd(valWhere, valFieldName, valFieldValue), true);
+      }
       #endregion
 
       #region Lista de busqueda
