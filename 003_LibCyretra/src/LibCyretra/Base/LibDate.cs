@@ -2,7 +2,7 @@ using System;
 
 namespace LibCyretra.Base
 {
-    public class LibDate
+    public partial class LibDate
     {
         public LibDate()
         {
@@ -23,7 +23,7 @@ namespace LibCyretra.Base
             return LibConvert.ToDate("01/01/1980");
         }
 
-        private static bool IsDate(object valExpression)
+        public static bool IsDate(object valExpression)
         {
             bool result = false;
             try

@@ -2,11 +2,6 @@ namespace LibCyretra.Base
 {
     public partial class LibString
     {
-        public static string Trim(string valText)
-        {
-            return valText == null ? "" : valText.Trim();
-        }
-
         public static int InStr(string valSource, string valTextToSearch, bool valCaseSensitive)
         {
             return InStr(valSource, valTextToSearch, 0, valCaseSensitive);
