@@ -1,4 +1,4 @@
-using LibCyretra.Db.Base;
+using Der;
 using System.Windows.Forms;
 using LibCyretra.Navigator;
 using LibCyretra.DefGen;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
 using LibCyretra.Navigator;
+using Der;
 
 /// <summary>
 /// Single-field input form for city records, driven by a clsCiudadNav navigator.

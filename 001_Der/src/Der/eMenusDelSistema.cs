@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using LibCyretra.DefGen.WinForms;
 using LibCyretra.DefGen;
-using LibCyretra.DefGen.Modularidad;
-using LibCyretra.Base.WinForms;
-using LibCyretra.DefGen.Driver.Taskbar;
 
 namespace Der
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using Der.Tablas.Impositivo.L04Conocimiento;
 using LibCyretra.CommonModules;
 
 namespace Der

@@ -73,7 +73,7 @@ namespace LibCyretra.Base {
       }
    }
 
-   public class LibInOut
+   public partial class LibInOut
    {
       private LibInOut() { }
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace LibCyretra.Base
 {
-    public class LibApp
+    public partial class LibApp
     {
         #region Constructores
         private LibApp() { }

@@ -28,5 +28,22 @@ namespace LibCyretra.Base
         {
             return Color.Silver;
         }
+
+        public static Color LabelCalculatedFieldForeColor()
+        {
+            return Color.DarkGreen;
+        }
+        public static Color EditingNeverFieldForeColor()
+        {
+            return Color.DimGray;
+        }
+        public static Color LabelSubTitleForeColor()
+        {
+            return Color.Maroon;
+        }
+        public static Color ButtonForSpecialActionBackColor()
+        {
+            return Color.LightSteelBlue;
+        }
     }
 }

@@ -24,6 +24,8 @@ namespace LibCyretra.Base
             {
                 valTitle = LibApp.AppName;
             }
+            if (TestAnswer != null)
+                return TestAnswer(valMessage, valTitle, valButton);
             return MessageBox.Show(valMessage, valTitle, valButton, valIcon);
         }
         /// <summary>
@@ -36,6 +38,8 @@ namespace LibCyretra.Base
             {
                 valTitle = LibApp.AppName;
             }
+            if (TestAnswer != null)
+                return TestAnswer(valMessage, valTitle, valButton);
             return MessageBox.Show(refOwner, valMessage, valTitle, valButton, valIcon);
         }
 

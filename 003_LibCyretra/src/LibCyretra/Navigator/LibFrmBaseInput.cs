@@ -1,0 +1,224 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using LibCyretra.Base;
+using LibCyretra.DefGen;
+
+namespace LibCyretra.Navigator {
+   /// <summary>
+   /// Base of the input windows of one record: the store, exit, previous and next buttons, the
+   /// "last modified" line, and the keys Enter (next field), F6 (store) and Escape (exit). The
+   /// action (mAction) decides what the store button does: Insertar and Modificar store, Eliminar
+   /// deletes, and any other action only shows the record.
+   /// </summary>
+   public class LibFrmBaseInput : Form {
+      protected eAccionSR mAction;
+      protected int mActualRow;
+      protected Form mCallingForm;
+      protected Button btnPrevious;
+      protected Button btnNext;
+      protected Button btnStore;
+      protected Button btnExit;
+      protected TextBox txtLastModified;
+      protected Label lblLastModified;
+      protected ToolTip ttpInfo;
+
+      public LibFrmBaseInput() {
+         btnStore = NewButton("btnStore", "Grabar");
+         btnPrevious = NewButton("btnPrevious", "Anterior");
+         btnNext = NewButton("btnNext", "Siguiente");
+         btnExit = NewButton("btnExit", "Salir");
+         lblLastModified = new Label { Name = "lblLastModified", Text = "Última Modificación", Size = new Size(170, 16), ForeColor = Color.Navy };
+         txtLastModified = new TextBox { Name = "txtLastModified", ReadOnly = true, TabStop = false, BorderStyle = BorderStyle.None, Size = new Size(170, 16) };
+         ttpInfo = new ToolTip();
+         Controls.Add(lblLastModified);
+         Controls.Add(txtLastModified);
+         btnStore.Click += btnStore_Click;
+         btnExit.Click += btnExit_Click;
+         btnPrevious.Click += delegate { MoveToRecord(true); };
+         btnNext.Click += delegate { MoveToRecord(false); };
+         Closing += LibFrmBaseInput_Closing;
+         StartPosition = FormStartPosition.CenterScreen;
+      }
+
+      private Button NewButton(string valName, string valText) {
+         Button vButton = new Button { Name = valName, Text = valText, Size = new Size(90, 23) };
+         Controls.Add(vButton);
+         return vButton;
+      }
+
+      #region Lo que cada ventana define
+      protected virtual string TableName() { return ""; }
+      protected virtual string RequiredFields() { return ""; }
+      protected virtual bool StoreRecord(bool valStoreAndExit) { return false; }
+      protected virtual void PreviousOrNextRecord(bool valPrevious) { }
+      protected virtual void RealizaLosCalculos() { }
+
+      protected virtual void InitDefaultValues() {
+         txtLastModified.Text = "";
+      }
+
+      /// <summary>Buttons and fields for mAction: only Insertar and Modificar leave the fields editable.</summary>
+      protected virtual void InitLookAndFeel() {
+         SetButtonsForAction();
+         if (mAction != eAccionSR.Insertar && mAction != eAccionSR.Modificar) {
+            DisableAllFields();
+         }
+      }
+
+      protected void SetButtonsForAction() {
+         bool vEdits = mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar;
+         btnStore.Text = mAction == eAccionSR.Eliminar ? LibEAccionSR.ToString(eAccionSR.Eliminar) : "Grabar";
+         btnStore.Visible = vEdits || mAction == eAccionSR.Eliminar;
+         btnPrevious.Visible = mAction != eAccionSR.Insertar;
+         btnNext.Visible = mAction != eAccionSR.Insertar;
+         txtLastModified.Visible = mAction != eAccionSR.Insertar;
+         lblLastModified.Visible = mAction != eAccionSR.Insertar;
+      }
+
+      /// <summary>Empties the text fields and unchecks the check boxes.</summary>
+      protected virtual void ClrFormValues() {
+         ClearControls(Controls);
+      }
+      #endregion
+
+      #region Campos
+      private bool IsOwnControl(Control valControl) {
+         return valControl == btnStore || valControl == btnExit || valControl == btnPrevious || valControl == btnNext
+            || valControl == txtLastModified || valControl == lblLastModified;
+      }
+
+      private void ClearControls(Control.ControlCollection refControls) {
+         foreach (Control vControl in refControls) {
+            if (IsOwnControl(vControl)) {
+               continue;
+            }
+            if (vControl is TextBox) {
+               vControl.Text = "";
+            } else if (vControl is CheckBox) {
+               ((CheckBox)vControl).Checked = false;
+            } else {
+               ClearControls(vControl.Controls);
+            }
+         }
+      }
+
+      protected void DisableAllFields() {
+         foreach (Control vControl in Controls) {
+            if (!IsOwnControl(vControl) && !(vControl is Label)) {
+               LibBaseApi.DisableControl(vControl);
+            }
+         }
+      }
+
+      /// <summary>The input fields take the window's keys (CheckForSpecialKeys); text fields select their text when entered.</summary>
+      protected void WriteFieldEvents() {
+         WriteFieldEvents(Controls);
+      }
+
+      private void WriteFieldEvents(Control.ControlCollection refControls) {
+         foreach (Control vControl in refControls) {
+            if ((vControl is TextBox || vControl is ComboBox || vControl is CheckBox || vControl is DateTimePicker) && !IsOwnControl(vControl)) {
+               vControl.KeyDown += CheckForSpecialKeys;
+               if (vControl is TextBox) {
+                  vControl.Enter += SelectAllTextInTextBox;
+               }
+            } else {
+               WriteFieldEvents(vControl.Controls);
+            }
+         }
+      }
+
+      protected void SelectAllTextInTextBox(object sender, EventArgs e) {
+         if (sender is TextBoxBase) {
+            ((TextBoxBase)sender).SelectAll();
+         }
+      }
+
+      /// <summary>A date field must hold a valid date.</summary>
+      protected virtual void ValidateDateField(object sender, CancelEventArgs e) {
+         Control vField = (Control)sender;
+         if (!(vField is DateTimePicker) && !LibDate.IsValidTextForDate(vField.Text, true)) {
+            e.Cancel = true;
+         }
+      }
+
+      /// <summary>A money field must hold a number; it is shown back with two decimals.</summary>
+      protected virtual void ValidateMoneyField(object sender, CancelEventArgs e) {
+         Control vField = (Control)sender;
+         decimal vValue;
+         if (LibString.Len(vField.Text, true) == 0) {
+            vField.Text = LibBaseApi.PromptZero();
+         } else if (decimal.TryParse(vField.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out vValue)) {
+            vField.Text = LibConvert.NumToString(vValue, 2);
+         } else {
+            LibMsg.Warning(this, "El valor " + vField.Text + " no es un monto válido.");
+            e.Cancel = true;
+         }
+      }
+
+      protected virtual void LeaveNumericField(object sender, EventArgs e) {
+         if (LibString.Len(((Control)sender).Text, true) == 0) {
+            ((Control)sender).Text = LibBaseApi.PromptZero();
+         }
+      }
+
+      protected virtual void GridCurrentCellAcceptedChanges(object sender, CancelEventArgs e) {
+         RealizaLosCalculos();
+      }
+      #endregion
+
+      #region Botones y teclas
+      private void MoveToRecord(bool valPrevious) {
+         try {
+            PreviousOrNextRecord(valPrevious);
+         } catch (Exception vEx) {
+            LibError.Show(vEx);
+         }
+      }
+
+      /// <summary>In Eliminar the user confirms first.</summary>
+      protected virtual void btnStore_Click(object sender, EventArgs e) {
+         try {
+            if (mAction == eAccionSR.Eliminar && !LibMsg.YesNoMsg(this, "¿Desea eliminar este registro?", Text)) {
+               return;
+            }
+            StoreRecord(true);
+         } catch (Exception vEx) {
+            LibError.Show(vEx);
+         }
+      }
+
+      protected virtual void btnExit_Click(object sender, EventArgs e) {
+         Close();
+      }
+
+      /// <summary>Enter moves to the next field, F6 stores (after the field being left is validated), Escape exits.</summary>
+      protected virtual void CheckForSpecialKeys(object sender, KeyEventArgs e) {
+         if (LibBaseApi.EnterLikeTab(this, sender, e.KeyCode)) {
+            e.Handled = true;
+            return;
+         }
+         CheckForSpecialKeysForGrid(sender, e);
+      }
+
+      /// <summary>The keys of a grid, where Enter stays with the grid: F6 stores, Escape exits.</summary>
+      protected void CheckForSpecialKeysForGrid(object sender, KeyEventArgs e) {
+         if (e.KeyCode == Keys.Escape) {
+            btnExit_Click(sender, e);
+         } else if (e.KeyCode == Keys.F6 && btnStore.Visible && btnStore.Enabled) {
+            btnStore.Focus();
+            btnStore_Click(sender, e);
+         }
+      }
+
+      /// <summary>The window that opened this one (the search list) comes back to the front.</summary>
+      protected virtual void LibFrmBaseInput_Closing(object sender, CancelEventArgs e) {
+         if (mCallingForm != null && !mCallingForm.IsDisposed && mCallingForm != LibDefGen.MainForm) {
+            mCallingForm.Activate();
+         }
+      }
+      #endregion
+   }
+}
