@@ -3,6 +3,7 @@ using LibCyretra.DefGen;
 using LibCyretra.FormApi;
 using LibCyretra.Navigator;
 using System.Windows.Forms;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 /// <summary>
 /// Menu entry points for the local-currency table; only static members are used, the private
