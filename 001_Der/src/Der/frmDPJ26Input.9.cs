@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using ActiveReports;
 
 using LibCyretra.Base;
 using LibCyretra.DefGen;

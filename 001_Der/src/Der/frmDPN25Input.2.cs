@@ -20,7 +20,6 @@ namespace Der
     using System.Windows.Forms;
     using XmlReaderWriter;
     using System.Collections.Generic;
-    using ActiveReports.Viewer;
 
     public partial class frmDPN25Input : LibFrmBaseInput
     {      

@@ -5,19 +5,13 @@ using Syncfusion.Windows.Forms.Grid;
 using LibCyretra.Navigator;
 using LibCyretra.DefGen;
 using LibCyretra.Base;
-using DataDynamics.ActiveReports.Export.Excel;
 using LibCyretra.AppServer.Server.Log;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.Toc;
-using DataDynamics.ActiveReports.Extensibility.Export;
-using DataDynamics.ActiveReports.Extensibility.Data;
-using DataDynamics.ActiveReports.Extensibility.Serialization;
 using System.Data.Common;
 #pragma warning disable 105
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DataDynamics.ActiveReports.Viewer;
 #pragma warning restore 105
 #pragma warning disable 105
 using System;
