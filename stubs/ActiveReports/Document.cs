@@ -28,7 +28,7 @@ namespace DataDynamics.ActiveReports.Document {
 
       /// <summary>Draws the page on a surface whose unit is a hundredth of an inch.</summary>
       public void Draw(Graphics g) {
-         using (Font font = new Font("Arial", 8f))
+         using (Font font = new Font("Courier New", 8f))
          using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap)) {
             foreach (PageText item in Items) {
                format.Alignment = item.Alignment == HorizontalAlignment.Right ? StringAlignment.Far :
@@ -70,7 +70,7 @@ namespace DataDynamics.ActiveReports.Document {
          document.Print();
       }
 
-      /// <summary>Writes the pages as a PDF: one page each, its texts in Helvetica 8 at their places.</summary>
+      /// <summary>Writes the pages as a PDF: one page each, its texts in Courier 8 at their places.</summary>
       public void ExportPdf(string fileName) {
          List<long> offsets = new List<long>();
          using (FileStream file = new FileStream(fileName, FileMode.Create)) {
@@ -92,12 +92,11 @@ namespace DataDynamics.ActiveReports.Document {
             }
             obj("<< /Type /Catalog /Pages 2 0 R >>");
             obj("<< /Type /Pages /Kids [" + kids + "] /Count " + Pages.Count + " >>");
-            obj("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>");
+            obj("<< /Type /Font /Subtype /Type1 /BaseFont /Courier /Encoding /WinAnsiEncoding >>");
             foreach (Page page in Pages) {
                StringBuilder content = new StringBuilder();
                foreach (PageText item in page.Items) {
-                  // Each character is taken as 0.525 em (Helvetica's figures are 0.556 em) to place aligned text.
-                  double width = item.Text.Length * 4.2, x = item.Bounds.Left * 0.72;
+                  double width = item.Text.Length * 4.8, x = item.Bounds.Left * 0.72;
                   if (item.Alignment == HorizontalAlignment.Right) {
                      x += item.Bounds.Width * 0.72 - width;
                   } else if (item.Alignment == HorizontalAlignment.Center) {
