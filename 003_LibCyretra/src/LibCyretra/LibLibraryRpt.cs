@@ -1,8 +1,14 @@
 using System;
 using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using System.Text;
+using DataDynamics.ActiveReports;
+using DataDynamics.ActiveReports.Document;
 using System.Windows.Forms;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
+using LibCyretra.Reportes;
 
 namespace LibCyretra {
    public class LibLibraryRpt {
@@ -87,6 +93,31 @@ namespace LibCyretra {
          vlIGPrintTest.Title = "Traslado de Licencia";
          vlIGPrintTest.PrintReport();
          vlIGPrintTest.Dispose();
+      }
+
+      /// <summary>
+      /// Prints a text file through the generic report, a line per row; lines marked as titles
+      /// (LibARGenericReport.MarkOfTitle) print without the mark.
+      /// </summary>
+      public static void PrintGenericTextFile(ePrintingDevice valDevice, string valTitle, string valFileName, bool valLandscape, bool valDeleteFileAfterPrint) {
+         ActiveReport3 vRpt = new ActiveReport3();
+         if (LibARReport.LoadLayout(vRpt, LibWorkPaths.PathOfRpxFile("rpxGenericTextFile", valTitle, true, LibDefGen.ProgramInfo.ProgramInitials))) {
+            DataTable vLines = new DataTable();
+            vLines.Columns.Add("Linea");
+            foreach (string vLine in File.ReadAllLines(valFileName, Encoding.Default)) {
+               vLines.Rows.Add(vLine.StartsWith(LibARGenericReport.MarkOfTitle) ? vLine.Substring(LibARGenericReport.MarkOfTitle.Length) : vLine);
+            }
+            LibARReport.ConfigDataSource(vRpt, vLines);
+            LibARReport.ConfigLabel(vRpt, "lblTituloDelReporte", valTitle);
+            LibARReport.ConfigLabel(vRpt, "lblFechaYHoraDeEmision", LibARReport.PromptEmittedOnDateAtHour);
+            LibARReport.ConfigFieldStr(vRpt, "txtLinea", "", "Linea");
+            LibReport.ConfigHeader(vRpt, "", "lblFechaYHoraDeEmision", "lblTituloDelReporte", "txtNroDePagina", "");
+            LibGraphPrnMargins.SetGeneralMargins(vRpt, valLandscape ? PageOrientation.Landscape : PageOrientation.Portrait);
+            LibReport.SendReportToDevice(vRpt, 1, valDevice, valTitle, true, eExportFileFormat.PDF, "", false);
+            if (valDeleteFileAfterPrint) {
+               LibIO.DeleteFile(valFileName);
+            }
+         }
       }
    }
 }

@@ -198,6 +198,17 @@ namespace LibCyretra.DefGen {
          return result;
       }
 
+      /// <summary>
+      /// The layout of a report: as shipped (OriginalReportDir, else the original reports folder) or
+      /// the user's copy, kept under the report's name (UserReportDir, else the user reports folder).
+      /// </summary>
+      public static string PathOfRpxFile(string valRpxFileName, string valReportName, bool valReturnPathOfOriginal, string valProgramInitials) {
+         if (valReturnPathOfOriginal) {
+            return (LibString.Len(OriginalReportDir) > 0 ? OriginalReportDir : PathOfReports(valProgramInitials, true)) + valRpxFileName + ".rpx";
+         }
+         return (LibString.Len(UserReportDir) > 0 ? UserReportDir : PathOfReports(valProgramInitials, false)) + valReportName + ".rpx";
+      }
+
       private static string PathOfReport(string valProgramInitials, string valCvsDriveAndFolderName, string valCvsModule, bool valReturnPathOfOriginal, bool valReturnPathWithOutCheck) {
          string result = "";
          string vlFolderOriginalOrUser = FolderNameOriginalOrUser(valReturnPathOfOriginal);
