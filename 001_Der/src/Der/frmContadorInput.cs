@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LibCyretra.Base;
 using LibCyretra.CuadroGenerico;
-using LibCyretra.ReportesActiveReports;
 using LibCyretra.DefGen;
 using LibCyretra.Navigator;
 using Der;
