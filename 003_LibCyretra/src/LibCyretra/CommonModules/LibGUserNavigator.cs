@@ -5,13 +5,19 @@ using LibCyretra.Navigator;
 using LibDb;
 
 namespace LibCyretra.CommonModules {
-   /// <summary>The program's users: name and status (active or not, stored in its one-character form).</summary>
-   public class LibGUserNavigator : LibBaseNavigator {
+   /// <summary>The program's users: name, status (active or not, stored in its one-character form), password
+   /// (stored as its hash) and whether the user is a supervisor (granted every action).</summary>
+   public partial class LibGUserNavigator : LibBaseNavigator {
       private string mUserName;
       private string mStatus;
+      private string mPassword;
+      private bool mIsSuperviser;
 
       public string UserName { get { return mUserName; } set { mUserName = LibString.Mid(value, 0, 10); } }
       public string Status { get { return mStatus; } set { mStatus = value; } }
+
+      public string Password { get { return mPassword; } set { mPassword = value; } }
+      public bool IsSuperviser { get { return mIsSuperviser; } set { mIsSuperviser = value; } }
 
       public string GetFN_UserName() { return "UserName"; }
       public string GetFN_Status() { return "Status"; }
@@ -24,17 +30,22 @@ namespace LibCyretra.CommonModules {
       public override void ClrRecord() {
          UserName = "";
          Status = LibConvert.EnumToDbValue(0);
+         Password = HashOfPassword("");
+         IsSuperviser = false;
          NombreOperador = LibCurrentUser.UserName;
          FechaUltimaModificacion = LibDate.Today();
       }
 
       public override bool RecordWasModifiedByCurrentUser() {
-         return FieldIsNullOrDifferentTo(GetFN_UserName(), UserName) || FieldIsNullOrDifferentTo(GetFN_Status(), Status);
+         return FieldIsNullOrDifferentTo(GetFN_UserName(), UserName) || FieldIsNullOrDifferentTo(GetFN_Status(), Status)
+            || FieldIsNullOrDifferentTo("Password", Password) || FieldIsNullOrDifferentTo("IsSuperviser", IsSuperviser);
       }
 
       public override void SetDataSetWithValues(eAccionSR valAction) {
          mDataRow[GetFN_UserName()] = UserName;
          mDataRow[GetFN_Status()] = Status;
+         mDataRow["Password"] = Password;
+         mDataRow["IsSuperviser"] = LibConvert.BoolToSN(IsSuperviser);
          mDataRow[GetFN_NombreOperador()] = NombreOperador;
          mDataRow[GetFN_FechaUltimaModificacion()] = FechaUltimaModificacion;
       }
@@ -45,13 +56,16 @@ namespace LibCyretra.CommonModules {
          }
          if (ColumnInTable(GetFN_UserName())) { UserName = LibConvert.ToStr(mDataRow[GetFN_UserName()]); }
          if (ColumnInTable(GetFN_Status())) { Status = LibConvert.ToStr(mDataRow[GetFN_Status()]); }
+         if (ColumnInTable("Password")) { Password = LibConvert.ToStr(mDataRow["Password"]); }
+         if (ColumnInTable("IsSuperviser")) { IsSuperviser = LibConvert.SNToBool(LibConvert.ToStr(mDataRow["IsSuperviser"])); }
          if (ColumnInTable(GetFN_NombreOperador())) { NombreOperador = LibConvert.ToStr(mDataRow[GetFN_NombreOperador()]); }
          if (ColumnInTable(GetFN_FechaUltimaModificacion())) { FechaUltimaModificacion = LibConvert.ToDate(mDataRow[GetFN_FechaUltimaModificacion()]); }
       }
 
       public override string SQLCreateTable() {
          return Sql.CreateTable(GetTableName()) + " (" + GetFN_UserName() + Sql.VarCharTypeForDb(10) + " NOT NULL, "
-            + GetFN_Status() + Sql.CharTypeForDb(1) + " NOT NULL, " + GetFN_NombreOperador() + Sql.VarCharTypeForDb(10) + ", "
+            + GetFN_Status() + Sql.CharTypeForDb(1) + " NOT NULL, Password" + Sql.VarCharTypeForDb(64) + ", IsSuperviser" + Sql.CharTypeForDb(1) + ", "
+            + GetFN_NombreOperador() + Sql.VarCharTypeForDb(10) + ", "
             + GetFN_FechaUltimaModificacion() + Sql.DateTypeForDb() + ", " + GetFN_TimeStamp() + Sql.TimeStampTypeForDb() + ")";
       }
    }

@@ -1,6 +1,6 @@
 namespace LibCyretra.DefGen {
    /// <summary>The user logged in to the program; records are stamped with this name.</summary>
-   public class LibCurrentUser {
+   public partial class LibCurrentUser {
       private static string mUserName = "";
 
       public static string UserName {
