@@ -2,7 +2,7 @@ using System;
 using LibCyretra.Base;
 
 namespace LibCyretra.DefGen {
-   public class LibSpecialSession {
+   public partial class LibSpecialSession {
 
       #region facilidades para pruebas de desarrolladores
 

@@ -176,7 +176,7 @@ namespace LibCyretra.Protection
          ProcessStartInfo phProcess = new ProcessStartInfo();
          string pathTORVATRO = "";
          // The debug build path is used only when running from the IDE and the directory exists.
-         // Otherwise the versioned install path is used.
+         // Otherwise TORVATRO is the one installed beside the program.
          if(LibApp.IsRunningFromIde()) {
             pathTORVATRO = LibNetDir() + "TORVATRO\\TORVATRO\\bin\\Debug\\";
             if(!LibIO.DirExists(pathTORVATRO)) {
@@ -184,7 +184,7 @@ namespace LibCyretra.Protection
             }
          }
          if(pathTORVATRO.Length == 0) {
-            pathTORVATRO = Path.Combine(LibIO.GetProgramFilesCyretraDir(), "Bin\\GS\\v" + valVersion.Trim());
+            pathTORVATRO = LibApp.AppPath();
          }
          phProcess.FileName = Path.Combine(pathTORVATRO, "TORVATRO.exe");
          return phProcess;
