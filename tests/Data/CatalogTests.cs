@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests.Data {
    /// <summary>The catalog tables created and filled from the shipped files the way clsControlVersion.CreateTables does.</summary>
+   [Collection("Database")]
    public class CatalogTests {
       private static readonly object mLock = new object();
       private static bool mCreated;

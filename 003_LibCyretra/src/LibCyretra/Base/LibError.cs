@@ -21,6 +21,8 @@ namespace LibCyretra.Base
         public static string ProgramVersion { get { return mProgramVersion; } set { mProgramVersion = value; } }
         public static string DataBaseVersion { get { return mDataBaseVersion; } set { mDataBaseVersion = value; } }
         public static string ProgramName { get { return mProgramName; } set { mProgramName = value; } }
+        /// <summary>The company the program is working on (the program sets it when one is chosen).</summary>
+        public static string CurrentCompanyName { get; set; }
 
         public static void Show(Exception valEx)
         {

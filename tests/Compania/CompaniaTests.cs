@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Der;
+using LibCyretra.DefGen;
+using LibDb;
+using Xunit;
+
+namespace Tests.Compania {
+   /// <summary>The taxpayer jobs through clsCompaniaNav and its access list, on a database of their own.</summary>
+   [Collection("Database")]
+   public class CompaniaTests {
+      private static string mConnection;
+
+      public CompaniaTests() {
+         if (mConnection == null) {
+            LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2024, 1, 1), "12:00 A.M.", "", "VE", 0);
+            mConnection = "Data Source=" + Path.Combine(Harness.NewFolder("compania"), "Der.db");
+            Db.ConnectionString = mConnection;
+            new clsCompaniaNav().CreateTable(false);
+            new LibCompanySecurityNav(new clsCompaniaNav().GetTableName(), "Codigo", "").CreateTable(false);
+            Db.Execute("CREATE TABLE IGDer_Forma02 (ConsecutivoCompania NUMERIC(10,0))");
+         }
+         Db.ConnectionString = mConnection;
+         LibCurrentUser.UserName = "JEFE";
+         LibCurrentUser.IsSuperviser = true;
+      }
+
+      /// <summary>Inserts as frmCompaniaInput does: the next code, then the access list of the new code.</summary>
+      private static clsCompaniaNav Inserta(string valNombre, string valRif, string valUsuarios) {
+         string vMessage;
+         clsCompaniaNav vNav = new clsCompaniaNav();
+         vNav.ClrRecord();
+         vNav.Codigo = vNav.GeneraElProximoCodigo();
+         vNav.Nombre = valNombre;
+         vNav.NumeroDeRIF = valRif;
+         Assert.True(vNav.InsertRecord(out vMessage), vMessage);
+         LibCompanySecurityNav vSecurity = new LibCompanySecurityNav(vNav.GetTableName(), "Codigo", "");
+         vSecurity.ClrRecord();
+         vSecurity.CompanyCode = vNav.Codigo;
+         vSecurity.SetUsersWithAccess(valUsuarios);
+         Assert.True(vSecurity.InsertRecord(out vMessage), vMessage);
+         return vNav;
+      }
+
+      [Fact]
+      public void ATaxpayerIsInsertedConsultedAndModified() {
+         clsCompaniaNav vNueva = new clsCompaniaNav();
+         vNueva.ClrRecord();
+         vNueva.Codigo = vNueva.GeneraElProximoCodigo();
+         vNueva.Nombre = "Alfa, C.A.";
+         vNueva.NumeroDeRIF = "J000000011";
+         vNueva.TipoDeTarifa = eTipoDeTarifa.TarifaN3;
+         vNueva.PorcentajeTarifa3 = 50;
+         vNueva.MesDeCierre = 6;
+         vNueva.DiaDeCierre = 30;
+         string vMessage;
+         Assert.True(vNueva.InsertRecord(out vMessage), vMessage);
+         Assert.True(vNueva.ConsecutivoCompania > 0);
+
+         clsCompaniaNav vNav = new clsCompaniaNav();
+         Assert.True(vNav.SearchByCodigo(vNueva.Codigo, true));
+         Assert.Equal(vNueva.ConsecutivoCompania, vNav.ConsecutivoCompania);
+         Assert.Equal(eTipoPorcentaje3.P50, vNav.TipoPorcentaje3);
+         Assert.Equal(30, vNav.DiaDeCierre);
+         Assert.False(vNav.RecordWasModifiedByCurrentUser());
+         vNav.Nombre = "Alfa Dos, C.A.";
+         Assert.True(vNav.RecordWasModifiedByCurrentUser());
+         Assert.True(vNav.UpdateRecord(eAccionSR.Modificar, out vMessage), vMessage);
+         Assert.True(new clsCompaniaNav().SearchByNombre("Alfa Dos, C.A.", false));
+      }
+
+      [Fact]
+      public void ATaxpayerWithoutNameOrWithACodeInUseIsRefused() {
+         clsCompaniaNav vPrimera = Inserta("Beta, S.R.L.", "J000000022", "Todos");
+         string vMessage;
+         clsCompaniaNav vNav = new clsCompaniaNav();
+         vNav.ClrRecord();
+         vNav.Codigo = vPrimera.Codigo;
+         vNav.NumeroDeRIF = "J000000023";
+         Assert.False(vNav.InsertRecord(out vMessage));
+         Assert.Contains(vNav.MsgRequiredField("Razón Social"), vMessage);
+         Assert.Contains(vNav.MsgFieldValueAlreadyExist("Código"), vMessage);
+         Assert.False(new clsCompaniaNav().SearchByFieldString("NumeroDeRIF", "J000000023", false));
+      }
+
+      [Fact]
+      public void ATaxpayerIsDeletedWithItsAccessListUnlessItHasReturns() {
+         clsCompaniaNav vConPlanilla = Inserta("Gamma, C.A.", "J000000033", "Todos");
+         Db.Execute("INSERT INTO IGDer_Forma02 (ConsecutivoCompania) VALUES (" + vConPlanilla.ConsecutivoCompania + ")");
+         Assert.False(vConPlanilla.CanBeChoosen(eAccionSR.Eliminar, false));
+
+         clsCompaniaNav vNav = Inserta("Delta, C.A.", "J000000044", "Todos");
+         Assert.True(vNav.CanBeChoosen(eAccionSR.Eliminar, false));
+         vNav.DeleteRecord();
+         Assert.False(new clsCompaniaNav().SearchByCodigo(vNav.Codigo, false));
+         Assert.False(new LibCompanySecurityNav(vNav.GetTableName(), "Codigo", "").SearchByCompanyCode(vNav.Codigo, false));
+      }
+
+      [Fact]
+      public void ChangingTheCodeKeepsTheTaxpayerAndItsAccessList() {
+         clsCompaniaNav vOtra = Inserta("Epsilon, C.A.", "J000000055", "Todos");
+         clsCompaniaNav vNueva = Inserta("Zeta, C.A.", "J000000066", "ANA");
+         clsCompaniaNav vNav = new clsCompaniaNav();
+         Assert.True(vNav.SearchByConsecutivoCompania(vNueva.ConsecutivoCompania, true));
+         string vMessage;
+         vNav.Codigo = vOtra.Codigo;
+         Assert.False(vNav.UpdateRecord(eAccionSR.Update, out vMessage));
+         vNav.Codigo = "Z-100";
+         Assert.True(vNav.UpdateRecord(eAccionSR.Update, out vMessage), vMessage);
+         Assert.True(new clsCompaniaNav().SearchByConsecutivoCompania(vNueva.ConsecutivoCompania, true));
+         LibCompanySecurityNav vSecurity = new LibCompanySecurityNav(vNav.GetTableName(), "Codigo", "");
+         Assert.True(vSecurity.SearchByCompanyCode("Z-100", true));
+         Assert.StartsWith("ANA", vSecurity.UsersWithAccess);
+      }
+
+      [Fact]
+      public void OnlyTheUsersOnATaxpayersAccessListMayChooseIt() {
+         clsCompaniaNav vSoloAna = Inserta("Eta, C.A.", "J000000077", "ANA");
+         LibCurrentUser.IsSuperviser = false;
+         LibCurrentUser.UserName = "PEDRO";
+         Assert.False(vSoloAna.CanBeChoosen(eAccionSR.Consultar, false));
+         LibCurrentUser.UserName = "ANA";
+         Assert.True(vSoloAna.CanBeChoosen(eAccionSR.Consultar, false));
+      }
+
+      [Fact]
+      public void TheChosenTaxpayerBecomesTheCurrentOne() {
+         clsCompaniaNav vNav = Inserta("Theta, C.A.", "J000000088", "Todos");
+         Inserta("Iota, C.A.", "J000000099", "Todos");
+         using (frmCompaniaEscoger vForm = new frmCompaniaEscoger()) {
+            vForm.Shown += delegate {
+               ((TextBox)vForm.Controls.Find("txtBuscar", true)[0]).Text = "thet";
+               ((Button)vForm.Controls.Find("btnEscoger", true)[0]).PerformClick();
+            };
+            Assert.True(vForm.InitLookAndFeelAndShow(true));
+         }
+         Assert.Equal(vNav.Codigo, clsCompaniaActual.Codigo);
+         Assert.Equal("Theta, C.A.", clsCompaniaActual.Nombre);
+         Assert.Equal(vNav.ConsecutivoCompania, clsCompaniaActual.ConsecutivoCompania);
+      }
+   }
+}
