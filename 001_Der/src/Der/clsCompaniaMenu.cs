@@ -87,9 +87,9 @@ namespace Der {
             return;
          }
          bool definitivoElPedir = false;
-         // With this setting the choose screen is shown as a required prompt rather than an
-         // optional one.
-         if ( clsParametrosGeneralesActual.FormaDeEscogerCompania == LibCyretra.Aspel.DerConfiguracion.LibEForzarPedirEscogerCompania.PedirSiyNoExisteEmpresa) {
+         // With no taxpayer chosen yet the choose screen is shown as a required prompt rather
+         // than an optional one.
+         if (clsCompaniaActual.ConsecutivoCompania == 0) {
             definitivoElPedir = true;
          }
          frmCompaniaEscoger frmEscoger = new frmCompaniaEscoger();

@@ -2048,7 +2048,7 @@ namespace Der
 			txtCodigoPais.Text                   = insCompania.CodigoPais;
 			// Country name and local currency are looked up from the code rather than stored; an
 			// unknown code or a country with no currency valid today leaves them empty.
-			lneNombrePais.Text                   = insCompania.NombrePais( txtCodigoPais.Text );
+			lneNombrePais.Text                   = NombrePais( txtCodigoPais.Text );
 			lneMonedaLocal.Text                  = MonedaLocal( txtCodigoPais.Text );
 			txtLastModified.Text                 = insCompania.TextDateLastModifiedForInput();
 			// On insert no security record exists yet, so the checked list is marked from the
