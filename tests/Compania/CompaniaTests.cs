@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.Compania {
    /// <summary>The taxpayer jobs through clsCompaniaNav and its access list, on a database of their own.</summary>
-   [Collection("Database")]
+   [Collection("Db")]
    public class CompaniaTests {
       private static string mConnection;
 
