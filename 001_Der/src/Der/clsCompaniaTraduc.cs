@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using LibCyretra.Reportes;
 using LibCyretra.Base;
-using Ccl.Nomina; 
-using LibCyretra.Comun.Compania;
 
 namespace Der
 {
@@ -318,7 +316,7 @@ namespace Der
                // Fills the Venezuelan identity box only when the company's own nationality is
                // Venezolana. Otherwise ten spaces keep the box blank, so the number shows in only
                // one of the two boxes.
-               if (clsCompaniaActual.Nacionalidad == Ccl.Nomina.eTipoDeNacionalidad.Venezolana)
+               if (clsCompaniaActual.Nacionalidad == eTipoDeNacionalidad.Venezolana)
                {
                   refVarEspecial.SetContentString(clsCompaniaActual.CedulaDeIdentidad);
                }
@@ -331,7 +329,7 @@ namespace Der
             {
                // Mirror of CIVENEZOLANATURAL for Extranjera. Note that this tests Nacionalidad,
                // not RLNacionalidad.
-               if (clsCompaniaActual.Nacionalidad == Ccl.Nomina.eTipoDeNacionalidad.Extranjera)
+               if (clsCompaniaActual.Nacionalidad == eTipoDeNacionalidad.Extranjera)
                {
                   refVarEspecial.SetContentString(clsCompaniaActual.CedulaDeIdentidad);
                }
@@ -344,7 +342,7 @@ namespace Der
             {
                // When the nationality does not match, a single space is set instead of the
                // 8-position array.
-               if (clsCompaniaActual.Nacionalidad == Ccl.Nomina.eTipoDeNacionalidad.Venezolana)
+               if (clsCompaniaActual.Nacionalidad == eTipoDeNacionalidad.Venezolana)
                {
                   refVarEspecial.SetContentArray(clsCompaniaActual.CedulaDeIdentidad, 8);
                }
@@ -355,7 +353,7 @@ namespace Der
             }
             else if (refVarEspecial.FieldName == LibString.UCase(insComp.GetFN_CedulaDeIdentidad()) || LibString.S1IsEqualToS2(refVarEspecial.FieldName, "CedulaSeparadaExtranjera"))
             {
-               if (clsCompaniaActual.Nacionalidad == Ccl.Nomina.eTipoDeNacionalidad.Extranjera)
+               if (clsCompaniaActual.Nacionalidad == eTipoDeNacionalidad.Extranjera)
                {
                   refVarEspecial.SetContentArray(clsCompaniaActual.CedulaDeIdentidad, 8);
                }
