@@ -1,4 +1,5 @@
 using LibCyretra.CommonModules;
+using LibCyretra.DefGen;
 
 namespace Der {
 	public class clsUsuarioActual : LibCurrentUser {
