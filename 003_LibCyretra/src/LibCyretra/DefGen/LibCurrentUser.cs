@@ -1,11 +1,14 @@
 namespace LibCyretra.DefGen {
    /// <summary>The user logged in to the program; records are stamped with this name.</summary>
-   public class LibCurrentUser {
+   public partial class LibCurrentUser {
       private static string mUserName = "";
 
       public static string UserName {
          get { return mUserName; }
          set { mUserName = value ?? ""; }
       }
+
+      /// <summary>The logged-in user is the supervisor: every company and action is open to him.</summary>
+      public static bool IsSuperviser { get; set; }
    }
 }
