@@ -1,15 +1,5 @@
 #region Using directives
 using System.Xml.Serialization;
-using LibCyretra.Aos.Base;
-using LibCyretra.Aos.Dll.Wrapper;
-using LibCyretra.Aos.DefGen;
-using LibCyretra.Aos.DB;
-using LibCyretra.Aos.Catching;
-using LibCyretra.Aos.BusinessLogic;
-using LibCyretra.Aos.Base.Report;
-using Cyretra.Adm.DataIntegration;
-using Cyretra.Saw.Lib;
-using LibCyretra.Aos.Dll;
 #endregion
 
 

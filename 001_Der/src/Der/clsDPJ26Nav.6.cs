@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlTypes;
 using LibCyretra.Base;
-using LibCyretra.Db.Base;
 using LibDb;
 
 namespace Der

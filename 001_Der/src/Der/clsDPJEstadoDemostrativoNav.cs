@@ -3,8 +3,6 @@ using LibCyretra.DefGen;
 using LibCyretra.Base;
 using LibCyretra.DB;
 using LibCyretra.Navigator;
-using LibCyretra.Validation;
-using DerDatos;
 
 
 namespace Der

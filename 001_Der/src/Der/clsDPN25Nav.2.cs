@@ -1,7 +1,6 @@
 using System;
 using LibCyretra.Base;
 using LibCyretra.Navigator;
-using LibCyretra.Base.LinkTable;
 using System.Windows.Forms;
 using Der;
 

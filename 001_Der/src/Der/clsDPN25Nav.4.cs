@@ -1,40 +1,6 @@
 using System.Windows.Forms;
-using LibCyretra.Aos.Base;
-using LibCyretra.Aos.Catching;
-using LibCyretra.Aos.Cluster;
-using LibCyretra.Aos.UI.Mvvm.Command;
-using LibCyretra.Aos.DefGen;
-using LibCyretra.Aos.Dsm;
-using LibCyretra.Aos.Dsm.Auxiliar;
-using LibCyretra.Aos.DataBaseLayer;
-using LibCyretra.Aos.Base.Auxiliar;
-using Gu.Aos.ExterC;
-using LibCyretra.Aos.Gui;
-using LibCyretra.Aos.HelpDocSys;
 using LibCyretra.Navigator;
-using LibCyretra.Aos.UI.Mvvm.Messaging;
-using LibCyretra.Aos.Utils;
-using LibCyretra.Der.InformesManager;
-using LibCyretra.Der.LibSeniat.ArchivoPlano;
-using LibCyretra.Der.LibSeniat.ArchivoPlano.ArchivosForma;
-using LibCyretra.Der.LibSeniat.ArchivoPlano.FormatosArchivo;
-using LibCyretra.Aos.Settings;
-using LibCyretra.Navigator.Transaction;
-using LibCyretra.Dal.ReporteArt;
-using LibCyretra.Dal.NewInfoReport;
-using LibCyretra.Der.Printing;
-using LibCyretra.Dal.MigrationVersions;
-using LibCyretra.Dal;
-using LibCyretra.Der.ProcessManager;
-using LibCyretra.Dal.Connection;
-using LibCyretra.Bpm.Manager.Modules;
-using LibCyretra.Aos.Info;
 
-using LibCyretra.Der.Manager;
-using LibCyretra.Der.LibSenPatWeb;
-using LibCyretra.Der.LibSenPatWeb.XmlFormatoVH;
-using LibCyretra.Dal.ConfiguracionRegistracion;
-using LibCyretra.Der.LibSenPatWeb.UICalculadoraImpuestoTotal;
 
 namespace Der
 {

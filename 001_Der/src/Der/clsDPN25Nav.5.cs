@@ -2,8 +2,6 @@
 
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using LibCyretra.DesktopWindows.BarFormButton;
-using LibCyretra.DesktopWindows.CustomControls;
 using LibCyretra.Navigator;
 
 #endregion    // Using

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using LibCyretra.Base;
-using LibCyretra.Data;
 using Der;
 
 namespace Der

@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
 using LibCyretra;
-using LibCyretra.Aos.Base;
-using LibCyretra.Aos.DefGen;
 using LibCyretra.Navigator;
-using LibTextTable;
-using LibCyretra.Aos.SatBaseForms;
 
 namespace Der
 {

@@ -3,9 +3,7 @@ using LibCyretra.CommonModules;
 using LibCyretra.DefGen;
 using LibCyretra.DB;
 using LibDb;
-using LibCyretra.Boss.AppContainer.Windows;
 using LibCyretra.Navigator;
-using LibCyretra.Boss.AppContainer;
 using Der;
 
 using LibCyretra.Base;

@@ -1,7 +1,5 @@
-using LibCyretra.Windows;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using LibCyretra.Imagenes;
 using LibCyretra.Reportes;
 
 namespace Der

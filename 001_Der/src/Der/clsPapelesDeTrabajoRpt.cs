@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using LibCyretra.Windows;
 using LibCyretra.DefGen;
 using DataDynamics.ActiveReports;
 using LibCyretra.Reportes;

@@ -2,13 +2,6 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 
 using LibCyretra.Navigator;
-using LibCyretra.Aos.Base;
-using LibCyretra.Aos.DefGen;
-using LibCyretra.Aos.UI.Win;
-using LibCyretra.Aos.UI.InterfazGrafica.GenGiraff;
-using LibCyretra.Aos.Dal.OleDb;
-using LibCyretra.Aos.Forms;
-using LibCyretra.Aos.Win;
 
 namespace Der
 {

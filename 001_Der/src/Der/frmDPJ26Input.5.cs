@@ -1,19 +1,7 @@
 namespace Der {
     using System.Windows.Forms;
     using LibCyretra.Navigator;
-    using com.cyretra.documentaelectronica;
-    using LibCyretra.Aos.DefGen;
-    using LibCyretra.Aos.Base;
-    using LibCyretra.Navigator.Global;
-    using LibCyretra.Printer;
     using Syncfusion.Windows.Forms.Grid;
-    using LibCyretra.Aos.Dal;
-    using LibCyretra.Aos.UI.Mvvm.View;
-    using LibCyretra.Aos.Base.Report;
-    using LibCyretra.Aos.DefGen.WinStyle;
-    using LibCyretra.Aos.UI.Mvvm.Messaging;
-    using LibCyretra.Aos.Base.Report.EF;
-    using LibCyretra.Aos.Catching;
 
     public partial class frmDPJ26Input : LibFrmBaseInput {
 

@@ -1,6 +1,4 @@
 using LibCyretra.DefGen;
-using LibCyretra.Forms.Events;
-using LibCyretra.I18n;
 using LibCyretra.Navigator;
 using Syncfusion.Windows.Forms.Grid;
 namespace Der

@@ -1,7 +1,6 @@
 using LibCyretra.Base;
 using LibCyretra.DefGen;
 using LibCyretra.Navigator;
-using LibReporting;
 using Syncfusion.Windows.Forms.Grid;
 using System.Resources;
 using System.Windows.Forms;

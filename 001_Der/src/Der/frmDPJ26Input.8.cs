@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using LibCyretra.Resource;
 using Der;
 
 namespace Der

@@ -1,21 +1,8 @@
 using System;
 using System.Windows.Forms;
-using LibCyretra.Aos.Base;
-using LibCyretra.Aos.BusinessLogic;
-using LibCyretra.Aos.Catching;
-using LibCyretra.Aos.DefGen;
-using LibCyretra.Aos.UI;
-using LibCyretra.Cyretra.Der.BLL.BusinessComponent;
-using LibCyretra.Cyretra.Der.Report;
-using LibCyretra.Cyretra.General.Business.Logic;
 using LibCyretra.Navigator;
-using LibCyretra.Report;
-using LibCyretra.Report.PreviewAndPrinter;
-using LibCyretra.Report.PreviewAndPrinter.WithNoViewer;
 using Syncfusion.Windows.Forms.Grid;
 using LibCyretra.Base;
-using LibCyretra.Cyretra.BRE.BLL.Services;
-using LibCyretra.Aos.Catching.Source;
 
 namespace Der {
 	public partial class frmDPJ26Input: LibCyretra.Navigator.LibFrmBaseInput {

@@ -1,16 +1,8 @@
 namespace Der
 {
-    using LibCyretra.Navigador;
-    using LibCyretra.Navigador.Helpers;
-	using Navigator;
-    using LibCyretra.Libreria.Persistencia;
-    using LibCyretra.Libreria;
-    using LibCyretra.Aos.UI;
     using LibCyretra.Navigator;
-    using LibCyretra.Navigator.TinyMessengers;
     using Microsoft.CSharp;
     using Syncfusion.Windows.Forms.Grid;
-    using Syncfusion.Windows.Forms.Grid.GridVisualStyles;
     using System;
     using System.CodeDom.Compiler;
     using System.ComponentModel;
@@ -18,7 +10,6 @@ namespace Der
     using System.Drawing;
     using System.Resources;
     using System.Windows.Forms;
-    using XmlReaderWriter;
     using System.Collections.Generic;
 
     public partial class frmDPN25Input : LibFrmBaseInput

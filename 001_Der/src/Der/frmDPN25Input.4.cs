@@ -1,12 +1,7 @@
 using System.Windows.Forms;
 using LibCyretra.Navigator;
-using LibCyretra.Navigator.Forms;
-using LibCyretra.Windows.DataBinding;
 using LibCyretra.Base;
-using LibCyretra.ListDataSource;
-using LibCyretra.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using LibCyretra.Windows.Functions;
 namespace Der
 {
     public partial class frmDPN25Input : LibCyretra.Navigator.LibFrmBaseInput

@@ -1,7 +1,5 @@
 namespace Der
 {
-    using LibCyretra.Aos.Catching;
-    using LibCyretra.Aos.DefGen;
     using LibCyretra.Navigator;
     using Syncfusion.Windows.Forms.Grid;
     using System.Windows.Forms;

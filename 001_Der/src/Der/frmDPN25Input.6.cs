@@ -1,12 +1,6 @@
 using System.Windows.Forms;
 using LibCyretra.Base;
-using LibCyretra.Database;
-using LibCyretra.Navigator.St;
-using LibCyretra.Navigator.Nav;
 using LibCyretra.Navigator;
-using ImplFR;
-using Gestion;
-using SyncfusionCtrl;
 using DefGen = LibCyretra.DefGen;
 using LibCyretra.DefGen;
 

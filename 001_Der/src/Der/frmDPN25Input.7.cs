@@ -2,17 +2,10 @@ using System;
 using Syncfusion.Windows.Forms.Grid;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using LibCyretra.Navigator.Tables;
-using LibCyretra.Reports;
 using System.Xml.XPath;
 using LibCyretra.Navigator;
 using System.Windows.Forms;
-using LibCyretra.Base.Builds;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using System.Windows.Forms.VisualStyles;
-using LibCyretra.Navigator.Controls;
-using LibCyretra.Navigator.Generics;
-using LibCyretra.Navigator.Security;
 
 namespace Der
 {

@@ -5,7 +5,6 @@ using Syncfusion.Windows.Forms.Grid;
 using LibCyretra.Navigator;
 using LibCyretra.DefGen;
 using LibCyretra.Base;
-using LibCyretra.AppServer.Server.Log;
 using DataDynamics.ActiveReports.Document;
 using System.Data.Common;
 #pragma warning disable 105

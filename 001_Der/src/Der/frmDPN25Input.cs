@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using LibCyretra.Base;
-using LibCyretra.Data;
 using Syncfusion.Windows.Forms.Grid;
-using LibCyretra.Printing;
 using LibCyretra.Navigator;
-using LibCyretra.Security;
 
 namespace Der
 {

@@ -6,8 +6,6 @@ using LibCyretra.Base;
 using LibCyretra.DB;
 using LibCyretra.Navigator;
 using LibCyretra.Reportes;
-using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Document;
 
 namespace Der {
 	/// <summary>

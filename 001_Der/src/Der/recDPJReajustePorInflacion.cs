@@ -1,4 +1,3 @@
-using LibCyretra.Config;
 using System.Windows.Forms;
 
 namespace Der
