@@ -2,6 +2,7 @@ using System;
 using LibCyretra.Base;
 using LibCyretra.Navigator;
 using LibDb;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der {
     public partial class clsDPN25Nav : LibBaseNavigator {
@@ -43,7 +44,7 @@ namespace Der {
         /// </summary>
         decimal EnriqNetoOPerdidaFiscal() {
             decimal mMonto = 0;
-            if (clsCompaniaActual.TipoDeTarifa == eTipoDeTarifa.TarifaN1NoAgricola) {
+            if (clsCompaniaActual.TipoDeTarifa == eTipoDeTarifa.TarifaN1) {
                 mMonto = EnriqoPerdidaFiscalTerritorial;
             } else {
                 mMonto = ArrayDPNEstadoDemostrativo[66].DatosContables;
@@ -64,7 +65,7 @@ namespace Der {
         /// </summary>
         decimal ValorDeLaCasilla4() {
             decimal mMonto = 0;
-            if (clsCompaniaActual.TipoDeTarifa == eTipoDeTarifa.TarifaN1NoAgricola) {
+            if (clsCompaniaActual.TipoDeTarifa == eTipoDeTarifa.TarifaN1) {
                 mMonto = EnriqoPerdidaFiscalExtraTerrit;
             } else {
                 mMonto = ArrayDPNEstadoDemostrativoFET[4].DatosContables;

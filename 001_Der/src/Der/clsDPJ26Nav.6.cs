@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlTypes;
 using LibCyretra.Base;
 using LibDb;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der
 {
@@ -11,7 +12,7 @@ namespace Der
         private void CalculaTotalImpuestoDelEjercicio()
         {
             TotalImpuestoDelEjercicio = 0;
-            if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F72006)
+            if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006)
             {
                 // F72006 starts from TotalImpuesto, other models from the self-assessed tax before
                 // rebates; either way the result is floored at 0, so rebates larger than the tax
@@ -32,7 +33,7 @@ namespace Der
         private void CalculaTotalImpuestoLuegoAplicarCreditoIAE()
         {
             TotalImpuestoLuegoIAE = 0;
-            if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F72006)
+            if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006)
             {
                 if (this.TotalImpuestoDelEjercicio >= CrImpuestoIAEDelEjercicio)
                     TotalImpuestoLuegoIAE = this.TotalImpuestoDelEjercicio - CrImpuestoIAEDelEjercicio;
@@ -92,7 +93,7 @@ namespace Der
             ImpuestoAPagarLuegoCompensacion = 0;
             ImpPagadoExcesoNoCompensado = 0;
 
-            if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F72006)
+            if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006)
             {
                 // F72006 branches: compensation smaller than the tax leaves an amount to pay; a
                 // positive tax covered by compensation leaves the surplus as overpaid; a tax at or
@@ -121,7 +122,7 @@ namespace Der
         {
             // F72006 gets this value in CalculaImpuestoAPagarDespuesCompensaciones, so it is left
             // untouched for that model.
-            if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA != ePlanillaDPJ26.F72006)
+            if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA != ePlanillaDPJ26.F2006)
             {
                 ImpPagadoExcesoNoCompensado = 0;
                 // This overwrites the value from CalculaImpuestoAPagarDespuesCompensaciones for
@@ -346,7 +347,7 @@ namespace Der
             decimal tempRetorno;
             // Tariff 2 adds four incentive kinds; any other tariff counts only the environmental
             // one.
-            if (this.clsCompaniaActual.EsUnContribuyenteTarifa2())
+            if (clsCompaniaActual.EsUnContribuyenteTarifa2())
                 tempRetorno = MN_PorActIndustrial + MN_PorServTuristico + MN_PorMedioAmbiente + MN_PorActAgricola;
             else
                 tempRetorno = MN_PorMedioAmbiente;
@@ -356,7 +357,7 @@ namespace Der
         public decimal CalculaTotalPorNuevasInversionesDeRebajas()
         {
             decimal tempRetorno;
-            if (this.clsCompaniaActual.EsUnContribuyenteTarifa2())
+            if (clsCompaniaActual.EsUnContribuyenteTarifa2())
                 tempRetorno = TR_PorActIndustrial + TR_PorServTuristico + TR_PorActAgricola + TR_PorMedioAmbiente;
             else
                 tempRetorno = TR_PorMedioAmbiente;
@@ -367,7 +368,7 @@ namespace Der
         {
             // Links the worksheet set to one return of the current company.
             string tempSql = "UPDATE " + GetTableName() + " SET " + GetFN_ConsecutivoPapelesDeTrabajo() + " = "
-                + valConsecutivoPapelesDeTrabajo + " WHERE " + GetFN_ConsecutivoCompania() + " = " + this.clsCompaniaActual.ConsecutivoCompania
+                + valConsecutivoPapelesDeTrabajo + " WHERE " + GetFN_ConsecutivoCompania() + " = " + clsCompaniaActual.ConsecutivoCompania
                 + " AND "
                 + GetFN_ConsecutivoPlanilla() + " = " + Sql.ToSqlValue(valConsecutivoPlanilla);
             Db.Execute(tempSql);
@@ -487,7 +488,7 @@ namespace Der
                       GetFN_ConsecutivoCompania() + " = " + clsCompaniaActual.ConsecutivoCompania + " AND " +
                        GetFN_EjercicioHasta() + " = " + Sql.ToSqlValue(valEjercicioHasta) + " AND " +
                        GetFN_ConsecutivoSustitutiva() + " = (SELECT MAX(" + GetFN_ConsecutivoSustitutiva() + ") FROM " +
-                       GetTableName() + " WHERE " + GetFN_ConsecutivoCompania() + " = " + this.clsCompaniaActual.ConsecutivoCompania + " AND " +
+                       GetTableName() + " WHERE " + GetFN_ConsecutivoCompania() + " = " + clsCompaniaActual.ConsecutivoCompania + " AND " +
                        GetFN_EjercicioHasta() + " = " + Sql.ToSqlValue(valEjercicioHasta) + ")";
             if (SearchBySqlWhereClause(tempSql, true))
             {
@@ -519,7 +520,7 @@ namespace Der
         private void LimpiaVariablesQueAplicanParaUnaUOtraTarifa()
         {
             // Clears fields of the other tariff so stale amounts don't enter the totals.
-            if (this.clsCompaniaActual.EsUnContribuyenteTarifa2())
+            if (clsCompaniaActual.EsUnContribuyenteTarifa2())
             {
                 ArrayDPJEstadoDemostrativo[65].DatosContables = 0;
                 MN_PorInvPetrolera = 0;
@@ -527,7 +528,7 @@ namespace Der
                 TR_PorInvPetrolera = 0;
                 TR_PorNuevaInversion = 0;
             }
-            if (this.clsCompaniaActual.EsUnContribuyenteTarifa3())
+            if (clsCompaniaActual.EsUnContribuyenteTarifa3())
             {
                 MN_PorActIndustrial = 0;
                 MN_PorServTuristico = 0;
@@ -571,7 +572,7 @@ namespace Der
                 || valModeloPlanilla == "DPJ26_F05_Grafibond"
                 || valModeloPlanilla == "DPJ26_F05_TransAndina");
             }
-            else if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F72006)
+            else if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006)
             {
                 result = (valModeloPlanilla == "DPJ26_F72006_Grafibond"
                 || valModeloPlanilla == "DPJ26_F72006_Olivenca"

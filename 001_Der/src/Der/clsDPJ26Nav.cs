@@ -3,6 +3,7 @@
 using System;
 using LibCyretra.Navigator;
 using LibCyretra.Base;
+using LibCyretra.DefGen;
 
 #endregion
 

@@ -787,12 +787,12 @@ namespace Der {
         }
 
         /// <summary>
-        /// Returns "x" to mark the box, or a space so the box stays blank. NoEspecificado is marked
+        /// Returns "x" to mark the box, or a space so the box stays blank. CA (Compañía Anónima) is marked
         /// in this box together with SRL and SociedadAnonima.
         /// </summary>
         public static string TipoDeSociedadCAySRl() {
             string resultado;
-            if (clsCompaniaActual.TipoDeSociedad == eTipoDeSociedad.NoEspecificado ||
+            if (clsCompaniaActual.TipoDeSociedad == eTipoDeSociedad.CA ||
                 clsCompaniaActual.TipoDeSociedad == eTipoDeSociedad.SRL ||
                 clsCompaniaActual.TipoDeSociedad == eTipoDeSociedad.SociedadAnonima) {
                 resultado = "x";

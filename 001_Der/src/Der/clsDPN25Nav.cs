@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LibCyretra.Base;
+using LibCyretra.DefGen;
 using Der;
 
 namespace Der

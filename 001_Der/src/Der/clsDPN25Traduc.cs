@@ -779,7 +779,7 @@ namespace Der
 
         private static void HasElSetContentDeNumericODeBlancos(ref LibCyretra.Reportes.LibObSpecialVar refVarEspecial, decimal valNumeric, byte valSpaces)
         {
-            if (clsCompaniaActual.TipoDeTarifa == eTarifa.Tarifa1)
+            if (clsCompaniaActual.TipoDeTarifa == eTipoDeTarifa.TarifaN1)
             { refVarEspecial.SetContentNumeric(valNumeric, clsParametrosGeneralesActual.MostrarNegativoEntreParentesis); }
             else
             { refVarEspecial.SetContentString(LibText.NSpaces(valSpaces)); }

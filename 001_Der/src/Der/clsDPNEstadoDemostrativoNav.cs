@@ -570,7 +570,7 @@ namespace Der
             // number in the source is ignored.
             ConsecutivoCompania = clsCompaniaActual.ConsecutivoCompania;
             outErrorMsg = "";
-            return InsertRecord(ref outErrorMsg);
+            return InsertRecord(out outErrorMsg);
         }
         //------------------------------------------------------
     }

@@ -99,7 +99,7 @@ namespace LibCyretra.Base
         /// Times are removed first, so the result counts calendar days. "y" and "m" assume 365-day
         /// years, e.g. 730 days gives 24 months. Unknown units return 0.
         /// </summary>
-        private static int DateDiff(string valHowToCompare, DateTime valStartDate, DateTime valEndDate)
+        public static int DateDiff(string valHowToCompare, DateTime valStartDate, DateTime valEndDate)
         {
             int result = 0;
             TimeSpan tSpan;
