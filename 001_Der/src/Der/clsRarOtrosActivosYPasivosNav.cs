@@ -5,8 +5,6 @@ using LibCyretra.DB;
 using LibCyretra.CommonModules;
 using LibCyretra.DefGen;    
 using System.Data;
-using LibCyretra.Nav;
-using LibCyretra.KeyBusiness;
 using LibCyretra.Navigator;
 
 namespace Der

@@ -583,9 +583,9 @@ namespace Der {
    	        // earlier record.
    	        ClrRecord();
             SetValuesWithDataRow(valRow);
-            // Whatever company the external row carries is replaced by the global current company
+            // Whatever company the external row carries is replaced by the current company
             // before inserting.
-            ConsecutivoCompania=LibCyretra.Base.LibGlobalValues.Instance.CompaniaGlobalActual.ConsecutivoCompania;
+            ConsecutivoCompania=clsCompaniaActual.ConsecutivoCompania;
             return InsertRecord(out outErrorMsg);
         }
 

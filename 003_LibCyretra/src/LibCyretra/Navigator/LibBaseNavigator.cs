@@ -50,7 +50,8 @@ namespace LibCyretra.Navigator {
       public virtual void SearchAndSetDetailValuesWithDataSet() { }
       public virtual void SetDetailWithValues() { }
       public virtual bool ValidateDetail(eAccionSR valAction) { return true; }
-      public virtual bool UpdateDetail() { return true; }
+      /// <summary>Stores the rows a detail navigator holds; a master overrides it to store its details.</summary>
+      public virtual bool UpdateDetail() { return StoreChangedRows(); }
 
       public virtual bool ValidateAll(eAccionSR valAction, out string outErrorMessage) {
          outErrorMessage = "";
@@ -189,7 +190,24 @@ namespace LibCyretra.Navigator {
          return Db.Fill(new DataTable(GetTableName()), valSql);
       }
 
+      /// <summary>Rows.Find on the navigator's rows needs the table's key; rows repeating it (a join) leave the table without one.</summary>
+      private void SetPrimaryKey(DataTable valTable) {
+         List<DataColumn> vKey = new List<DataColumn>();
+         foreach (string vField in PrimaryKeyFields().Split(',')) {
+            DataColumn vColumn = valTable.Columns[vField.Trim()];
+            if (vColumn == null) {
+               return;
+            }
+            vKey.Add(vColumn);
+         }
+         try {
+            valTable.PrimaryKey = vKey.ToArray();
+         } catch (ArgumentException) {
+         }
+      }
+
       private void UseAsDataSet(DataTable valTable) {
+         SetPrimaryKey(valTable);
          mDataSet = new DataSet();
          mDataSet.Tables.Add(valTable);
          mDataRow = valTable.Rows.Count > 0 ? valTable.Rows[0] : null;
@@ -280,9 +298,11 @@ namespace LibCyretra.Navigator {
          return mDataSet == null || mDataSet.Tables.Count == 0 ? 0 : mDataSet.Tables[0].Rows.Count;
       }
 
+      /// <summary>Stands on the row and loads its values, with the detail rows of a master.</summary>
       public void MoveRow(int valRow) {
          mDataRow = mDataSet.Tables[0].Rows[valRow];
          SetValuesWithDataSet();
+         SearchAndSetDetailValuesWithDataSet();
       }
 
       public int CurrentRowIndex(bool valFromZero) {
@@ -412,7 +432,11 @@ namespace LibCyretra.Navigator {
          if (valValidateDetail && !ValidateDetail(eAccionSR.Insertar)) {
             return false;
          }
-         return InsertRecord(out outErrorMessage) && UpdateDetail();
+         if (!InsertRecord(out outErrorMessage)) {
+            return false;
+         }
+         SetDetailWithValues();
+         return UpdateDetail();
       }
 
       public bool UpdateMasterDetailRecord(eAccionSR valAction, bool valValidateDetail, out string outErrorMessage) {
@@ -420,7 +444,11 @@ namespace LibCyretra.Navigator {
          if (valValidateDetail && !ValidateDetail(valAction)) {
             return false;
          }
-         return UpdateRecord(valAction, out outErrorMessage) && UpdateDetail();
+         if (!UpdateRecord(valAction, out outErrorMessage)) {
+            return false;
+         }
+         SetDetailWithValues();
+         return UpdateDetail();
       }
 
       /// <summary>Stores every added, changed or deleted row of mDataSet.</summary>
