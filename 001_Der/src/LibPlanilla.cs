@@ -162,7 +162,7 @@ public class LibPlanilla
 	/// The array holds widths for data columns 1..ColCount in order and must have exactly ColCount
 	/// entries. The header column 0 is always set to 30.
 	/// </summary>
-	public void SetColumnsWidths(GridControl refGrid, int[] valArrayOfColWidths)
+	public void SetColumnsWidths(GridControl refGrid, params int[] valArrayOfColWidths)
    {
       if (valArrayOfColWidths.Length == refGrid.ColCount)
    	{

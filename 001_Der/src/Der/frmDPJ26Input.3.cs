@@ -4,6 +4,7 @@ using LibCyretra.Navigator;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der {
 	public partial class frmDPJ26Input : LibFrmBaseInput {
@@ -81,7 +82,7 @@ namespace Der {
 		/// InitDefaultValues.
 		/// </summary>
 		private void AsignaDatosEnLosGrid() {
-			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == eCargaDeDpj26EnBaseA.TotalesVacios) {
+			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006) {
 				SetPlanillaSeccionCNwWithNavigator(this.gcuSeccionCNw);
 			} else {
 				SetPlanillaSeccionCWithNavigator(this.gcuSeccionC);
@@ -193,12 +194,12 @@ namespace Der {
 			lneDatosContribuyente.ForeColor = LibColor.LabelTitleForeColor();
 			// Only one section C tab may stay in the tab control. The one removed depends on how
 			// the return is loaded: from empty totals, or from the old layout.
-			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == eCargaDeDpj26EnBaseA.TotalesVacios) {
+			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006) {
 				tbcDPJ26.Controls.Remove(tbpSeccionC);
 			} else {
 				tbcDPJ26.Controls.Remove(tbpSeccionCNw);
 			}
-			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == eCargaDeDpj26EnBaseA.TotalesVacios) {
+			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006) {
 				tbcDPJ26.SelectedTab = tbpSeccionCNw;
 			} else {
 				tbcDPJ26.SelectedTab = tbpSeccionC;
@@ -277,7 +278,7 @@ namespace Der {
 			insDPJ26.CodigoMoneda = this.txtCodigoMoneda.Text;
 			insDPJ26.PorcentajeTarifa3 = clsCompaniaActual.PorcentajeTarifa3;
 			insDPJ26.ConsecutivoSustitutiva = this.ConsecutivoSustitutiva;
-			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == eCargaDeDpj26EnBaseA.TotalesVacios) {
+			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006) {
 				SetNavigatorWithPlanillaSeccionCNw(this.gcuSeccionCNw);
 			} else {
 				SetNavigatorWithPlanillaSeccionC(this.gcuSeccionC);
@@ -312,7 +313,7 @@ namespace Der {
 			// The currency code must be set before its reference values are applied, and both must
 			// come before the grids are filled.
 			AsignaValoresReferencialesDeMonedaSegunCodigo();
-			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == eCargaDeDpj26EnBaseA.TotalesVacios) {
+			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006) {
 				SetPlanillaSeccionCNwWithNavigator(this.gcuSeccionCNw);
 			} else {
 				SetPlanillaSeccionCWithNavigator(this.gcuSeccionC);
@@ -483,7 +484,7 @@ namespace Der {
 			DateTime fechaInicioConversion = clsLibDer.FechaInicioVigenciaBolivarFuerte();
 			this.txtCodigoMoneda.Text = insDPJ26.BuscaCodigoMonedaLocalDeFecha(fechaInicioConversion);
 			ColocaValorUTEnLosCamposDeUnidadTributaria();
-			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == eCargaDeDpj26EnBaseA.TotalesVacios) {
+			if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006) {
 				SetPlanillaSeccionCNwWithNavigator(this.gcuSeccionCNw);
 			} else {
 				SetPlanillaSeccionCWithNavigator(this.gcuSeccionC);

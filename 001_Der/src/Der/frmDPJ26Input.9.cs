@@ -7,6 +7,7 @@ using Syncfusion.Windows.Forms.Grid;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
 using LibCyretra.Navigator;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der {
    public partial class frmDPJ26Input : LibFrmBaseInput {
@@ -117,7 +118,7 @@ namespace Der {
          // The two load modes keep the year's tax in different properties
          // (TotalImpuestoDelEjercicio or TotalImpuesto), but the messages and the order of checks
          // are the same.
-         if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == eCargaDpj26EnBaseA.Cyretra_NW) {
+         if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006) {
             // "No tax" needs both a zero tax and no positive uncompensated excess. A positive tax
             // is reported before any excess.
             if (insDPJ26.TotalImpuestoDelEjercicio == 0 && insDPJ26.ImpPagadoExcesoNoCompensado <= 0) {
@@ -364,7 +365,7 @@ namespace Der {
          ColocaSustitutivaEnVerdaderoEInhabilita();
          // Each load mode has its own Section C grid, and TrasladaMontoPagadoEnPlanillaAnterior
          // picks the cell by that same mode.
-         if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA==eCargaDpj26EnBaseA.Cyretra_NW) {
+         if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA==ePlanillaDPJ26.F2006) {
             TrasladaMontoPagadoEnPlanillaAnterior(gcuSeccionCNw);
          } else {
             TrasladaMontoPagadoEnPlanillaAnterior(gcuSeccionC);
@@ -402,7 +403,7 @@ namespace Der {
          ActivaSiAplicaCamposDeclaracionSustitutiva();
       }
       private void TrasladaMontoPagadoEnPlanillaAnterior(Syncfusion.Windows.Forms.Grid.GridControl refGrid) {
-         if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == eCargaDpj26EnBaseA.Cyretra_NW) {
+         if (clsParametrosGeneralesActual.CargaDeDpj26EnBaseA == ePlanillaDPJ26.F2006) {
             // The target cell depends on the grid layout: row 26, column 6 in the Cyretra_NW grid,
             // or row 31, column 5 in the other grid.
             refGrid[26, 6].CellValue = insDPJ26.ImpuestoAPagarLuegoCompensacion;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
 using LibCyretra.Navigator;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der {
    public partial class frmDPN25Input : LibFrmBaseInput {
@@ -500,7 +501,7 @@ namespace Der {
                if (mAction == eAccionSR.ChosenAll 
                    && !clsLibDer.LaTarifaYElPorcentajeTarifa3SonIgualesALosDeLaCiaActual(insDPN25.TipoDeTarifa, 
                                                                                          insDPN25.PorcentajeTarifa3,
-                                                                                         insDPN25.MessageName())) {
+                                                                                         insDPN25.MessageName(), false)) {
                   RealizaLosCalculos();
                }
             }

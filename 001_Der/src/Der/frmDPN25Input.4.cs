@@ -39,9 +39,9 @@ namespace Der
                                                           LibConvert.NumToString(clsLeyActual.PorcentajeNoResidente,0)+"%");
             }
             insPlanillaGeneral.AddLineOfInput(refGrid, " 1.Territorial: Enriquecimiento Neto o Pérdida Fiscal", 5);
-            // Only the Simple tariff opens column 6 on line 2. Every other tariff type leaves just
+            // Only tariff N1 opens column 6 on line 2. Every other tariff type leaves just
             // column 5 editable.
-            if(clsCompaniaActual.TipoDeTarifa == ENUMRefTiposDeTarifas.Simple)
+            if(clsCompaniaActual.TipoDeTarifa == eTipoDeTarifa.TarifaN1)
                 insPlanillaGeneral.AddLineOfInput(refGrid, " 2.Territorial: Sueldos, Salarios y demás Remuneraciones similares", 5, 6);
             else
                 insPlanillaGeneral.AddLineOfInput(refGrid, " 2.Territorial: Sueldos, Salarios y demás Remuneraciones similares", 5);

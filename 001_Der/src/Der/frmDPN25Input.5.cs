@@ -93,10 +93,10 @@ namespace Der
             // This is the fiscal result: the book result 44, plus the additions total 54, minus
             // the deductions total 60.
             this.insPlanillaGeneral.AddLineOfTotals(refGrid, "61.Utilidad o Pérdida Fiscal ( 44 + 54 - 60 )", 1);
-            // Line 62 changes kind with the company's tariff type: for the mining tariff it is a
+            // Line 62 changes kind with the company's tariff type: for tariff N1 it is a
             // totals row, otherwise an input row. The row count is the same either way, so lines
             // 63 and 64 stay in the same positions.
-            if ((clsCompaniaActual.TipoDeTarifa == enuTipoDeSolicitudAlCierre.DecimoSegundoLiteral_Minero))
+            if ((clsCompaniaActual.TipoDeTarifa == eTipoDeTarifa.TarifaN1))
             {
                 this.insPlanillaGeneral.AddLineOfTotals(refGrid, "62.Menos: Regalías Mineras y Enriq. Gravables con Tarifa 1", 1);
             }

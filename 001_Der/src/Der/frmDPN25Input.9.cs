@@ -7,6 +7,7 @@ using LibCyretra;
 using LibCyretra.Navigator;
 using LibCyretra.DefGen;
 using Syncfusion.Windows.Forms.Grid;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der {
    public partial class frmDPN25Input:LibFrmBaseInput {

@@ -4,5 +4,10 @@ namespace LibCyretra.Base {
       public static string NSpaces(int valNumberOfSpaces) {
          return new string(' ', System.Math.Max(valNumberOfSpaces, 0));
       }
+
+      /// <summary>The prefix of a list line, as LibMsg lists them.</summary>
+      public static string Bullet() {
+         return LibMsg.Bullet();
+      }
    }
 }
