@@ -1,0 +1,46 @@
+using System.Drawing;
+using System.Windows.Forms;
+using LibCyretra.Reportes;
+
+namespace LibCyretra.Navigator {
+   /// <summary>
+   /// Base of the report dialogs: the panel of reports to pick (gbxInformes), the title of the chosen one,
+   /// and the device it goes to (screen or printer). The store button runs the chosen report.
+   /// </summary>
+   public class LibFrmBaseReport : LibFrmBaseForm {
+      protected Panel gbxInformes;
+      protected Label lblTituloDelInforme;
+      protected Panel pnlPrintingDevice;
+      protected ePrintingDevice mPrintingDevice = ePrintingDevice.Monitor;
+      protected eExportFileFormat mExportFileFormat = eExportFileFormat.PDF;
+
+      public LibFrmBaseReport() {
+         gbxInformes = new Panel { Name = "gbxInformes", Location = new Point(8, 16), Size = new Size(176, 96) };
+         lblTituloDelInforme = new Label { Name = "lblTituloDelInforme", Location = new Point(192, 16), Size = new Size(300, 16), Font = new Font(Font, FontStyle.Bold) };
+         pnlPrintingDevice = new Panel { Name = "pnlPrintingDevice", Location = new Point(8, 120), Size = new Size(176, 48) };
+         RadioButton vPantalla = new RadioButton { Text = "Pantalla", Location = new Point(4, 4), Checked = true };
+         RadioButton vImpresora = new RadioButton { Text = "Impresora", Location = new Point(4, 24) };
+         vPantalla.CheckedChanged += delegate { mPrintingDevice = vPantalla.Checked ? ePrintingDevice.Monitor : ePrintingDevice.Printer; };
+         pnlPrintingDevice.Controls.AddRange(new Control[] { vPantalla, vImpresora });
+         Controls.AddRange(new Control[] { gbxInformes, lblTituloDelInforme, pnlPrintingDevice });
+      }
+
+      protected virtual void InitLookAndFeel() {
+         lblLastModified.Visible = false;
+         txtLastModified.Visible = false;
+         HideAllReportConfig();
+      }
+
+      /// <summary>No report chosen yet: the derived form hides the options of each report.</summary>
+      protected virtual void HideAllReportConfig() {
+         lblTituloDelInforme.Text = "";
+      }
+
+      protected virtual void RunSelectedReport() { }
+
+      protected override bool StoreRecord(bool valStoreAndExit) {
+         RunSelectedReport();
+         return true;
+      }
+   }
+}
