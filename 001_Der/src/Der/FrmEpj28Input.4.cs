@@ -279,7 +279,7 @@ namespace Der
                     // A sheet saved with PlanillaGrabadaEnBaseA uses the older grid layout, so
                     // focus has to go to the matching grid. The tab page itself is the same either
                     // way.
-                    if (insEpj28.PlanillaGrabadaEnBaseA == false)
+                    if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                     {
                         insPlanillaGeneral.SetFocusInFirstEditableCellOfSection(gcuSeccionC, "C");
                     }
@@ -428,7 +428,7 @@ namespace Der
                 {
                     // Which excess section comes after G, and which grid gets focus, depends on
                     // whether the sheet uses the current layout or the older one.
-                    if (insEpj28.PlanillaGrabadaEnBaseA == false)
+                    if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                     {
                         tbcEpj28.SelectedTab = tbpSeccionI;
                         insPlanillaGeneral.SetFocusInFirstEditableCellOfSection(gcuSeccionI, "H");
@@ -461,7 +461,7 @@ namespace Der
             {
                 if (e.KeyCode == Keys.Next)
                 {
-                    if (insEpj28.PlanillaGrabadaEnBaseA == false)
+                    if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                     {
                         tbcEpj28.SelectedTab = tbpSeccionH;
                         insPlanillaGeneral.SetFocusInFirstEditableCellOfSection(gcuSeccionH, "I");
@@ -510,7 +510,7 @@ namespace Der
                 }
                 else if (e.KeyCode == Keys.Prior)
                 {
-                    if (insEpj28.PlanillaGrabadaEnBaseA == false)
+                    if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                     {
                         tbcEpj28.SelectedTab = tbpSeccionI;
                         insPlanillaGeneral.SetFocusInFirstEditableCellOfSection(gcuSeccionI, "H");
@@ -546,7 +546,7 @@ namespace Der
                     // Going back from Detalle lands on the last excess section for the sheet's
                     // layout. That is gcuSeccionH with the current layout and gcuSeccionIOld with
                     // the older one.
-                    if (insEpj28.PlanillaGrabadaEnBaseA == false)
+                    if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                     {
                         tbcEpj28.SelectedTab = tbpSeccionH;
                         insPlanillaGeneral.SetFocusInFirstEditableCellOfSection(gcuSeccionH, "I");
@@ -578,7 +578,7 @@ namespace Der
             SetNavigatorValuesFromForm();
             // Sheets saved with the older layout are recalculated with RealizaLosCalculosOld,
             // which keeps their original rules.
-            if (insEpj28.PlanillaGrabadaEnBaseA == false)
+            if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 insEpj28.RealizaLosCalculos(ref mPorcionesAnt, mImpuestoAnt, RecalcularFechasVecPago());
             }
@@ -651,7 +651,7 @@ namespace Der
             decimal xImpuestoPorPagarBsF = 0;
             decimal xImpuestoPorReintegrar = 0;
             xMsg = "";
-            if (insEpj28.PlanillaGrabadaEnBaseA == false)
+            if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 xImpuestoPorPagarBsF = insEpj28.ImpuestoAPagarLuegoCompensacionC31;
                 xImpuestoPorReintegrar = insEpj28.ImpPagadoExcesoNoCompensadoC32;

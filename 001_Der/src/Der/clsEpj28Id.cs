@@ -2,7 +2,6 @@
 
 using LibCyretra.Base;
 using LibCyretra.Reportes;
-using MSCyretra.Cnf.Rpt.ActiveReportsPrn;
 
 #endregion
 

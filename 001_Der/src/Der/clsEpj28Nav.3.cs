@@ -1,12 +1,4 @@
-using LibCyretra.Aos.Base;
-using LibCyretra.Aos.Base.Adm;
-using LibCyretra.Aos.BusinessProxy.Adm;
-using LibCyretra.Aos.Catching;
-using LibCyretra.Aos.Dal;
-using LibCyretra.Aos.DefGen;
 using LibCyretra.Navigator;
-using LibCyretra.Aos.UI;
-using LibCyretra.Aos.UI.Adm;
 
 namespace Der
 {

@@ -1,7 +1,6 @@
 using System;
 using LibCyretra.Base;
 using LibCyretra;
-using Cyretra.Saw.Ccl.SttDefi;
 using Cyretra;
 
 namespace Der

@@ -2,8 +2,6 @@ using Dataset = System.Data.DataSet;
 using LibCyretra.Navigator;
 using LibCyretra;
 
-using tbl = Der.EPJ28;
-using pTbl = Der.DPJ27;
 using LibCyretra.Base;
 using System;
 using System.Data;
@@ -51,7 +49,7 @@ namespace Der {
                 // A transfer ("traslado") uses the adjusted global net amount as the base, and the
                 // plain global net amount is used otherwise. Example: a base of 1,000,000 and a
                 // percentage of 0.8 give 800,000 before rounding or truncation.
-                if (TipoDeTraslado == LibCyretra.DefGen.eSiNo.Si) {
+                if (TipoDeTraslado == eTipoDeTrasladoEstimada.EnUT) {
                     EnriquecNetoEstimado = clsLibDer.ValorRedondeadoOTruncado(EnriquecGlobalNetoAjustado * clsLeyActual.BuscaPorcentajeInversionDeclaracionEstimada());
                 } else {
                     EnriquecNetoEstimado = clsLibDer.ValorRedondeadoOTruncado(EnriquecGlobalNeto * clsLeyActual.BuscaPorcentajeInversionDeclaracionEstimada());
@@ -676,7 +674,7 @@ namespace Der {
         private decimal CalculaEnriquecimientoExtraTerritorialNetoEstimado() {
             decimal valEnriquecNetoEstimado = 0;
             if (!CalculoManualEnriqEstim) {
-                if (TipoDeTraslado == LibCyretra.DefGen.eSiNo.Si) {
+                if (TipoDeTraslado == eTipoDeTrasladoEstimada.EnUT) {
                     valEnriquecNetoEstimado = clsLibDer.ValorRedondeadoOTruncado(ET_EnriquecGlobalNetoAjustado * clsLeyActual.BuscaPorcentajeInversionDeclaracionEstimada());
                 } else {
                     valEnriquecNetoEstimado = clsLibDer.ValorRedondeadoOTruncado(ET_EnriquecGlobalNeto * clsLeyActual.BuscaPorcentajeInversionDeclaracionEstimada());

@@ -185,7 +185,7 @@ namespace Der
                        insPorciones.MontoCertificados = ConvertirBolivarABolivarFuerte(insPorciones.MontoCertificados, insPorciones.FechaVencPago);
                         // The DPN bonds and manager's check amounts exist only on returns filed in
                         // the web format.
-                        if (PlanillaGrabadaEnBaseA == ePlanillaEPJ28.ePlanillaFormatoWeb)
+                        if (PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                         {
                             insPorciones.MontoBonosDPN = ConvertirBolivarABolivarFuerte(insPorciones.MontoBonosDPN, insPorciones.FechaVencPago);
                             insPorciones.MontoChequeGerencia = ConvertirBolivarABolivarFuerte(insPorciones.MontoChequeGerencia, insPorciones.FechaVencPago);

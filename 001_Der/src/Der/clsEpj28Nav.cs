@@ -1,10 +1,6 @@
 using System;
 using LibCyretra.Base;
-using LibCyretra.DataBase;
-using LibCyretra.Enum;
-using LibCyretra.ProcessView;
 using LibCyretra.Navigator;
-using LibCyretra.Window;
 
 namespace Der {
    public partial class clsEpj28Nav : LibBaseNavigator {

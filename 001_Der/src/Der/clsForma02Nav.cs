@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using LibCyretra.Installer;
 using LibCyretra.Navigator;
 using LibCyretra.Reportes;
 using LibDb;

@@ -50,7 +50,7 @@ namespace Der {
                   refVarEspecial.SetContentString("");
                }
             } else if (refVarEspecial.FieldName == "TPAUTOLIQUIDACION") {
-               if (valInsForma02.TipoDePago == eTipoDePago.AutoLiquidacion) {//Autoliquidacion
+               if (valInsForma02.TipoDePago == eTipoDePago.Autoliquidacion) {//Autoliquidacion
                   refVarEspecial.SetContentString("X");
                } else {
                   refVarEspecial.SetContentString("");

@@ -272,7 +272,7 @@ namespace Der
             txtPorciones.Text = LibConvert.ToStr(insEPJ28.Porciones);
             // F2006 data takes the tax owed after offsetting; other versions take the plain amount
             // owed.
-            if (insEPJ28.PlanillaGrabadaEnBaseA == eEPJ28PlanillaBaseA.F2006) {
+            if (insEPJ28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006) {
                 decImpuestoPorPagar = insEPJ28.ImpuestoAPagarLuegoCompensacionC31;
             }
             else {
@@ -286,7 +286,7 @@ namespace Der
                 // and Cheque Gerencia. For example, 100 + 20 + 5 + 10 + 15 = 150. This is only
                 // done when tax is owed; otherwise the first installment text is left unchanged.
                 decMontoPorCuota = insEPJ28.ArrayPorciones[0].MontoEfectivo + insEPJ28.ArrayPorciones[0].MontoBonos + insEPJ28.ArrayPorciones[0].MontoCertificados;
-                if (insEPJ28.PlanillaGrabadaEnBaseA == eEPJ28PlanillaBaseA.F2006) {
+                if (insEPJ28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006) {
                     decMontoPorCuota = decMontoPorCuota + insEPJ28.ArrayPorciones[0].MontoBonosDPN + insEPJ28.ArrayPorciones[0].MontoChequeGerencia;   
                 }
                 txtMontoPrimeraCuota.Text = LibConvert.ToStr(decMontoPorCuota);
@@ -698,7 +698,7 @@ namespace Der
             int intRowDelPorciones = 2;
             int intColumDesde = 6;
             int intColumHasta = 7;
-            if (insEPJ28.PlanillaGrabadaEnBaseA == eEPJ28PlanillaBaseA.F2006)
+            if (insEPJ28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 intColumDesde = 8;
                 intColumHasta = 9;

@@ -86,12 +86,12 @@ namespace Der
         }
 
         /// <summary>
-        /// Only the detail grid of the record's layout is configured. F2007 uses gcuDetalle and any
+        /// Only the detail grid of the record's layout is configured. F2006 uses gcuDetalle and any
         /// other layout uses gcuDetalleOld.
         /// </summary>
         private void ConfigurarColumnaMonedaEnModoNoEditable()
         {
-            if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2007)
+            if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 this.ConfigurarColumnaMonedaEnModoNoEditable(gcuDetalle);
             }
@@ -195,7 +195,7 @@ namespace Der
             // decide whether to recalculate.
             this.insEpj28.TipoDeTarifa = clsCompaniaActual.TipoDeTarifa;
             this.insEpj28.PorcentajeTarifa3 = clsCompaniaActual.PorcentajeTarifa3;
-            if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2007)
+            if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 this.SetNavigatorWithPlanillaSeccionC(this.gcuSeccionC);
                 this.SetNavigatorWithPlanillaSeccionH(this.gcuSeccionH);
@@ -210,7 +210,7 @@ namespace Der
             this.SetNavigatorWithPlanillaSeccionE(this.gcuSeccionE);
             this.SetNavigatorWithPlanillaSeccionF(this.gcuSeccionF);
             this.SetNavigatorWithPlanillaSeccionG(this.gcuSeccionG);
-            if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2007)
+            if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 this.SetNavigatorWithPlanillaDetalle(this.gcuDetalle);
             }
@@ -266,7 +266,7 @@ namespace Der
             OutPlanillasSegunCalculoManualYTipoDeTraslado();
             // The earlier tax baseline is taken from a different total for each layout. It is
             // passed unchanged to the calculations when the record is stored.
-            if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2007)
+            if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 mImpuestoAnt = insEpj28.ImpuestoAPagarLuegoCompensacionC31;
             }
@@ -274,7 +274,7 @@ namespace Der
             {
                 mImpuestoAnt = insEpj28.ImpuestoPorPagar;
             }
-            if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2007)
+            if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 this.SetPlanillaSeccionCWithNavigator(gcuSeccionC);
                 this.SetPlanillaSeccionHWithNavigator(this.gcuSeccionH);
@@ -289,7 +289,7 @@ namespace Der
             this.SetPlanillaSeccionEWithNavigator(this.gcuSeccionE);
             this.SetPlanillaSeccionFWithNavigator(this.gcuSeccionF);
             this.SetPlanillaSeccionGWithNavigator(this.gcuSeccionG);
-            if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2007)
+            if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 this.SetPlanillaDetalleWithNavigator(this.gcuDetalle);
             }
@@ -401,7 +401,7 @@ namespace Der
                     if (insEpj28.ElTotalMatrizDePorcionesCoincideConTotalAPagar(aplicaReconversion) ||
                         insEpj28.ContinuarAunConDescuadre())
                     {
-                        if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2007)
+                        if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                         {
                             this.insEpj28.RealizaLosCalculos(ref this.mPorcionesAnt, this.mImpuestoAnt, this.mAplicaReconversion);
                         }
@@ -451,7 +451,7 @@ namespace Der
                     if (insEpj28.ElTotalMatrizDePorcionesCoincideConTotalAPagar(aplicaReconversion) ||
                         insEpj28.ContinuarAunConDescuadre())
                     {
-                        if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2007)
+                        if (this.insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                         {
                             this.insEpj28.RealizaLosCalculos(ref this.mPorcionesAnt, this.mImpuestoAnt, this.mAplicaReconversion);
                         }

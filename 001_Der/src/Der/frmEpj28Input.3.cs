@@ -1,8 +1,6 @@
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using LibCyretra.LibExp.BaseEntities;
 using LibCyretra.Navigator;
-using LibCyretra.PayRoll.Presentation;
 using Syncfusion.Windows.Forms.Grid;
 using System;
 using System.Windows.Forms;

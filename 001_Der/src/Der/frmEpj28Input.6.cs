@@ -1,25 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Cyretra.Der.BLL;
 using LibCyretra.Base;
-using LibCyretra.Base.Int;
-using LibCyretra.Base.Windows;
-using LibCyretra.CSSWinControl;
 using Syncfusion.Windows.Forms.Grid;
 using LibCyretra.Navigator;
-using DBGen.Enumeradores;
-using DBGen;
-using DBGen.Exceptions;
-using DBGen.Int;
-using DBGen.StdReports;
-using DBGen.Servidores.C_S.Cli;
-using LibCyretra.Base.Int.BasDatDll;
 using LibCyretra.DefGen;
-using DBGen.Int.Enumeradores;
-using LibCyretra.Base.Int.Tablas;
-using LibCyretra.Base.Int.DatosTecnicos;
-using DBGen.ControlSeguridad;
-using LibCyretra.Base.Js;
 
 
 namespace Der

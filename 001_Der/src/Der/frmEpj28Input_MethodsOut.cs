@@ -3,14 +3,8 @@ using System.Windows.Forms;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
 
-using LibCyretra.Dbe.Comun;
 
-using LibCyretra.Aos.Catalogo;
-using LibCyretra.Aos.Dal;
-using LibCyretra.Aos.UI.WinForm;
-using LibCyretra.Aos.Cls;
 using LibCyretra.Navigator;
-using LibCyretra.Aos.Catalogo.Valida;
 
 namespace Der { 
 	public partial class frmEpj28Input: LibCyretra.Navigator.LibFrmBaseInput {

@@ -3,10 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using LibCyretra.Base;
-using LibCyretra.Data;
 using LibCyretra.DefGen;
 using LibCyretra.Navigator;
-using LibCyretra.AppGlobal;
 
 
 namespace Der
