@@ -14,13 +14,13 @@ namespace Der
         /// </summary>
         public override void SetDataSetWithValues(eAccionSR valAction)
         {
-            // The company key is written only when the action is ToUpdate. For any other action
-            // this column keeps whatever value the row already holds.
-            if (valAction == eAccionSR.ToUpdate && ColumnInTable(GetFN_ConsecutivoCompania()))
+            // The company key is written only on insert. For any other action this column keeps
+            // whatever value the row already holds.
+            if (valAction == eAccionSR.Insertar && ColumnInTable(GetFN_ConsecutivoCompania()))
             { mDataRow[GetFN_ConsecutivoCompania()] = ConsecutivoCompania; }
-            // The form key follows the same rule as the company key: it is set only on ToUpdate,
+            // The form key follows the same rule as the company key: it is set only on insert,
             // together with the company key.
-            if (valAction == eAccionSR.ToUpdate && ColumnInTable(GetFN_ConsecutivoPlanilla()))
+            if (valAction == eAccionSR.Insertar && ColumnInTable(GetFN_ConsecutivoPlanilla()))
             { mDataRow[GetFN_ConsecutivoPlanilla()] = ConsecutivoPlanilla; }
             if (ColumnInTable(GetFN_EjercicioDesde()))
             { mDataRow[GetFN_EjercicioDesde()] = EjercicioDesde; }

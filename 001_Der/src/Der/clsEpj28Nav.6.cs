@@ -294,7 +294,7 @@ namespace Der {
                 ET_EnriquecGlobalNetoAjustado = 0;
                 ET_EnriquecNetoEstimado = 0;
                 
-                particion = clsDPJ26Nav.ExisteEnriquecimientoGravable(FechaAntHasta, out valEnriGlobalNeto, out valValorUT, out valEnriGlobalNetoET, out codMoneda);
+                particion = clsDPJ26Nav.ExisteEnriquecimientoGravable(FechaAntHasta, ref valEnriGlobalNeto, ref valValorUT, ref valEnriGlobalNetoET, ref codMoneda);
 
                 // A previous declaration already in the revalued currency cannot be mixed with a
                 // first instalment in the old one. The amounts are discarded and the method
@@ -426,6 +426,7 @@ namespace Der {
 
         #region Busquedas,Sets y Validaciones del DetailNavigator
         public override void SearchAndSetDetailValuesWithDataSet() {
+            insPorciones.ConsecutivoCompania = ConsecutivoCompania;
             if (insPorciones.SearchDetail(LibCyretra.DefGen.eAccionSR.BuscarPor, ConsecutivoPlanilla, true)) {
                 insPorciones.FillArrayWithDataSet(ref mArrayPorciones);
             }

@@ -50,7 +50,8 @@ namespace LibCyretra.Navigator {
       public virtual void SearchAndSetDetailValuesWithDataSet() { }
       public virtual void SetDetailWithValues() { }
       public virtual bool ValidateDetail(eAccionSR valAction) { return true; }
-      public virtual bool UpdateDetail() { return true; }
+      /// <summary>Stores the rows of mDataSet that were added, changed or deleted (a detail navigator's rows).</summary>
+      public virtual bool UpdateDetail() { return StoreChangedRows(); }
 
       public virtual bool ValidateAll(eAccionSR valAction, out string outErrorMessage) {
          outErrorMessage = "";
@@ -252,7 +253,18 @@ namespace LibCyretra.Navigator {
 
       /// <summary>Loads the rows matching valWhere (every row when empty), with the columns in valFields (all when empty).</summary>
       public void InitAndFillDataSet(eAccionSR valAction, string valWhere, string valFields) {
-         UseAsDataSet(Query(SelectFrom(valFields, GetTableName(), valWhere)));
+         DataTable vTable = Query(SelectFrom(valFields, GetTableName(), valWhere));
+         // The table's key, when all its columns were read, lets a detail find its rows again (Rows.Find).
+         List<DataColumn> vKey = new List<DataColumn>();
+         foreach (string vField in PrimaryKeyFields().Split(',')) {
+            if (vTable.Columns.Contains(vField.Trim())) {
+               vKey.Add(vTable.Columns[vField.Trim()]);
+            }
+         }
+         if (vKey.Count > 0 && vKey.Count == PrimaryKeyFields().Split(',').Length) {
+            vTable.PrimaryKey = vKey.ToArray();
+         }
+         UseAsDataSet(vTable);
       }
 
       public void InitAndFillDataSetWithSqlSearch(string valSql) {
@@ -412,7 +424,11 @@ namespace LibCyretra.Navigator {
          if (valValidateDetail && !ValidateDetail(eAccionSR.Insertar)) {
             return false;
          }
-         return InsertRecord(out outErrorMessage) && UpdateDetail();
+         if (!InsertRecord(out outErrorMessage)) {
+            return false;
+         }
+         SetDetailWithValues();
+         return UpdateDetail();
       }
 
       public bool UpdateMasterDetailRecord(eAccionSR valAction, bool valValidateDetail, out string outErrorMessage) {
@@ -420,7 +436,11 @@ namespace LibCyretra.Navigator {
          if (valValidateDetail && !ValidateDetail(valAction)) {
             return false;
          }
-         return UpdateRecord(valAction, out outErrorMessage) && UpdateDetail();
+         if (!UpdateRecord(valAction, out outErrorMessage)) {
+            return false;
+         }
+         SetDetailWithValues();
+         return UpdateDetail();
       }
 
       /// <summary>Stores every added, changed or deleted row of mDataSet.</summary>
