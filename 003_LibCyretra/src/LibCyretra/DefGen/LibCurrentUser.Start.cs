@@ -5,9 +5,6 @@ namespace LibCyretra.DefGen {
    public partial class LibCurrentUser {
       private static LibCollGUserSecurityLevels mSecurityLevels = new LibCollGUserSecurityLevels();
 
-      /// <summary>A supervisor is granted every action.</summary>
-      public static bool IsSuperviser { get; set; }
-
       /// <summary>The (menu, action) pairs that can be granted: the program's, then the library's own (users and backup).</summary>
       public static LibCollGUserSecurityLevels SecurityLevels { get { return mSecurityLevels; } }
 
