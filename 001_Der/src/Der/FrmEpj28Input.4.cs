@@ -25,7 +25,7 @@ namespace Der
             // it back, so edits to this cell are not kept.
             refGrid[7, 3].CellValue = insEpj28.TotalRebajasTarifa3;
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Der
             // SetNavigatorWithPlanillaSeccionI.
             refGrid[5, 6].CellValue = insEpj28.TotalImpPagadoEnExceso;
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         /// <summary>
         /// The year and declaration columns are stored as the cell text. Only the amount columns
@@ -87,7 +87,7 @@ namespace Der
             // TotalExcedente is display only and is not read back.
             refGrid[6, 4].CellValue = insEpj28.TotalExcedente;
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         private void SetNavigatorWithPlanillaSeccionH(GridControl refGrid)
         {
@@ -122,7 +122,7 @@ namespace Der
             refGrid[4, 6].CellValue = insEpj28.ImpExcesHidrocarburos2;
             refGrid[5, 6].CellValue = insEpj28.TotalImpPagadoEnExceso;
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         private void SetNavigatorWithPlanillaSeccionHOld(GridControl refGrid)
         {
@@ -155,7 +155,7 @@ namespace Der
             refGrid[5, 4].CellValue = insEpj28.ExcedenteMonto3;
             refGrid[6, 4].CellValue = insEpj28.TotalExcedente;
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         private void SetNavigatorWithPlanillaSeccionIOld(GridControl refGrid)
         {
@@ -197,7 +197,7 @@ namespace Der
             // before rounding and EndWrite.
             ConfigurarValoresInicialesDelGridDePorciones();
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         /// <summary>
         /// Reads the same rows as SetPlanillaDetalleWithNavigator. The currency symbol in column 2
@@ -241,7 +241,7 @@ namespace Der
             }
             ConfigurarValoresInicialesDelGridDePorciones();
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         /// <summary>
         /// Column positions must match SetPlanillaDetalleWithNavigatorOld. The dates are in columns

@@ -5,6 +5,7 @@ using LibCyretra;
 using LibCyretra.Base;
 using System;
 using System.Data;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der {
     public partial class clsEpj28Nav : LibBaseNavigator {
@@ -27,7 +28,7 @@ namespace Der {
             // Six months are taken back from the period end. If that point is still before the
             // revalued currency took effect, the form uses the code in force on the old currency's
             // last day. Otherwise it uses the code from the start date of the revalued currency.
-            if (LibDate.F1IsLessThanF2(LibDate.AddsNMonths(EjercicioHasta, -6), clsLibDer.FechaInicioVigenciaBolivarFuerte())) {
+            if (LibDate.F1IsLessThanF2(LibDate.AddsNMonths(EjercicioHasta, -6, false), clsLibDer.FechaInicioVigenciaBolivarFuerte())) {
                 CodigoMoneda = clsMonedaLocalActual.CodigoMoneda(clsLibDer.FechaFinVigenciaBolivar());
             } else {
                 CodigoMoneda = clsMonedaLocalActual.CodigoMoneda(clsLibDer.FechaInicioVigenciaBolivarFuerte());

@@ -569,7 +569,7 @@ namespace Der {
       /// </summary>
       public static string TipoDeSociedadCAySRl_EPJ() {
          string result;
-         if (clsCompaniaActual.TipoDeSociedad == eTipoDeSociedad.ComanditaSimple
+         if (clsCompaniaActual.TipoDeSociedad == eTipoDeSociedad.CA
              || clsCompaniaActual.TipoDeSociedad == eTipoDeSociedad.SRL
              || clsCompaniaActual.TipoDeSociedad == eTipoDeSociedad.SociedadAnonima) {
             result = "x";

@@ -7,6 +7,7 @@ namespace Der
    using LibCyretra.Base;
    using LibCyretra.DB;
    using LibCyretra.Navigator;
+   using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
    public class clsPorcionesNav : LibBaseNavigator
    {

@@ -1,6 +1,5 @@
 using LibCyretra.Base;
 using LibCyretra.DefGen;
-using LibCyretra.DefGen.DataTransfering;
 
 namespace Der
 {

@@ -6,6 +6,7 @@ using LibCyretra.Base;
 using LibCyretra.DefGen;
 using Syncfusion.Windows.Forms.Grid;
 using LibCyretra.Navigator;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using LibCyretra.Navigator;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der
 {

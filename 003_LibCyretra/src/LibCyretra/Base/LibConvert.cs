@@ -106,7 +106,7 @@ namespace LibCyretra.Base
             result.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
             return result;
         }
-        private static DateTime NullValueForDate()
+        public static DateTime NullValueForDate()
         {
             DateTime result = new DateTime(1900, 1, 1);
             return result;
