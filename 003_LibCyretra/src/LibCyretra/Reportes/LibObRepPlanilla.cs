@@ -111,8 +111,13 @@ namespace LibCyretra.Reportes {
          SendToDevice(vDocument);
       }
 
+      /// <summary>Tests take the print jobs here instead of a printer or the preview.</summary>
+      internal static Action<LibPlanillaPrintDocument> TestDevice;
+
       protected virtual void SendToDevice(LibPlanillaPrintDocument valDocument) {
-         if (PrinterSettings.InstalledPrinters.Count > 0) {
+         if (TestDevice != null) {
+            TestDevice(valDocument);
+         } else if (PrinterSettings.InstalledPrinters.Count > 0) {
             valDocument.Print();
          } else {
             valDocument.ShowPreview();
