@@ -50,7 +50,7 @@ namespace LibCyretra.Navigator {
       public virtual void SearchAndSetDetailValuesWithDataSet() { }
       public virtual void SetDetailWithValues() { }
       public virtual bool ValidateDetail(eAccionSR valAction) { return true; }
-      /// <summary>Stores the rows of mDataSet that were added, changed or deleted (a detail navigator's rows).</summary>
+      /// <summary>Stores the rows a detail navigator holds; a master overrides it to store its details.</summary>
       public virtual bool UpdateDetail() { return StoreChangedRows(); }
 
       public virtual bool ValidateAll(eAccionSR valAction, out string outErrorMessage) {
@@ -190,7 +190,24 @@ namespace LibCyretra.Navigator {
          return Db.Fill(new DataTable(GetTableName()), valSql);
       }
 
+      /// <summary>Rows.Find on the navigator's rows needs the table's key; rows repeating it (a join) leave the table without one.</summary>
+      private void SetPrimaryKey(DataTable valTable) {
+         List<DataColumn> vKey = new List<DataColumn>();
+         foreach (string vField in PrimaryKeyFields().Split(',')) {
+            DataColumn vColumn = valTable.Columns[vField.Trim()];
+            if (vColumn == null) {
+               return;
+            }
+            vKey.Add(vColumn);
+         }
+         try {
+            valTable.PrimaryKey = vKey.ToArray();
+         } catch (ArgumentException) {
+         }
+      }
+
       private void UseAsDataSet(DataTable valTable) {
+         SetPrimaryKey(valTable);
          mDataSet = new DataSet();
          mDataSet.Tables.Add(valTable);
          mDataRow = valTable.Rows.Count > 0 ? valTable.Rows[0] : null;
@@ -253,18 +270,7 @@ namespace LibCyretra.Navigator {
 
       /// <summary>Loads the rows matching valWhere (every row when empty), with the columns in valFields (all when empty).</summary>
       public void InitAndFillDataSet(eAccionSR valAction, string valWhere, string valFields) {
-         DataTable vTable = Query(SelectFrom(valFields, GetTableName(), valWhere));
-         // The table's key, when all its columns were read, lets a detail find its rows again (Rows.Find).
-         List<DataColumn> vKey = new List<DataColumn>();
-         foreach (string vField in PrimaryKeyFields().Split(',')) {
-            if (vTable.Columns.Contains(vField.Trim())) {
-               vKey.Add(vTable.Columns[vField.Trim()]);
-            }
-         }
-         if (vKey.Count > 0 && vKey.Count == PrimaryKeyFields().Split(',').Length) {
-            vTable.PrimaryKey = vKey.ToArray();
-         }
-         UseAsDataSet(vTable);
+         UseAsDataSet(Query(SelectFrom(valFields, GetTableName(), valWhere)));
       }
 
       public void InitAndFillDataSetWithSqlSearch(string valSql) {
@@ -292,9 +298,11 @@ namespace LibCyretra.Navigator {
          return mDataSet == null || mDataSet.Tables.Count == 0 ? 0 : mDataSet.Tables[0].Rows.Count;
       }
 
+      /// <summary>Stands on the row and loads its values, with the detail rows of a master.</summary>
       public void MoveRow(int valRow) {
          mDataRow = mDataSet.Tables[0].Rows[valRow];
          SetValuesWithDataSet();
+         SearchAndSetDetailValuesWithDataSet();
       }
 
       public int CurrentRowIndex(bool valFromZero) {
