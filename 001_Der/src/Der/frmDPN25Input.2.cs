@@ -1,16 +1,8 @@
 namespace Der
 {
-    using LibCyretra.Navigador;
-    using LibCyretra.Navigador.Helpers;
-	using Navigator;
-    using LibCyretra.Libreria.Persistencia;
-    using LibCyretra.Libreria;
-    using LibCyretra.Aos.UI;
     using LibCyretra.Navigator;
-    using LibCyretra.Navigator.TinyMessengers;
     using Microsoft.CSharp;
     using Syncfusion.Windows.Forms.Grid;
-    using Syncfusion.Windows.Forms.Grid.GridVisualStyles;
     using System;
     using System.CodeDom.Compiler;
     using System.ComponentModel;
@@ -18,7 +10,6 @@ namespace Der
     using System.Drawing;
     using System.Resources;
     using System.Windows.Forms;
-    using XmlReaderWriter;
     using System.Collections.Generic;
 
     public partial class frmDPN25Input : LibFrmBaseInput
@@ -918,73 +909,6 @@ namespace Der
 
         }     
 
-        private Label lblEjercicioHasta;
-        private DateTimePicker dtpEjercicioHasta;
-        private DateTimePicker dtpEjercicioDesde;
-        private Button btnPapelesDeTrabajo;
-        private Label lblMontoUnidadTributaria;
-        /// <summary>
-        /// Disabled at design time, so the user can view the tax unit amount but not edit it.
-        /// </summary>
-        private TextBox txtMontoUnidadTributaria;      
-        private TextBox txtCodigoMoneda;
-        private Label lblCodigoMoneda;
-        private CheckBox chkTienePapelesDeTrabajo;       
-        private TabControl tbcDPN25;
-        private TabPage tbpSeccionA;
-        private TabPage tbpSeccionC;
-        private TabPage tbpSeccionD;
-        private TabPage tbpSeccionE;
-        private TabPage tbpSeccionF;
-        private TabPage tbpSeccionG;
-        private TabPage tbpSeccionH;
-        private TabPage tbpSeccionI;
-        private TabPage tbpSeccionJ;
-        private TabPage tbpSeccionK;
-        private TabPage tbpSeccionL;
-        private Panel pnlProrroga;
-        private Label lneDatosProrroga;
-        private DateTimePicker dtpFechaResolucion;
-        private Label lblFechaResolucion;
-        private TextBox txtNoResolucion;
-        private Label lblNoResolucion;
-        private Panel pnlManejosEspeciales;
-        private Label lneManejosEspeciales;              
-        private Panel pnlDeclaracionSustitutiva;
-        private Label lneDeclaracionSustitutiva;
-        private Label lblFechaDeclSustitutiva;
-        private DateTimePicker dtpFechaDeclSustitutiva;
-        private TextBox txtNoPlanilla;
-        private Label lblNoPlanilla;
-        private TextBox txtAnteriorH;
-        private Label lblAnteriorH;
-        private CheckBox chkEsDeclSustitutiva;
-        /// <summary>
-        /// Column 0 of every section grid is fixed at 35 pixels wide.
-        /// </summary>
-        private GridControl gcuSeccionC;
-        private GridControl gcuSeccionD;
-        private GridControl gcuSeccionE;
-        private GridControl gcuSeccionF;
-        private GridControl gcuSeccionG;
-        private GridControl gcuSeccionH;
-        private GridControl gcuSeccionI;
-        private GridControl gcuSeccionJ;
-        private GridControl gcuSeccionK;
-        private GridControl gcuSeccionL;
-        private Label label1;
-        private Button btnImpuesto; 
-        private Label lblCompensacionAplicada;
-        private Label lblPapelesDeTrabajo;
-        private Label lneDatosContribuyente;
-        private Label lblEsONoSustitutiva;
-        private Button btnConexion;
-        private CheckBox chkProrrogaParaDeclarar;
-        private CheckBox chkUsaPapelesDeTrabajo;
-        private CheckBox chkCompensarPerdidas;
-        private CheckBox chkOptaDesgravamen;
-        private ComboBox cmbMonedasVenezolanas;
-        private Label lblMoneda;
          
     }
 }
