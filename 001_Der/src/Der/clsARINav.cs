@@ -3,6 +3,7 @@ using System.Data;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
 using LibCyretra.Navigator;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der {
    /// <summary>
