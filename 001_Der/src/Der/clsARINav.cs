@@ -531,13 +531,15 @@ namespace Der {
       /// (remuneration - remuneration received so far). Percentages keep 2 decimals. For example,
       /// remuneration 12,000 UT, single deduction 774 UT, no dependants and tariff 1 giving 2,000 UT
       /// of tax less 10 UT of personal rebate: 1,990 / 12,000 = 16.58 %.
-      /// With no tax-unit value yet nothing but the remuneration total is worked out.
+      /// The law is the one in force on FechaIndice. With no tax-unit value yet nothing but the
+      /// remuneration total is worked out.
       /// </summary>
       public void RealizaLosCalculos() {
          TotalRemuneraciones = CantidadEmpresaA + CantidadEmpresaB + CantidadEmpresaC + CantidadEmpresaD;
          if (MontoUnidadTributaria == 0) {
             return;
          }
+         clsLeyActual.BuscaYAsignaLeyActual(FechaIndice);
          decimal vUT = MontoUnidadTributaria;
          decimal vDesgravamenes;
          TotalConvesionRemuneraciones = LibMath.RoundToNDecimals(TotalRemuneraciones / vUT, 2);

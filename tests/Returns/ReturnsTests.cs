@@ -1,0 +1,209 @@
+using System;
+using System.IO;
+using Der;
+using LibCyretra.DefGen;
+using LibDb;
+using Xunit;
+
+namespace Tests.Returns {
+   /// <summary>The jobs of Forma 31, RAR 23 and ARI through their navigators, on a database of their own.</summary>
+   [Collection("Db")]
+   public class ReturnsTests {
+      private static string mConnection;
+
+      public ReturnsTests() {
+         if (mConnection == null) {
+            LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2030, 1, 1), "12:00 A.M.", "", "VE", 0);
+            mConnection = "Data Source=" + Path.Combine(Harness.NewFolder("returns"), "Der.db");
+            Db.ConnectionString = mConnection;
+            new clsActivoEmpresarialNav().CreateTable(false);
+            new clsRar23Nav().CreateTable(false);
+            new clsARINav().CreateTable(false);
+         }
+         Db.ConnectionString = mConnection;
+         LibCurrentUser.UserName = "TEST";
+         clsCompaniaActual.ConsecutivoCompania = 7;
+      }
+
+      /// <summary>A 2003 return: tangible assets 600,000 at the start and 1,000,000 at the end, 5,000 of income tax.</summary>
+      private static clsActivoEmpresarialNav InsertaForma31() {
+         clsActivoEmpresarialNav vNav = new clsActivoEmpresarialNav();
+         vNav.ClrRecord();
+         vNav.InitDetailDataSetForInsert();
+         vNav.FechaDesde = new DateTime(2003, 1, 1);
+         vNav.FechaHasta = new DateTime(2003, 12, 31);
+         vNav.ArrayAEActivoTangible[0].ValorInicialAjustado = 600000;
+         vNav.ArrayAEActivoTangible[0].ValorFinalAjustado = 1000000;
+         vNav.ISLRCausadoEnElEjercicio = 5000;
+         vNav.RealizaLosCalculos();
+         string vMessage;
+         Assert.True(vNav.InsertMasterDetailRecord(true, out vMessage), vMessage);
+         return vNav;
+      }
+
+      private static clsActivoEmpresarialNav ConsultaForma31(int valConsecutivoPlanilla) {
+         clsActivoEmpresarialNav vNav = new clsActivoEmpresarialNav();
+         Assert.True(vNav.BuscaLaPlanillaParaActualizarCamposEImprimir(valConsecutivoPlanilla));
+         return vNav;
+      }
+
+      [Fact]
+      public void AForma31IsInsertedAndConsultedWithItsAssetsAndTheTaxToPay() {
+         clsActivoEmpresarialNav vNav = ConsultaForma31(InsertaForma31().ConsecutivoPlanilla);
+         // Average (600,000 + 1,000,000) / 2 = 800,000; 1 % = 8,000; less 5,000 of income tax.
+         Assert.Equal(800000m, vNav.PromedioAnualNeto);
+         Assert.Equal(3000m, vNav.ImpuestoPorPagar);
+         Assert.Equal(1000000m, vNav.ArrayAEActivoTangible[0].ValorFinalAjustado);
+      }
+
+      [Fact]
+      public void AModifiedForma31StoresItsChangedAssetRow() {
+         clsActivoEmpresarialNav vNav = ConsultaForma31(InsertaForma31().ConsecutivoPlanilla);
+         vNav.ArrayAEActivoTangible[1].ValorFinalAjustado = 200000;
+         vNav.RealizaLosCalculos();
+         string vMessage;
+         Assert.True(vNav.UpdateMasterDetailRecord(eAccionSR.Modificar, true, out vMessage), vMessage);
+         clsActivoEmpresarialNav vLeida = ConsultaForma31(vNav.ConsecutivoPlanilla);
+         Assert.Equal(200000m, vLeida.ArrayAEActivoTangible[1].ValorFinalAjustado);
+         Assert.Equal(4000m, vLeida.ImpuestoPorPagar);
+      }
+
+      [Fact]
+      public void AVoidedForma31TakesItsAssetRowsAway() {
+         clsActivoEmpresarialNav vNav = ConsultaForma31(InsertaForma31().ConsecutivoPlanilla);
+         vNav.DeleteRecord();
+         Assert.False(new clsActivoEmpresarialNav().SearchByConsecutivoPlanilla(vNav.ConsecutivoPlanilla, false));
+         Assert.Equal(0, Db.OpenResulsetAsTable("SELECT * FROM IGDer_AEActivoTangible WHERE ConsecutivoPlanilla = " + vNav.ConsecutivoPlanilla).Rows.Count);
+      }
+
+      [Fact]
+      public void AProrationOfBoxes7And8KeepsTheMonthsTheIAEWasInForce() {
+         clsActivoEmpresarialNav vNav = new clsActivoEmpresarialNav();
+         vNav.ClrRecord();
+         vNav.FechaDesde = new DateTime(2004, 1, 1);
+         vNav.FechaHasta = new DateTime(2004, 12, 31);
+         vNav.ArrayAEActivoIntangible[0].ValorInicialAjustado = 1200000;
+         vNav.ArrayAEActivoIntangible[0].ValorFinalAjustado = 1200000;
+         Assert.True(vNav.CambiaElMetodoDeProrrateoSegunEscogenciaEnElMenu(eCasillaDeProrrateoIAE.Casillas7y8));
+         // 1 % of 1,200,000 for January to August 2004: 12,000 x 8 / 12.
+         Assert.Equal(8000m, vNav.IAECausadoDelEjercicio);
+      }
+
+      private static clsRar23Nav InsertaRar23(int valAno) {
+         clsRar23Nav vNav = new clsRar23Nav();
+         vNav.InitDetailDataSetForInsert();
+         vNav.FechaHasta = new DateTime(valAno, 12, 15);
+         vNav.ArrayRarActivoFijoDepreciable[0].ValorAjustePorInflacion = 300000;
+         vNav.ArrayRarActivoFijoDepreciable[1].ValorAjustePorInflacion = 100000;
+         vNav.ArrayRarAccionistaPrincipal[0].ApellidosYNombre = "Pérez, Ana";
+         vNav.MontoPagadoDeclSustituida = 2000;
+         vNav.RealizaLosCalculos();
+         string vMessage;
+         Assert.True(vNav.InsertMasterDetailRecord(true, out vMessage), vMessage);
+         return vNav;
+      }
+
+      [Fact]
+      public void ARar23IsInsertedAndConsultedWithThreePercentOfTheAdjustment() {
+         clsRar23Nav vNav = new clsRar23Nav();
+         Assert.True(vNav.BuscaLaPlanillaParaActualizarCamposEImprimir(InsertaRar23(2001).ConsecutivoPlanilla));
+         // 3 % of 400,000 = 12,000, less 2,000 paid on the substituted return.
+         Assert.Equal(12000m, vNav.TotalAjusteXInflacionPorPorc);
+         Assert.Equal(10000m, vNav.ImpEnPlanilla);
+         Assert.Equal(new DateTime(2001, 12, 31), vNav.FechaHasta);
+         Assert.Equal("Pérez, Ana", vNav.ArrayRarAccionistaPrincipal[0].ApellidosYNombre);
+      }
+
+      [Fact]
+      public void ARar23ForAClosingDateAlreadyStoredIsRefused() {
+         InsertaRar23(2002);
+         clsRar23Nav vOtra = new clsRar23Nav();
+         vOtra.FechaHasta = new DateTime(2002, 12, 31);
+         string vMessage;
+         Assert.False(vOtra.InsertRecord(out vMessage));
+         Assert.Contains("31/12/2002", vMessage);
+      }
+
+      [Fact]
+      public void ARar23IsModifiedAndDeleted() {
+         clsRar23Nav vNav = new clsRar23Nav();
+         vNav.BuscaLaPlanillaParaActualizarCamposEImprimir(InsertaRar23(2003).ConsecutivoPlanilla);
+         vNav.MontoPagadoDeclSustituida = 15000;
+         vNav.RealizaLosCalculos();
+         string vMessage;
+         Assert.True(vNav.UpdateMasterDetailRecord(eAccionSR.Modificar, true, out vMessage), vMessage);
+         clsRar23Nav vLeida = new clsRar23Nav();
+         Assert.True(vLeida.BuscaLaPlanillaParaActualizarCamposEImprimir(vNav.ConsecutivoPlanilla));
+         // Paid 15,000 against 12,000: 3,000 to compensate, kept negative.
+         Assert.Equal(-3000m, vLeida.TotalCantidadPorCompensar);
+         Assert.Equal(0m, vLeida.TotalCantidadAPagar);
+         vLeida.DeleteRecord();
+         Assert.False(vLeida.SearchByConsecutivoPlanilla(vNav.ConsecutivoPlanilla, false));
+      }
+
+      /// <summary>A law whose tariff 1 is a flat 10 %, with the single deduction of 774 units and 10 units of personal rebate.</summary>
+      private static void CargaLey() {
+         clsItemTarifa1 vTramo = new clsItemTarifa1();
+         vTramo.FechaDeInicioDeVigencia = new DateTime(2000, 1, 1);
+         vTramo.Porcentaje = 10;
+         clsItemLey vLey = new clsItemLey();
+         vLey.FechaDeInicioDeVigencia = new DateTime(2000, 1, 1);
+         vLey.Tarifa1 = new clsCollTarifa1();
+         vLey.Tarifa1.Add(vTramo);
+         vLey.NoUTDesgravamenUnico = 774;
+         vLey.NoUTporSerPersonaNatural = 10;
+         vLey.NoUTporCadenaDescendiente = 10;
+         clsLeyActual.LasLeyes = new clsCollLey();
+         clsLeyActual.LasLeyes.Add(vLey);
+      }
+
+      private static clsARINav NuevoARI(int valAno, bool valEsVariacion) {
+         CargaLey();
+         clsARINav vNav = new clsARINav();
+         vNav.ClrRecord();
+         vNav.FechaIndice = new DateTime(valAno, 1, 15);
+         vNav.EsVariacion = valEsVariacion;
+         vNav.Mesdelavariacion = eMesVariacion.Junio;
+         vNav.DeterminaFechaExactaSiEsVariacion();
+         vNav.MontoUnidadTributaria = 55;
+         vNav.CantidadEmpresaA = 660000;
+         vNav.OptaPorDesgravamenUnico = true;
+         vNav.RealizaLosCalculos();
+         return vNav;
+      }
+
+      [Fact]
+      public void AnARIIsInsertedWithItsWithholdingPercentageAndConsulted() {
+         clsARINav vNav = NuevoARI(2009, false);
+         string vMessage;
+         Assert.True(vNav.InsertRecord(out vMessage), vMessage);
+         clsARINav vLeida = new clsARINav();
+         Assert.True(vLeida.BuscaLaPlanillaParaActualizarCamposEImprimir(vNav.ConsecutivoPlanilla));
+         // 12,000 units less 774 = 11,226 units; 10 % = 1,122.6 units = 61,743, less 10 units (550) = 61,193 of 660,000.
+         Assert.Equal(61193m, vLeida.ImpuestoEstimadoaPagar);
+         Assert.Equal(9.27m, vLeida.Porcentaje);
+         Assert.False(NuevoARI(2009, false).InsertRecord(out vMessage));
+      }
+
+      [Fact]
+      public void AVariationSpreadsWhatIsStillToWithholdOverWhatIsStillToEarn() {
+         clsARINav vNav = NuevoARI(2010, true);
+         vNav.TotalImpuestoRetenido = 21193;
+         vNav.TotalRemuneracionesPercibidas = 260000;
+         vNav.RealizaLosCalculos();
+         // (61,193 - 21,193) / (660,000 - 260,000) = 10 %, dated the first day of June.
+         Assert.Equal(10m, vNav.Porcentaje);
+         Assert.Equal(new DateTime(2010, 6, 1), vNav.FechaIndice);
+         string vMessage;
+         Assert.True(vNav.InsertRecord(out vMessage), vMessage);
+         vNav.CantidadEmpresaB = 140000;
+         vNav.RealizaLosCalculos();
+         Assert.True(vNav.UpdateRecord(eAccionSR.Actualizar, out vMessage), vMessage);
+         clsARINav vLeida = new clsARINav();
+         Assert.True(vLeida.BuscaLaPlanillaParaActualizarCamposEImprimir(vNav.ConsecutivoPlanilla));
+         Assert.Equal(800000m, vLeida.TotalRemuneraciones);
+         vLeida.DeleteRecord();
+         Assert.False(vNav.SearchByConsecutivoPlanilla(vNav.ConsecutivoPlanilla, false));
+      }
+   }
+}
