@@ -289,6 +289,39 @@ namespace Der
 			this.lneDatosContribuyente.BorderStyle = BorderStyle.FixedSingle;
 			this.lneDatosContribuyente.ForeColor = Color.Firebrick;
 			// 
+			// Events of the form's own handlers
+			// 
+			this.btnBuscarEnriqNetoAnterior.Click += new System.EventHandler(this.btnBuscarEnriqNetoAnterior_Click);
+			this.btnCalculoManualEnriqEstim.Click += new System.EventHandler(this.btnCalculoManualEnriqEstim_Click);
+			this.btnCalculoManualPerInvMinas.Click += new System.EventHandler(this.btnCalculoManualPerInvMinas_Click);
+			this.btnCalculoManualPerInv.Click += new System.EventHandler(this.btnCalculoManualPerInv_Click);
+			this.btnCambiarTipoDeCarga.Click += new System.EventHandler(this.btnCambiarTipoDeCarga_Click);
+			this.btnCambiarTipoDeTraslado.Click += new System.EventHandler(this.btnCambiarTipoDeTraslado_Click);
+			this.btnMostrarImpuesto.Click += new System.EventHandler(this.btnMostrarImpuesto_Click);
+			this.btnRecalcularPorciones.Click += new System.EventHandler(this.btnRecalcularPorciones_Click);
+			this.chkEsDeclModificativa.Click += new System.EventHandler(this.chkEsDeclModificativa_Click);
+			this.chkProrrogaParaDeclarar.Click += new System.EventHandler(this.chkProrrogaParaDeclarar_Click);
+			this.cmbPlanillaGrabadaEnBaseA.Validating += new System.ComponentModel.CancelEventHandler(this.cmbPlanillaGrabadaEnBaseA_Validating);
+			this.cmbTipoDeTraslado.Validating += new System.ComponentModel.CancelEventHandler(this.cmbTipoDeTraslado_Validating);
+			this.dtpEjercicioDesde.Validating += new System.ComponentModel.CancelEventHandler(this.dtpEjercicioDesde_Validating);
+			this.dtpEjercicioHasta.Validating += new System.ComponentModel.CancelEventHandler(this.dtpEjercicioHasta_Validating);
+			this.txtET_EnriquecGlobalNeto.Validating += new System.ComponentModel.CancelEventHandler(this.txtET_EnriquecGlobalNeto_Validating);
+			this.txtET_EnriquecGlobalNetoAjustado.Validating += new System.ComponentModel.CancelEventHandler(this.txtET_EnriquecGlobalNetoAjustado_Validating);
+			this.txtET_EnriquecNetoEstimado.Validating += new System.ComponentModel.CancelEventHandler(this.txtET_EnriquecNetoEstimado_Validating);
+			this.txtEnriquecGlobalNeto.Validating += new System.ComponentModel.CancelEventHandler(this.txtEnriquecGlobalNeto_Validating);
+			this.txtEnriquecGlobalNetoAjustado.Validating += new System.ComponentModel.CancelEventHandler(this.txtEnriquecGlobalNetoAjustado_Validating);
+			this.txtEnriquecNetoEstimado.Validating += new System.ComponentModel.CancelEventHandler(this.txtEnriquecNetoEstimado_Validating);
+			this.txtPorciones.Validating += new System.ComponentModel.CancelEventHandler(this.txtPorciones_Validating);
+			this.gcuDetalle.KeyDown += new KeyEventHandler(this.gcuDetalle_KeyDown);
+			this.gcuSeccionC.KeyDown += new KeyEventHandler(this.gcuSeccionC_KeyDown);
+			this.gcuSeccionE.KeyDown += new KeyEventHandler(this.gcuSeccionE_KeyDown);
+			this.gcuSeccionF.KeyDown += new KeyEventHandler(this.gcuSeccionF_KeyDown);
+			this.gcuSeccionG.KeyDown += new KeyEventHandler(this.gcuSeccionG_KeyDown);
+			this.gcuSeccionH.KeyDown += new KeyEventHandler(this.gcuSeccionH_KeyDown);
+			this.gcuSeccionI.KeyDown += new KeyEventHandler(this.gcuSeccionI_KeyDown);
+			this.txtMontoUnidadTributaria.Leave += new System.EventHandler(this.txtMontoUnidadTributaria_Leave);
+			this.txtPorciones.Enter += new System.EventHandler(this.txtPorciones_Enter);
+			// 
 			// frmEpj28Input
 			// 
 			this.AutoScaleBaseSize = new Size(5, 13);
