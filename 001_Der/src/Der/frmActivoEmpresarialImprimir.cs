@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LibCyretra.Base;
-using LibCyretra.ComponentesComunes.LibGeneralComponentes;
 using LibCyretra.DefGen;
-using LibCyretra.DefGen.AnchorAndDock;
 using LibCyretra.Reportes;
 
 namespace Der {

@@ -7,5 +7,8 @@ namespace LibCyretra.DefGen {
          get { return mUserName; }
          set { mUserName = value ?? ""; }
       }
+
+      /// <summary>The logged-in user is the supervisor: every company and action is open to him.</summary>
+      public static bool IsSuperviser { get; set; }
    }
 }
