@@ -115,6 +115,7 @@ namespace Der
         TarifaN1
         , TarifaN2
         , TarifaN3
+        , NoDefinido
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using LibCyretra.Base;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der
 {
