@@ -124,6 +124,7 @@ namespace Der
             bool result = false;
             switch (mAction)
             {
+                case eAccionSR.ActualizaCaptura:
                 case eAccionSR.Imprimir:
                     SetNavigatorValuesFromForm();
                     insARI.ImprimePlanilla(mModeloPlanilla, mTipoImpresion, mHojaDeLaPlanilla);

@@ -23,11 +23,11 @@ namespace Der
         {
             Boolean R = true;
 
-            LibText.FillWithChar(eAlignmentType.LeftAlign, valInsRar23.NoRif1, ' ', 10);
-            LibText.FillWithChar(eAlignmentType.LeftAlign, valInsRar23.NoRif2, ' ', 10);
-            LibText.FillWithChar(eAlignmentType.LeftAlign, valInsRar23.NoRif3, ' ', 10);
-            LibText.FillWithChar(eAlignmentType.LeftAlign, valInsRar23.CodigoCiiu1, ' ', 6);
-            LibText.FillWithChar(eAlignmentType.LeftAlign, valInsRar23.CodigoCiiu2, ' ', 6);
+            LibText.FillWithChar(eAlignmentType.Left, valInsRar23.NoRif1, ' ', 10);
+            LibText.FillWithChar(eAlignmentType.Left, valInsRar23.NoRif2, ' ', 10);
+            LibText.FillWithChar(eAlignmentType.Left, valInsRar23.NoRif3, ' ', 10);
+            LibText.FillWithChar(eAlignmentType.Left, valInsRar23.CodigoCiiu1, ' ', 6);
+            LibText.FillWithChar(eAlignmentType.Left, valInsRar23.CodigoCiiu2, ' ', 6);
 
             // The translators are tried in a fixed order, and the first one that returns true
             // claims the field. Company fields are tried first, then the accountant, then the four

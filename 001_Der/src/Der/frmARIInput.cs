@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LibCyretra.Base;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 using LibCyretra.Navigator;
 using LibCyretra.DefGen;
 namespace Der

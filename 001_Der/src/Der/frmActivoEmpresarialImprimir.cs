@@ -114,6 +114,8 @@ namespace Der {
 			bool resultado = false;
 			string voStatus = null;
 			switch(mAction) {
+				case eAccionSR.Imprimir:
+				case eAccionSR.LlamadoDesdeReporte:
 				case eAccionSR.GenerarPlanilla:
 					// The check runs against the navigator's ImpuestoPorPagar, which this form
 					// never writes. The form values are copied into the navigator only after the

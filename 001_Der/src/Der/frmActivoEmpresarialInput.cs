@@ -1736,7 +1736,7 @@ namespace Der {
         /// </summary>
         private void OutProrrateoIAE() {
             lneCasillaDeProrrateoIAE.Text = "";
-            if (LibDate.F1IsGreaterOrEqualThanF2(dtpFechaHasta.Value, clsLibDer.FechaDerogacionIAE()) && mCasillaDeProrrateoIAE != eCasillaDeProrrateoIAE.Ninguna) {
+            if (LibDate.F1IsGreaterOrEqualThanF2(dtpFechaHasta.Value, clsLibDer.FechaDerogacionIAE()) && mCasillaDeProrrateoIAE != eCasillaDeProrrateoIAE.SinProrrateo) {
                 lneCasillaDeProrrateoIAE.Text = " *** Prorrateo - " + clsECasillaDeProrrateoIAE.ToString(mCasillaDeProrrateoIAE) + " *** ";
             }
             if (LibString.Len(lneCasillaDeProrrateoIAE.Text) == 0) {

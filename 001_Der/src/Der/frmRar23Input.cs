@@ -2347,7 +2347,7 @@ namespace Der {
       private void InicializaDatosInformacionComplementariaYDeshabilita() {
          // Only the Venezolano nationality value ticks both nationality boxes. Every other value
          // clears them.
-         if (clsCompaniaActual.Nacionalidad == eNacionalidad.Venezolano) {
+         if (clsCompaniaActual.Nacionalidad == eTipoDeNacionalidad.Venezolana) {
             chkPNVenezolano.Checked = true;
             chkPJNacVenezolanaSN.Checked = true;
          }else {
