@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using LibCyretra.Boss.AppContainer.Windows;
 using LibCyretra.CommonModules;
 using LibDb;
 using LibCyretra.Base;
 using LibCyretra.Navigator;
-using LibCyretra.Boss.AppContainer;
 using LibCyretra.DB;
 using Der;
 using LibCyretra.DefGen;

@@ -1,4 +1,3 @@
-using LibCyretra.DefGen.WinForms;
 
 namespace Der
 {
