@@ -25,7 +25,7 @@ namespace Der
             // it back, so edits to this cell are not kept.
             refGrid[7, 3].CellValue = insEpj28.TotalRebajasTarifa3;
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Der
             // SetNavigatorWithPlanillaSeccionI.
             refGrid[5, 6].CellValue = insEpj28.TotalImpPagadoEnExceso;
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         /// <summary>
         /// The year and declaration columns are stored as the cell text. Only the amount columns
@@ -87,7 +87,7 @@ namespace Der
             // TotalExcedente is display only and is not read back.
             refGrid[6, 4].CellValue = insEpj28.TotalExcedente;
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         private void SetNavigatorWithPlanillaSeccionH(GridControl refGrid)
         {
@@ -122,7 +122,7 @@ namespace Der
             refGrid[4, 6].CellValue = insEpj28.ImpExcesHidrocarburos2;
             refGrid[5, 6].CellValue = insEpj28.TotalImpPagadoEnExceso;
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         private void SetNavigatorWithPlanillaSeccionHOld(GridControl refGrid)
         {
@@ -155,7 +155,7 @@ namespace Der
             refGrid[5, 4].CellValue = insEpj28.ExcedenteMonto3;
             refGrid[6, 4].CellValue = insEpj28.TotalExcedente;
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         private void SetNavigatorWithPlanillaSeccionIOld(GridControl refGrid)
         {
@@ -197,7 +197,7 @@ namespace Der
             // before rounding and EndWrite.
             ConfigurarValoresInicialesDelGridDePorciones();
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         /// <summary>
         /// Reads the same rows as SetPlanillaDetalleWithNavigator. The currency symbol in column 2
@@ -241,7 +241,7 @@ namespace Der
             }
             ConfigurarValoresInicialesDelGridDePorciones();
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == DefGen.eAccionSR.Anular || mAction == DefGen.eAccionSR.Imprimir);
+            insPlanillaGeneral.EndWrite(refGrid, mAction == LibCyretra.DefGen.eAccionSR.Anular || mAction == LibCyretra.DefGen.eAccionSR.Imprimir);
         }
         /// <summary>
         /// Column positions must match SetPlanillaDetalleWithNavigatorOld. The dates are in columns
@@ -279,7 +279,7 @@ namespace Der
                     // A sheet saved with PlanillaGrabadaEnBaseA uses the older grid layout, so
                     // focus has to go to the matching grid. The tab page itself is the same either
                     // way.
-                    if (insEpj28.PlanillaGrabadaEnBaseA == false)
+                    if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                     {
                         insPlanillaGeneral.SetFocusInFirstEditableCellOfSection(gcuSeccionC, "C");
                     }
@@ -428,7 +428,7 @@ namespace Der
                 {
                     // Which excess section comes after G, and which grid gets focus, depends on
                     // whether the sheet uses the current layout or the older one.
-                    if (insEpj28.PlanillaGrabadaEnBaseA == false)
+                    if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                     {
                         tbcEpj28.SelectedTab = tbpSeccionI;
                         insPlanillaGeneral.SetFocusInFirstEditableCellOfSection(gcuSeccionI, "H");
@@ -461,7 +461,7 @@ namespace Der
             {
                 if (e.KeyCode == Keys.Next)
                 {
-                    if (insEpj28.PlanillaGrabadaEnBaseA == false)
+                    if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                     {
                         tbcEpj28.SelectedTab = tbpSeccionH;
                         insPlanillaGeneral.SetFocusInFirstEditableCellOfSection(gcuSeccionH, "I");
@@ -510,7 +510,7 @@ namespace Der
                 }
                 else if (e.KeyCode == Keys.Prior)
                 {
-                    if (insEpj28.PlanillaGrabadaEnBaseA == false)
+                    if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                     {
                         tbcEpj28.SelectedTab = tbpSeccionI;
                         insPlanillaGeneral.SetFocusInFirstEditableCellOfSection(gcuSeccionI, "H");
@@ -546,7 +546,7 @@ namespace Der
                     // Going back from Detalle lands on the last excess section for the sheet's
                     // layout. That is gcuSeccionH with the current layout and gcuSeccionIOld with
                     // the older one.
-                    if (insEpj28.PlanillaGrabadaEnBaseA == false)
+                    if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
                     {
                         tbcEpj28.SelectedTab = tbpSeccionH;
                         insPlanillaGeneral.SetFocusInFirstEditableCellOfSection(gcuSeccionH, "I");
@@ -578,7 +578,7 @@ namespace Der
             SetNavigatorValuesFromForm();
             // Sheets saved with the older layout are recalculated with RealizaLosCalculosOld,
             // which keeps their original rules.
-            if (insEpj28.PlanillaGrabadaEnBaseA == false)
+            if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 insEpj28.RealizaLosCalculos(ref mPorcionesAnt, mImpuestoAnt, RecalcularFechasVecPago());
             }
@@ -651,7 +651,7 @@ namespace Der
             decimal xImpuestoPorPagarBsF = 0;
             decimal xImpuestoPorReintegrar = 0;
             xMsg = "";
-            if (insEpj28.PlanillaGrabadaEnBaseA == false)
+            if (insEpj28.PlanillaGrabadaEnBaseA == ePlanillaEPJ28.F2006)
             {
                 xImpuestoPorPagarBsF = insEpj28.ImpuestoAPagarLuegoCompensacionC31;
                 xImpuestoPorReintegrar = insEpj28.ImpPagadoExcesoNoCompensadoC32;

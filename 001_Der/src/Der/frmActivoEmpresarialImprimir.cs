@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LibCyretra.Base;
-using LibCyretra.ComponentesComunes.LibGeneralComponentes;
 using LibCyretra.DefGen;
-using LibCyretra.DefGen.AnchorAndDock;
 using LibCyretra.Reportes;
 
 namespace Der {
@@ -116,6 +114,8 @@ namespace Der {
 			bool resultado = false;
 			string voStatus = null;
 			switch(mAction) {
+				case eAccionSR.Imprimir:
+				case eAccionSR.LlamadoDesdeReporte:
 				case eAccionSR.GenerarPlanilla:
 					// The check runs against the navigator's ImpuestoPorPagar, which this form
 					// never writes. The form values are copied into the navigator only after the
