@@ -511,7 +511,7 @@ namespace Der {
                 vRegistro.SearchAndSetDetailValuesWithDataSet();
                 vfrmLeyInput = new frmLeyInput(clsEMenusDelSistema.ToString(eMenusDelSistema.Ley), valAction);
                 vfrmLeyInput.MdiParent = LibDefGen.MainForm;
-                if (vfrmLeyInput.InitLookAndFeelAndSetValues((LibBaseNavigator)vRegistro, (Form)refForm)) {
+                if (vfrmLeyInput.InitLookAndFeelAndSetValues(vRegistro, (Form)refForm)) {
                     vfrmLeyInput.Show();
                 }
             }
