@@ -4,7 +4,7 @@ using LibCyretra.DefGen;
 /// <summary>
 /// Der's own program definitions, handed to LibDefGen.InitializeProgramInfo at start-up.
 /// </summary>
-internal class clsDefProg
+public class clsDefProg
 {
     public static string SiglasDelPrograma
     {
