@@ -4,6 +4,7 @@ using LibCyretra.Base;
 using LibCyretra.DefGen;
 using LibCyretra.DB;
 using Der;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
    public class clsLibDer {
       private clsLibDer() {
