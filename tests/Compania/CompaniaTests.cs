@@ -19,6 +19,11 @@ namespace Tests.Compania {
             Db.ConnectionString = mConnection;
             new clsCompaniaNav().CreateTable(false);
             new LibCompanySecurityNav(new clsCompaniaNav().GetTableName(), "Codigo", "").CreateTable(false);
+            new LibCyretra.CommonModules.LibGUserNavigator().CreateTable(false);
+            LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
+            new clsPaisNav().CreateTable(false);
+            new clsMonedaNav().CreateTable(false);
+            new clsMonedaLocalNav().CreateTable(false);
             Db.Execute("CREATE TABLE IGDer_Forma02 (ConsecutivoCompania NUMERIC(10,0))");
          }
          Db.ConnectionString = mConnection;
@@ -44,7 +49,21 @@ namespace Tests.Compania {
       }
 
       [Fact]
-      public void ATaxpayerIsInsertedConsultedAndModified() {
+      public void ATaxpayerInsertedOnItsScreenBecomesTheCurrentOneWithItsAccessList() {
+         using (frmCompaniaInput vForm = new frmCompaniaInput()) {
+            Assert.True(vForm.InitLookAndFeelAndSetValues(eAccionSR.Insertar, null, null));
+            vForm.Show();
+            vForm.Controls.Find("txtCodigo", true)[0].Text = new clsCompaniaNav().GeneraElProximoCodigo();
+            vForm.Controls.Find("txtNombre", true)[0].Text = "Kappa, C.A.";
+            vForm.Controls.Find("txtNumeroDeRIF", true)[0].Text = "J000000100";
+            ((Button)vForm.Controls.Find("btnStore", true)[0]).PerformClick();
+         }
+         Assert.Equal("Kappa, C.A.", clsCompaniaActual.Nombre);
+         Assert.True(new LibCompanySecurityNav(new clsCompaniaNav().GetTableName(), "Codigo", "").SearchByCompanyCode(clsCompaniaActual.Codigo, false));
+      }
+
+      [Fact]
+      public void ATaxpayerIsConsultedAndModified() {
          clsCompaniaNav vNueva = new clsCompaniaNav();
          vNueva.ClrRecord();
          vNueva.Codigo = vNueva.GeneraElProximoCodigo();

@@ -379,8 +379,9 @@ namespace Der {
 				LibBaseApi.SetFocus(this, txtCodigoNew);
 			} else {
 				switch(mAction) {
-				// Only BrowsingWithEnable performs the update; every other action just shows a
-				// warning and returns false.
+				// Only UpdateEspecial (the menu's action) and BrowsingWithEnable perform the update;
+				// every other action just shows a warning and returns false.
+				case LibCyretra.DefGen.eAccionSR.UpdateEspecial:
 				case LibCyretra.DefGen.eAccionSR.BrowsingWithEnable:
 					SetNavigatorValuesFromForm();
 					vResult = insCompaniaActualizacionEspecial.UpdateRecord(eAccionSR.Update, out vErrorMessageLog);
