@@ -2,11 +2,10 @@ using Dataset = System.Data.DataSet;
 using LibCyretra.Navigator;
 using LibCyretra;
 
-using tbl = Der.EPJ28;
-using pTbl = Der.DPJ27;
 using LibCyretra.Base;
 using System;
 using System.Data;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der {
     public partial class clsEpj28Nav : LibBaseNavigator {
@@ -29,7 +28,7 @@ namespace Der {
             // Six months are taken back from the period end. If that point is still before the
             // revalued currency took effect, the form uses the code in force on the old currency's
             // last day. Otherwise it uses the code from the start date of the revalued currency.
-            if (LibDate.F1IsLessThanF2(LibDate.AddsNMonths(EjercicioHasta, -6), clsLibDer.FechaInicioVigenciaBolivarFuerte())) {
+            if (LibDate.F1IsLessThanF2(LibDate.AddsNMonths(EjercicioHasta, -6, false), clsLibDer.FechaInicioVigenciaBolivarFuerte())) {
                 CodigoMoneda = clsMonedaLocalActual.CodigoMoneda(clsLibDer.FechaFinVigenciaBolivar());
             } else {
                 CodigoMoneda = clsMonedaLocalActual.CodigoMoneda(clsLibDer.FechaInicioVigenciaBolivarFuerte());
@@ -51,7 +50,7 @@ namespace Der {
                 // A transfer ("traslado") uses the adjusted global net amount as the base, and the
                 // plain global net amount is used otherwise. Example: a base of 1,000,000 and a
                 // percentage of 0.8 give 800,000 before rounding or truncation.
-                if (TipoDeTraslado == LibCyretra.DefGen.eSiNo.Si) {
+                if (TipoDeTraslado == eTipoDeTrasladoEstimada.EnUT) {
                     EnriquecNetoEstimado = clsLibDer.ValorRedondeadoOTruncado(EnriquecGlobalNetoAjustado * clsLeyActual.BuscaPorcentajeInversionDeclaracionEstimada());
                 } else {
                     EnriquecNetoEstimado = clsLibDer.ValorRedondeadoOTruncado(EnriquecGlobalNeto * clsLeyActual.BuscaPorcentajeInversionDeclaracionEstimada());
@@ -296,7 +295,7 @@ namespace Der {
                 ET_EnriquecGlobalNetoAjustado = 0;
                 ET_EnriquecNetoEstimado = 0;
                 
-                particion = clsDPJ26Nav.ExisteEnriquecimientoGravable(FechaAntHasta, out valEnriGlobalNeto, out valValorUT, out valEnriGlobalNetoET, out codMoneda);
+                particion = clsDPJ26Nav.ExisteEnriquecimientoGravable(FechaAntHasta, ref valEnriGlobalNeto, ref valValorUT, ref valEnriGlobalNetoET, ref codMoneda);
 
                 // A previous declaration already in the revalued currency cannot be mixed with a
                 // first instalment in the old one. The amounts are discarded and the method
@@ -428,6 +427,7 @@ namespace Der {
 
         #region Busquedas,Sets y Validaciones del DetailNavigator
         public override void SearchAndSetDetailValuesWithDataSet() {
+            insPorciones.ConsecutivoCompania = ConsecutivoCompania;
             if (insPorciones.SearchDetail(LibCyretra.DefGen.eAccionSR.BuscarPor, ConsecutivoPlanilla, true)) {
                 insPorciones.FillArrayWithDataSet(ref mArrayPorciones);
             }
@@ -676,7 +676,7 @@ namespace Der {
         private decimal CalculaEnriquecimientoExtraTerritorialNetoEstimado() {
             decimal valEnriquecNetoEstimado = 0;
             if (!CalculoManualEnriqEstim) {
-                if (TipoDeTraslado == LibCyretra.DefGen.eSiNo.Si) {
+                if (TipoDeTraslado == eTipoDeTrasladoEstimada.EnUT) {
                     valEnriquecNetoEstimado = clsLibDer.ValorRedondeadoOTruncado(ET_EnriquecGlobalNetoAjustado * clsLeyActual.BuscaPorcentajeInversionDeclaracionEstimada());
                 } else {
                     valEnriquecNetoEstimado = clsLibDer.ValorRedondeadoOTruncado(ET_EnriquecGlobalNeto * clsLeyActual.BuscaPorcentajeInversionDeclaracionEstimada());
