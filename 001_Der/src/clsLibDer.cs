@@ -5,6 +5,7 @@ using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 using LibCyretra.DefGen;
 using LibCyretra.DB;
 using Der;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
    public class clsLibDer {
       private clsLibDer() {
