@@ -85,9 +85,9 @@ namespace LibCyretra.Protection
             {
                 if (this.IsRegistryKeyOpened(hKey))
                 {
-                    // A missing value makes GetValue return null, so ToString throws; the empty
-                    // catch turns that into "". In that case hKey is not closed.
-                    sReturn = hKey.GetValue(sValueName).ToString();
+                    // A missing value makes GetValue return null, which Convert.ToString turns
+                    // into "", so hKey is closed in every case.
+                    sReturn = System.Convert.ToString(hKey.GetValue(sValueName));
                     hKey.Close();
                 }
             }

@@ -25,8 +25,10 @@ namespace LibCyretra.Protection
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             mBody.FlowDirection = FlowDirection.TopDown;
             mBody.AutoSize = true;
+            mBody.WrapContents = false;
             mBody.Padding = new Padding(10);
             mButtons.AutoSize = true;
+            mButtons.WrapContents = false;
             mBody.Controls.Add(mButtons);
             Controls.Add(mBody);
         }
