@@ -106,6 +106,21 @@ namespace Tests.Protection
             Assert.True(File.Exists(Path.Combine(mFolder, "TRASLADO.TXT")));
         }
 
+        /// <summary>The licence record in the SQLite database is created, read and written; it is not multi-user, so the seat is refused.</summary>
+        [Fact]
+        public void AdditionalUserOnASingleUserDatabaseIsRefused()
+        {
+            List<string> vlSeen = Run("2", "LibFrmDemo:btnUsuarioAdicional", "LibFrmActivateAdditionalUser:btnActivar", "LibFrmProtectMessage:btnAceptar");
+            Assert.Contains("no permite el uso de más de un usuario", vlSeen[2]);
+            Assert.Equal("S", Verdict()["DEMO"]);
+            LibDefGen.InitializeProgramInfo("DER", "3.79", "", DateTime.Today, "", "", "VE", 0);
+            LibDefGen.ProgramInfo.ProgramCoreLang = "C";
+            var vlRecord = new LibGeneralInformationNav(new LibProteccion(), new LibEncrypt().EncryptText("Data Source=" + Path.Combine(mFolder, "DER.db"), "3"));
+            Assert.True(vlRecord.fSearchGeneralInformationActual());
+            Assert.Equal(DateTime.Today, vlRecord.FechaUltimaEntrada);
+            Assert.Equal(1, vlRecord.NumeroDeEntradasEnElDia);
+        }
+
         [Fact]
         public void ReactivateLicenceRemovesTheProtection()
         {
