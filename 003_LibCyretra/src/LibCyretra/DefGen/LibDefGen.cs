@@ -12,7 +12,8 @@ namespace LibCyretra.DefGen
 
         public static LibDefProg ProgramInfo { get; private set; }
 
-        public static bool IsDemoProgram { get; set; }
+        /// <summary>A program whose licence has not been checked (or whose check failed) is a demo.</summary>
+        public static bool IsDemoProgram { get; set; } = true;
         public static bool IsAdditionalUser { get; set; }
         public static bool IsMultiUserVersion { get; set; }
         public static bool IsCreditProgram { get; set; }
