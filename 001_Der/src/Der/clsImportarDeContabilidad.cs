@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using LibCyretra.DefGen;
 using LibCyretra.Base;
 using LibCyretra.Navigator;
-using LibCyretra.SQLServerNavigator;
 using LibCyretra.IOMng;
 using LibDb;
-using LibCyretra.ReportUtilities;
 
 namespace Der
 {

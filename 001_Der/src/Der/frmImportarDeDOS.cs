@@ -6,7 +6,6 @@ using CyretraAp = LibCyretra.IOMng;
 using LibCyretra.Base;
 using LibCyretra.IOMng;
 using LibCyretra.Reportes;
-using LibCyretra.Application;
 using LibCyretra;
 
 namespace Der

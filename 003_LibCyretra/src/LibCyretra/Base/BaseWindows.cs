@@ -55,7 +55,7 @@ namespace LibCyretra.Base {
          return toReturn;
       }
 
-      private static string TruncStr(string valText, byte valLen)
+      public static string TruncStr(string valText, byte valLen)
       {
          if(LibConvert.IsNull(valLen)) {
             return "";

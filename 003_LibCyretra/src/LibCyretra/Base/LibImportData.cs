@@ -2,7 +2,7 @@ using System.Data;
 
 namespace LibCyretra.Base {
    /// <summary>Reading the fields of a line of an imported or installed file.</summary>
-   public static class LibImportData {
+   public static partial class LibImportData {
       /// <summary>The field's text, "" when the line has no such field; refExists tells whether it had.</summary>
       public static string ReadFieldValue(DataRow valRow, string valFieldName, ref bool refExists) {
          refExists = valRow.Table.Columns.Contains(valFieldName);
@@ -13,8 +13,10 @@ namespace LibCyretra.Base {
          return LibConvert.ToInt(valValue);
       }
 
+      /// <summary>The files write amounts with a point for decimals ("0.00"), whatever the machine's culture.</summary>
       public static decimal ToDec(string valValue) {
-         return LibConvert.ToDec(valValue);
+         decimal vResult;
+         return decimal.TryParse(valValue, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out vResult) ? vResult : 0;
       }
    }
 }
