@@ -149,7 +149,10 @@ public class clsMenuBar : LibMenuBase {
 
    private void EjecutarConversion(string valTextActualMenu) {
       if (valTextActualMenu == "Importar de Contabilidad") {
-         new frmImportarDeContabilidad().InitLookAndFeelAndSetValues();
+         frmImportarDeContabilidad vForm = new frmImportarDeContabilidad();
+         if (vForm.InitLookAndFeelAndSetValues()) {
+            vForm.ShowDialog(LibDefGen.MainForm);
+         }
       } else {
          new frmImportarDeDOS(valTextActualMenu == "Importar Archivos .EXP").ShowDialog(LibDefGen.MainForm);
       }

@@ -11,7 +11,7 @@ namespace LibCyretra.Backup {
    /// <summary>
    /// A backup is a zip holding every table of the database, each as the XML of a DataSet with its schema and primary
    /// key (&lt;table&gt;.xml, read back by Db.ReadFromXml), and a header (Respaldo.txt) naming the program and the
-   /// database version it came from.
+   /// database version it came from. A file of the same name is replaced.
    /// </summary>
    public static class LibBackUp {
       internal const string HeaderEntryName = "Respaldo.txt";
@@ -22,6 +22,7 @@ namespace LibCyretra.Backup {
 
       public static void Execute(string valZipFile, string valProgramInitials, string valDataBaseVersion) {
          Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(valZipFile)));
+         File.Delete(valZipFile);
          using (ZipArchive vZip = ZipFile.Open(valZipFile, ZipArchiveMode.Create)) {
             using (StreamWriter vHeader = new StreamWriter(vZip.CreateEntry(HeaderEntryName).Open())) {
                vHeader.WriteLine("Programa=" + valProgramInitials);

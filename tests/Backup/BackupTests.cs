@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+using System.Windows.Forms;
+using LibCyretra.Backup;
+using LibCyretra.CommonModules;
+using LibCyretra.DefGen;
+using LibCyretra.Navigator;
+using LibCyretra.Reportes;
+using LibDb;
+using Xunit;
+
+namespace Tests.Backup {
+   /// <summary>The backups (automatic, backup-only run, refused restore) and the backup and printer settings, on a database of their own.</summary>
+   [Collection("Db")]
+   public class BackupTests {
+      private readonly string mFolder;
+
+      public BackupTests() {
+         LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2024, 1, 1), "12:00 A.M.", "", "VE", 0);
+         LibCurrentUser.UserName = "JEFE";
+         mFolder = Harness.NewFolder("backup");
+         LibWorkPaths.LogicUnitDir = mFolder + Path.DirectorySeparatorChar;
+         Db.ConnectionString = "Data Source=" + Path.Combine(mFolder, "Der.db");
+         new LibParametersLibNav().CreateTableIfNotExist(false);
+      }
+
+      private static LibParametersLibNav Parameters() {
+         LibParametersLibNav vNav = new LibParametersLibNav();
+         Assert.True(vNav.ChooseCurrent());
+         return vNav;
+      }
+
+      private static T Find<T>(Form valForm, string valName) where T : Control {
+         return (T)valForm.Controls.Find(valName, true)[0];
+      }
+
+      private static void Store(LibFrmBaseInput valForm) {
+         typeof(LibFrmBaseInput).GetMethod("btnStore_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(valForm, new object[] { null, EventArgs.Empty });
+      }
+
+      [Fact]
+      public void TheAutomaticBackupIsMadeOnceInItsDays() {
+         string vMessage;
+         LibParametersLibNav vNav = Parameters();
+         vNav.RespaldoAutomatico = true;
+         Assert.True(vNav.UpdateRecord(eAccionSR.Modificar, out vMessage), vMessage);
+         LibParametersLib.GenerateAutomaticBackup(null, false);
+         LibParametersLib.GenerateAutomaticBackup(null, false);
+         Assert.Single(Directory.GetFiles(Path.Combine(mFolder, "RESPALDO DE DATA"), "Der_*.zip"));
+      }
+
+      [Fact]
+      public void TheBackupOnlyRunWritesEveryTableWithItsKeyAndLogsIt() {
+         Parameters();
+         LibBackUp.ExecuteProgrammedBackup(mFolder, "zips", "logs", "Der");
+         string vZip = Assert.Single(Directory.GetFiles(Path.Combine(mFolder, "zips"), "*.zip"));
+         string vTable = new LibParametersLibNav().GetTableName();
+         string vXml = Path.Combine(mFolder, "unzipped");
+         ZipFile.ExtractToDirectory(vZip, vXml);
+         System.Data.DataRow[] vRows = Db.GetRowsFromXml(Path.Combine(vXml, vTable + ".xml"), vTable, "");
+         Assert.Equal("Consecutivo = 1", Db.WhereClauseForPrimaryKeyValue(Assert.Single(vRows)));
+         Assert.Contains("Respaldo realizado", File.ReadAllText(Path.Combine(mFolder, "logs", "DerRespaldo.log")));
+      }
+
+      private class NewerProgram : ILibBackupRestore {
+         public bool Restored;
+         public recBackUpSettings GetSettings() {
+            return new recBackUpSettings { ProgramInitials = "Der", CurrentDataBaseVersion = "1.43", ControllerTableName = "IGDer_Compania", ControllerCodeFieldName = "Codigo" };
+         }
+         public bool ExecuteProcessForRestoreCompany(string valCode) { return Restored = true; }
+         public bool ExecuteProcessAfterRestoreData() { return Restored = true; }
+      }
+
+      [Fact]
+      public void ABackupOfANewerDatabaseIsNotRestored() {
+         string vZip = Path.Combine(mFolder, "nueva.zip");
+         LibBackUp.Execute(vZip, "Der", "1.50");
+         NewerProgram vProgram = new NewerProgram();
+         Assert.False(LibRestore.Execute(vProgram, vZip, true, true));
+         Assert.False(vProgram.Restored);
+         Assert.Contains("1.50", File.ReadAllText(LibRestore.LogPathAndFileName));
+      }
+
+      [Fact]
+      public void TheBackupSettingsAreStored() {
+         LibFrmParametersLibInput vForm = new LibFrmParametersLibInput("Menú G - Parámetros del Sistema", eAccionSR.Modificar);
+         Assert.True(vForm.InitLookAndFeelAndSetValues(Parameters(), null));
+         Find<CheckBox>(vForm, "chkRespaldoAutomatico").Checked = true;
+         Find<NumericUpDown>(vForm, "nudDiasEntreRespaldos").Value = 3;
+         Store(vForm);
+         LibParametersLibNav vStored = Parameters();
+         Assert.True(vStored.RespaldoAutomatico);
+         Assert.Equal(3, vStored.DiasEntreRespaldos);
+      }
+
+      [Fact]
+      public void ThePrinterSettingsAreStored() {
+         new LibGraphPrnSettingsNav().CreateTableIfNotExist(false);
+         new LibGraphPrnGeneralMarginNav().CreateTableIfNotExist(false);
+         LibGraphPrnSettingsNav vSettings = new LibGraphPrnSettingsNav();
+         LibGraphPrnGeneralMarginNav vMargins = new LibGraphPrnGeneralMarginNav();
+         LibCurrentPrinterNav vPrinter = new LibCurrentPrinterNav();
+         vMargins.SearchAndIfNotFoundCreateIt("PC1");
+         vPrinter.SearchCurrentPrinter(false);
+         Assert.True(vSettings.SearchCurrentSettings());
+         LibFrmPrnSettingsInput vForm = new LibFrmPrnSettingsInput("Configuración de Impresión", eAccionSR.Modificar);
+         Assert.True(vForm.InitLookAndFeelAndSetValues(vSettings, vMargins, vPrinter, null));
+         Find<CheckBox>(vForm, "chkPrintEmitDate").Checked = false;
+         Find<NumericUpDown>(vForm, "nudMargenSuperior").Value = 1.25m;
+         Find<ComboBox>(vForm, "cmbPrinter").Text = "Laser";
+         Store(vForm);
+         Assert.False(LibGraphPrnSettings.PrintEmitDate);
+         LibGraphPrnGeneralMarginNav vStored = new LibGraphPrnGeneralMarginNav();
+         vStored.SearchAndIfNotFoundCreateIt("PC1");
+         Assert.Equal(1.25m, vStored.MarginTop);
+         Assert.Equal("Laser", LibCurrentPrinterNav.CurrentPrinterName);
+      }
+   }
+}
