@@ -6,6 +6,7 @@ using LibCyretra.Base;
 using LibDb;
 using LibCyretra.Navigator;
 using Der;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 public class clsValorUTNav : LibBaseNavigator {
     private DateTime mFechaEnGacetaOficial;

@@ -1,4 +1,5 @@
 using System;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der
 	{

@@ -6,6 +6,7 @@ using LibCyretra.Base;
 using LibCyretra.Navigator;
 using LibCyretra.IOMng;
 using LibDb;
+using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 
 namespace Der
 {
@@ -753,7 +754,7 @@ namespace Der
                         // AgregaMontoComoSaldoContableEnLaPrimeraFila, so both agree on which cell
                         // anchors the working papers.
                         vCasilla = i + 3;
-                        insDPJ26Local.DeterminaAQueSeccionDelEdoDemostrativoPerteneceLaCeldaActual(vCasilla, out vSeccion);
+                        insDPJ26Local.DeterminaAQueSeccionDelEdoDemostrativoPerteneceLaCeldaActual(vCasilla, ref vSeccion);
                         hayValor = false;
                     }
                     else
@@ -766,7 +767,7 @@ namespace Der
                     if (insDPN25Local.ArrayDPNEstadoDemostrativo[i].DatosContables != 0)
                     {
                         vCasilla = i + 3;
-                        insDPN25Local.DeterminaAQueSeccionDelEdoDemostrativoPerteneceLaCeldaActual(vCasilla, out vSeccion);
+                        insDPN25Local.DeterminaAQueSeccionDelEdoDemostrativoPerteneceLaCeldaActual(vCasilla, ref vSeccion);
                         hayValor = false;
                     }
                     else

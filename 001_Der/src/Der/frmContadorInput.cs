@@ -356,9 +356,9 @@ namespace Der
 			{
 				ClrFormValues();
 				if (valPrevious)
-					insContador.PrevRow(out mActualRow);
+					insContador.PrevRow(ref mActualRow);
 				else
-					insContador.NextRow(out mActualRow);
+					insContador.NextRow(ref mActualRow);
 				SetFormValuesFromNavigator();
 				InitLookAndFeel();
 				// If the new row cannot be chosen for this action, the form closes as if it had
@@ -382,7 +382,7 @@ namespace Der
             {
                 // Cancelling keeps focus in the field until the ID passes the navigator's check
                 // for the current action.
-                if  (insContador.IsValidCedula(mAction, txtCedula.Text, out valValidationMessage) == false)
+                if  (insContador.IsValidCedula(mAction, txtCedula.Text, ref valValidationMessage) == false)
                 {
 	                e.Cancel = true;
 	                LibMsg.ValidationError(this, valValidationMessage, insContador.MessageName());
@@ -398,7 +398,7 @@ namespace Der
 			string valValidationMessage = "";
 			try
 			{
-				if  (insContador.IsValidNombre(mAction, txtNombre.Text, out valValidationMessage) == false)
+				if  (insContador.IsValidNombre(mAction, txtNombre.Text, ref valValidationMessage) == false)
 				{
 					e.Cancel = true;
 					LibMsg.ValidationError(this, valValidationMessage, insContador.MessageName());
