@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using LibCyretra.Base;
-using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
 using LibCyretra.DefGen;
 using LibCyretra.DB;
 using Der;
