@@ -1,15 +1,24 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Der;
+using LibCyretra.Base;
 using LibCyretra.DefGen;
+using LibCyretra.Navigator;
+using LibCyretra.Reportes;
 using LibDb;
 using Xunit;
 
 namespace Tests.Returns {
    /// <summary>The jobs of Forma 31, RAR 23 and ARI through their navigators, on a database of their own.</summary>
    [Collection("Db")]
-   public class ReturnsTests {
+   public class ReturnsTests : IDisposable {
       private static string mConnection;
+      private readonly List<string> mMessages = new List<string>();
+      private readonly List<string> mErrors = new List<string>();
+      private readonly Timer mErrorWatch = new Timer { Interval = 200 };
 
       public ReturnsTests() {
          if (mConnection == null) {
@@ -19,10 +28,102 @@ namespace Tests.Returns {
             new clsActivoEmpresarialNav().CreateTable(false);
             new clsRar23Nav().CreateTable(false);
             new clsARINav().CreateTable(false);
+            new clsContadorNav().CreateTable(false);
          }
          Db.ConnectionString = mConnection;
          LibCurrentUser.UserName = "TEST";
          clsCompaniaActual.ConsecutivoCompania = 7;
+         LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
+         // Questions are answered Yes, except the offer to print on storing; an error window fails the test.
+         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(m); return m.StartsWith("¿Desea imprimir") ? DialogResult.No : b == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
+         mErrorWatch.Tick += delegate {
+            foreach (Form vForm in Application.OpenForms.OfType<LibCyretra.Protection.LibFrmError>().ToList()) {
+               mErrors.Add(Texts(vForm));
+               vForm.Close();
+            }
+         };
+         mErrorWatch.Start();
+      }
+
+      private static string Texts(Control refControl) {
+         string vText = refControl.Text;
+         foreach (Control vChild in refControl.Controls) vText += " | " + Texts(vChild);
+         return vText;
+      }
+
+      public void Dispose() {
+         mErrorWatch.Dispose();
+         foreach (Form vForm in Application.OpenForms.OfType<Form>().ToList()) vForm.Dispose();
+         LibMsg.TestAnswer = null;
+         Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
+      }
+
+      private static T Open<T>() where T : Form {
+         return Application.OpenForms.OfType<T>().Last();
+      }
+
+      private static T Find<T>(Control refParent, string valName) where T : Control {
+         return (T)refParent.Controls.Find(valName, true)[0];
+      }
+
+      /// <summary>A taxpayer of its own for a menu test, closing on 31 December, with the law and an index in memory.</summary>
+      private static void Contribuyente(int valConsecutivo, eTipoDePersonaFiscal valTipo) {
+         clsCompaniaNav vCompania = new clsCompaniaNav();
+         vCompania.ClrRecord();
+         vCompania.ConsecutivoCompania = valConsecutivo;
+         vCompania.Nombre = "Taller Pérez";
+         vCompania.NumeroDeRIF = "J123456789";
+         vCompania.TipoDePersona = valTipo;
+         vCompania.DiaDeCierre = 31;
+         vCompania.MesDeCierre = 12;
+         clsCompaniaActual.FillValues(vCompania);
+         CargaLey();
+         clsIpcActual.LosIpc = new clsCollIpc();
+         clsIpcActual.LosIpc.Add(new clsItemIpc());
+      }
+
+      /// <summary>The menu item as clsMenuBar runs it; the search window it opens chooses its first row.</summary>
+      private static void Menu(Action<string> valExecute, eAccionSR valAction) {
+         valExecute(LibEAccionSR.ToString(valAction));
+         if (valAction != eAccionSR.Insertar) {
+            Find<Button>(Open<LibFrmSearch>(), "btnChoose").PerformClick();
+         }
+      }
+
+      /// <summary>Stores the print window open now, in cash, and returns what it printed, page by page, field by field.</summary>
+      private static Dictionary<string, string> Imprime<T>(decimal valEfectivo) where T : Form {
+         List<LibPlanillaPrintDocument> vJobs = new List<LibPlanillaPrintDocument>();
+         LibObRepPlanilla.TestDevice = vJobs.Add;
+         try {
+            Form vForm = Open<T>();
+            Find<TextBox>(vForm, "txtMontoEnEfectivo").Text = LibConvert.ToStr(valEfectivo);
+            Find<ComboBox>(vForm, "cmbHojaDeLaPlanilla").SelectedItem = "Propia";
+            Find<Button>(vForm, "btnStore").PerformClick();
+         } finally {
+            LibObRepPlanilla.TestDevice = null;
+         }
+         Dictionary<string, string> vFields = new Dictionary<string, string>();
+         foreach (LibObPlanillaLine vLine in vJobs.SelectMany(j => j.Pages).SelectMany(p => p)) vFields[vLine.SpecialVar.FieldName] = vLine.SpecialVar.Content.Trim();
+         return vFields;
+      }
+
+      [Fact]
+      public void AForma31IsInsertedThroughItsMenuAndPrinted() {
+         Contribuyente(31, eTipoDePersonaFiscal.PersonaJuridica);
+         Menu(clsActivoEmpresarialMenu.Execute, eAccionSR.Insertar);
+         Form vInput = Open<frmActivoEmpresarialInput>();
+         Find<DateTimePicker>(vInput, "dtpFechaDesde").Value = new DateTime(2003, 1, 1);
+         Find<DateTimePicker>(vInput, "dtpFechaHasta").Value = new DateTime(2003, 12, 31);
+         Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, "gcuSeccionD")[2, 2].CellValue = 600000;
+         Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, "gcuSeccionD")[2, 3].CellValue = 1000000;
+         Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, "gcuSeccionC")[10, 4].CellValue = 5000;
+         Find<Button>(vInput, "btnStore").PerformClick();
+         Menu(clsActivoEmpresarialMenu.Execute, eAccionSR.Imprimir);
+         Dictionary<string, string> vPlanilla = Imprime<frmActivoEmpresarialImprimir>(3000);
+         // Average (600,000 + 1,000,000) / 2 = 800,000; 1 % = 8,000; less 5,000 of income tax.
+         Assert.Equal(800000m.ToString("N2"), vPlanilla["PROMEDIOANUALNETO"]);
+         Assert.Equal(3000m.ToString("N2"), vPlanilla["IMPUESTOPORPAGAR"]);
+         Assert.Equal(3000m.ToString("N2"), vPlanilla["MONTOENEFECTIVO"]);
       }
 
       /// <summary>A 2003 return: tangible assets 600,000 at the start and 1,000,000 at the end, 5,000 of income tax.</summary>
@@ -48,15 +149,6 @@ namespace Tests.Returns {
       }
 
       [Fact]
-      public void AForma31IsInsertedAndConsultedWithItsAssetsAndTheTaxToPay() {
-         clsActivoEmpresarialNav vNav = ConsultaForma31(InsertaForma31().ConsecutivoPlanilla);
-         // Average (600,000 + 1,000,000) / 2 = 800,000; 1 % = 8,000; less 5,000 of income tax.
-         Assert.Equal(800000m, vNav.PromedioAnualNeto);
-         Assert.Equal(3000m, vNav.ImpuestoPorPagar);
-         Assert.Equal(1000000m, vNav.ArrayAEActivoTangible[0].ValorFinalAjustado);
-      }
-
-      [Fact]
       public void AModifiedForma31StoresItsChangedAssetRow() {
          clsActivoEmpresarialNav vNav = ConsultaForma31(InsertaForma31().ConsecutivoPlanilla);
          vNav.ArrayAEActivoTangible[1].ValorFinalAjustado = 200000;
@@ -69,11 +161,13 @@ namespace Tests.Returns {
       }
 
       [Fact]
-      public void AVoidedForma31TakesItsAssetRowsAway() {
-         clsActivoEmpresarialNav vNav = ConsultaForma31(InsertaForma31().ConsecutivoPlanilla);
-         vNav.DeleteRecord();
-         Assert.False(new clsActivoEmpresarialNav().SearchByConsecutivoPlanilla(vNav.ConsecutivoPlanilla, false));
-         Assert.Equal(0, Db.OpenResulsetAsTable("SELECT * FROM IGDer_AEActivoTangible WHERE ConsecutivoPlanilla = " + vNav.ConsecutivoPlanilla).Rows.Count);
+      public void AForma31IsVoidedThroughItsMenuWithItsAssetRows() {
+         Contribuyente(32, eTipoDePersonaFiscal.PersonaJuridica);
+         int vPlanilla = InsertaForma31().ConsecutivoPlanilla;
+         Menu(clsActivoEmpresarialMenu.Execute, eAccionSR.Anular);
+         Find<Button>(Open<frmActivoEmpresarialInput>(), "btnStore").PerformClick();
+         Assert.False(new clsActivoEmpresarialNav().SearchByConsecutivoPlanilla(vPlanilla, false));
+         Assert.Equal(0, Db.OpenResulsetAsTable("SELECT * FROM IGDer_AEActivoTangible WHERE ConsecutivoCompania = 32").Rows.Count);
       }
 
       [Fact]
@@ -104,14 +198,20 @@ namespace Tests.Returns {
       }
 
       [Fact]
-      public void ARar23IsInsertedAndConsultedWithThreePercentOfTheAdjustment() {
-         clsRar23Nav vNav = new clsRar23Nav();
-         Assert.True(vNav.BuscaLaPlanillaParaActualizarCamposEImprimir(InsertaRar23(2001).ConsecutivoPlanilla));
+      public void ARar23IsInsertedThroughItsMenuAndItsBreakdownPrinted() {
+         Contribuyente(23, eTipoDePersonaFiscal.PersonaJuridica);
+         Menu(clsRar23Menu.Execute, eAccionSR.Insertar);
+         Form vInput = Open<frmRar23Input>();
+         Find<DateTimePicker>(vInput, "dtpFechaHasta").Value = new DateTime(2001, 12, 31);
+         Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, "gcuSeccionC")[3, 5].CellValue = 300000;
+         Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, "gcuSeccionC")[4, 5].CellValue = 100000;
+         Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, "gcuSeccionE")[7, 4].CellValue = 2000;
+         Find<Button>(vInput, "btnStore").PerformClick();
+         Menu(clsRar23Menu.Execute, eAccionSR.Desglose);
+         Dictionary<string, string> vPlanilla = Imprime<frmRar23Imprimir>(10000);
          // 3 % of 400,000 = 12,000, less 2,000 paid on the substituted return.
-         Assert.Equal(12000m, vNav.TotalAjusteXInflacionPorPorc);
-         Assert.Equal(10000m, vNav.ImpEnPlanilla);
-         Assert.Equal(new DateTime(2001, 12, 31), vNav.FechaHasta);
-         Assert.Equal("Pérez, Ana", vNav.ArrayRarAccionistaPrincipal[0].ApellidosYNombre);
+         Assert.Equal(12000m.ToString("N2"), vPlanilla["TOTALAJUSTEXINFLACIONPORPORC"]);
+         Assert.Equal(10000m.ToString("N2"), vPlanilla["TOTALCANTIDADAPAGAR"]);
       }
 
       [Fact]

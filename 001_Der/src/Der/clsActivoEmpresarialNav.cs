@@ -55,6 +55,7 @@ namespace Der {
          insAEActivoIntangible = new clsAEActivoIntangibleNav();
          recAEActivoTangible.InitializeArray(ref mArrayAEActivoTangible, NumeroDeFilasAEActivoTangible);
          recAEActivoIntangible.InitializeArray(ref mArrayAEActivoIntangible, NumeroDeFilasAEActivoIntangible);
+         ClrRecord();
       }
 
       public override string MessageName() {

@@ -13,8 +13,8 @@ namespace Der {
       }
 
       /// <summary>
-      /// Opens the chosen row, with its detail rows, in a new navigator: Imprimir (the breakdown) in
-      /// the print form, every other action in the input form.
+      /// Opens the chosen row, with its detail rows, in a new navigator: the menu's Desglose (the
+      /// breakdown) in the print form, which prints, every other action in the input form.
       /// </summary>
       public override void GL_DoActionOnSelectedRecord(LibFrmSearch refForm, eAccionSR valAction, string valSqlSearchForInput, int valCurrentRowPosition) {
          clsRar23Nav vNav = new clsRar23Nav();
@@ -22,10 +22,10 @@ namespace Der {
             return;
          }
          vNav.SearchAndSetDetailValuesWithDataSet();
-         if (valAction == eAccionSR.Imprimir) {
+         if (valAction == eAccionSR.Desglose || valAction == eAccionSR.Imprimir) {
             frmRar23Imprimir vImprimir = new frmRar23Imprimir();
             vImprimir.MdiParent = LibDefGen.MainForm;
-            if (vImprimir.InitLookAndFeelAndSetValues(valAction, vNav, refForm)) {
+            if (vImprimir.InitLookAndFeelAndSetValues(eAccionSR.Imprimir, vNav, refForm)) {
                vImprimir.Show();
             }
          } else {

@@ -25,9 +25,9 @@ namespace LibCyretra.Base {
          refComboBox.SelectedIndex = vIndex;
       }
 
-      /// <summary>Zero as the amount fields show it: two decimals, or valDecimals.</summary>
+      /// <summary>Zero with no decimals, which the whole-number fields read back (LibConvert.ToInt); amounts ask for their valDecimals.</summary>
       public static string PromptZero() {
-         return PromptZero(2);
+         return PromptZero(0);
       }
 
       public static string PromptZero(int valDecimals) {
