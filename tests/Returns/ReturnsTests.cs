@@ -12,15 +12,16 @@ using LibDb;
 using Xunit;
 
 namespace Tests.Returns {
-   /// <summary>The jobs of Forma 31, RAR 23 and ARI through their navigators, on a database of their own.</summary>
+   /// <summary>The jobs of Forma 31, RAR 23 and ARI through their menus and navigators, on a database of their own.</summary>
    [Collection("Db")]
    public class ReturnsTests : IDisposable {
       private static string mConnection;
-      private readonly List<string> mMessages = new List<string>();
       private readonly List<string> mErrors = new List<string>();
       private readonly Timer mErrorWatch = new Timer { Interval = 200 };
 
       public ReturnsTests() {
+         // Questions are answered Yes, except the offer to print on storing; an error window fails the test.
+         LibMsg.TestAnswer = (m, t, b) => m.StartsWith("¿Desea imprimir") ? DialogResult.No : b == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
          if (mConnection == null) {
             LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2030, 1, 1), "12:00 A.M.", "", "VE", 0);
             mConnection = "Data Source=" + Path.Combine(Harness.NewFolder("returns"), "Der.db");
@@ -29,13 +30,16 @@ namespace Tests.Returns {
             new clsRar23Nav().CreateTable(false);
             new clsARINav().CreateTable(false);
             new clsContadorNav().CreateTable(false);
+            LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
+            new clsPaisNav().CreateTable(false);
+            new clsMonedaNav().CreateTable(false);
+            new clsMonedaLocalNav().CreateTable(false);
+            clsLibDer.CargarEnMemoriaMonedaLocal();
          }
          Db.ConnectionString = mConnection;
          LibCurrentUser.UserName = "TEST";
          clsCompaniaActual.ConsecutivoCompania = 7;
          LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
-         // Questions are answered Yes, except the offer to print on storing; an error window fails the test.
-         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(m); return m.StartsWith("¿Desea imprimir") ? DialogResult.No : b == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
          mErrorWatch.Tick += delegate {
             foreach (Form vForm in Application.OpenForms.OfType<LibCyretra.Protection.LibFrmError>().ToList()) {
                mErrors.Add(Texts(vForm));
@@ -270,6 +274,24 @@ namespace Tests.Returns {
          vNav.OptaPorDesgravamenUnico = true;
          vNav.RealizaLosCalculos();
          return vNav;
+      }
+
+      [Fact]
+      public void AnARIIsInsertedThroughItsMenuAndPrinted() {
+         Contribuyente(29, eTipoDePersonaFiscal.PersonaNatural);
+         clsValorUTActual.LasUT = new clsCollUT();
+         clsValorUTActual.LasUT.Add(new clsItemUT { FechaDeInicioDeVigencia = new DateTime(2000, 1, 1), MontoUnidadTributaria = 55, CodigoMoneda = "VEF" });
+         Menu(clsARIMenu.Execute, eAccionSR.Insertar);
+         Form vInput = Open<frmARIInput>();
+         Find<DateTimePicker>(vInput, "dtpFechaIndice").Value = new DateTime(2009, 1, 15);
+         Find<TextBox>(vInput, "txtCantidadEmpresaA").Text = "660000";
+         Find<CheckBox>(vInput, "chkOptaPorDesgravamenUnico").Checked = true;
+         Find<Button>(vInput, "btnStore").PerformClick();
+         Menu(clsARIMenu.Execute, eAccionSR.Imprimir);
+         Dictionary<string, string> vPlanilla = Imprime<frmAriImprimir>(0);
+         // 12,000 units less 774 = 11,226 units; 10 % = 1,122.6 units = 61,743, less 10 units (550) = 61,193 of 660,000.
+         Assert.Equal(61193m.ToString("N2"), vPlanilla["IMPUESTOESTIMADOAPAGAR"]);
+         Assert.Equal(660000m.ToString("N2"), vPlanilla["TOTALREMUNERACIONES"]);
       }
 
       [Fact]
