@@ -29,7 +29,10 @@ namespace Tests.Compania {
          Db.ConnectionString = mConnection;
          LibCurrentUser.UserName = "JEFE";
          LibCurrentUser.IsSuperviser = true;
+         LibDefGen.MainForm = mMain;
       }
+
+      private readonly VentanaPrincipal mMain = new VentanaPrincipal();
 
       /// <summary>Inserts as frmCompaniaInput does: the next code, then the access list of the new code.</summary>
       private static clsCompaniaNav Inserta(string valNombre, string valRif, string valUsuarios) {
@@ -157,6 +160,16 @@ namespace Tests.Compania {
          Assert.Equal(vNav.Codigo, clsCompaniaActual.Codigo);
          Assert.Equal("Theta, C.A.", clsCompaniaActual.Nombre);
          Assert.Equal(vNav.ConsecutivoCompania, clsCompaniaActual.ConsecutivoCompania);
+         Assert.Equal("Theta, C.A.", mMain.Panel);
+      }
+
+      /// <summary>Takes the main window's place: its panel shows the taxpayer after the choice.</summary>
+      public class VentanaPrincipal : Form {
+         public string Panel;
+
+         public void ProcesoPostEscogerCompania() {
+            Panel = clsCompaniaActual.Nombre;
+         }
       }
    }
 }
