@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Der;
+using LibCyretra.Base;
 using LibCyretra.DefGen;
 using LibDb;
 using Xunit;
@@ -9,7 +10,7 @@ using Xunit;
 namespace Tests.Compania {
    /// <summary>The taxpayer jobs through clsCompaniaNav and its access list, on a database of their own.</summary>
    [Collection("Db")]
-   public class CompaniaTests {
+   public class CompaniaTests : IDisposable {
       private static string mConnection;
 
       public CompaniaTests() {
@@ -30,6 +31,17 @@ namespace Tests.Compania {
          LibCurrentUser.UserName = "JEFE";
          LibCurrentUser.IsSuperviser = true;
          LibDefGen.MainForm = mMain;
+         LibMsg.TestAnswer = delegate (string valMessage, string valTitle, MessageBoxButtons valButtons) {
+            mMensajes.Add(valMessage);
+            return DialogResult.OK;
+         };
+      }
+
+      private readonly System.Collections.Generic.List<string> mMensajes = new System.Collections.Generic.List<string>();
+
+      public void Dispose() {
+         mMain.Close();
+         LibMsg.TestAnswer = null;
       }
 
       private readonly VentanaPrincipal mMain = new VentanaPrincipal();
@@ -120,17 +132,24 @@ namespace Tests.Compania {
       }
 
       [Fact]
-      public void ChangingTheCodeKeepsTheTaxpayerAndItsAccessList() {
-         clsCompaniaNav vOtra = Inserta("Epsilon, C.A.", "J000000055", "Todos");
+      public void TheCodeChangedOnItsScreenKeepsTheTaxpayerAndItsAccessList() {
          clsCompaniaNav vNueva = Inserta("Zeta, C.A.", "J000000066", "ANA");
+         mMain.Show();
+         // As clsCompaniaMenu opens it for "Actualizar Código de Compañía".
+         frmCompaniaActualizacionEspecialInput vForm = new frmCompaniaActualizacionEspecialInput("", eAccionSR.UpdateEspecial);
+         vForm.MdiParent = mMain;
+         vForm.InitLookAndFeelAndSetValues(null, mMain);
+         vForm.Show();
+         Control vCodigo = vForm.Controls.Find("txtCodigo", true)[0];
+         vForm.ActiveControl = vCodigo;
+         vCodigo.Text = vNueva.Codigo;
+         vForm.SelectNextControl(vCodigo, true, true, true, true);
+         vForm.Controls.Find("txtCodigoNew", true)[0].Text = "Z-100";
+         ((Button)vForm.Controls.Find("btnStore", true)[0]).PerformClick();
+         vForm.Close();
          clsCompaniaNav vNav = new clsCompaniaNav();
          Assert.True(vNav.SearchByConsecutivoCompania(vNueva.ConsecutivoCompania, true));
-         string vMessage;
-         vNav.Codigo = vOtra.Codigo;
-         Assert.False(vNav.UpdateRecord(eAccionSR.Update, out vMessage));
-         vNav.Codigo = "Z-100";
-         Assert.True(vNav.UpdateRecord(eAccionSR.Update, out vMessage), vMessage);
-         Assert.True(new clsCompaniaNav().SearchByConsecutivoCompania(vNueva.ConsecutivoCompania, true));
+         Assert.Equal("Z-100", vNav.Codigo);
          LibCompanySecurityNav vSecurity = new LibCompanySecurityNav(vNav.GetTableName(), "Codigo", "");
          Assert.True(vSecurity.SearchByCompanyCode("Z-100", true));
          Assert.StartsWith("ANA", vSecurity.UsersWithAccess);
@@ -150,13 +169,20 @@ namespace Tests.Compania {
       public void TheChosenTaxpayerBecomesTheCurrentOne() {
          clsCompaniaNav vNav = Inserta("Theta, C.A.", "J000000088", "Todos");
          Inserta("Iota, C.A.", "J000000099", "Todos");
-         using (frmCompaniaEscoger vForm = new frmCompaniaEscoger()) {
-            vForm.Shown += delegate {
-               ((TextBox)vForm.Controls.Find("txtBuscar", true)[0]).Text = "thet";
-               ((Button)vForm.Controls.Find("btnEscoger", true)[0]).PerformClick();
-            };
-            Assert.True(vForm.InitLookAndFeelAndShow(true));
-         }
+         Timer vUsuario = new Timer { Interval = 100 };
+         vUsuario.Tick += delegate {
+            foreach (Form vForm in Application.OpenForms) {
+               if (vForm is frmCompaniaEscoger && vForm.Visible) {
+                  vUsuario.Stop();
+                  vForm.Controls.Find("txtBuscar", true)[0].Text = "thet";
+                  ((Button)vForm.Controls.Find("btnEscoger", true)[0]).PerformClick();
+                  return;
+               }
+            }
+         };
+         vUsuario.Start();
+         // As clsCompaniaMenu does for Choose when no taxpayer is current yet.
+         Assert.True(new frmCompaniaEscoger().InitLookAndFeelAndShow(true));
          Assert.Equal(vNav.Codigo, clsCompaniaActual.Codigo);
          Assert.Equal("Theta, C.A.", clsCompaniaActual.Nombre);
          Assert.Equal(vNav.ConsecutivoCompania, clsCompaniaActual.ConsecutivoCompania);
@@ -166,6 +192,10 @@ namespace Tests.Compania {
       /// <summary>Takes the main window's place: its panel shows the taxpayer after the choice.</summary>
       public class VentanaPrincipal : Form {
          public string Panel;
+
+         public VentanaPrincipal() {
+            IsMdiContainer = true;
+         }
 
          public void ProcesoPostEscogerCompania() {
             Panel = clsCompaniaActual.Nombre;

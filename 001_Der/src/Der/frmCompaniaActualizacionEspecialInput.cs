@@ -31,6 +31,8 @@ namespace Der {
 				// Browsing and Print open with every field disabled.
 				DisableAllFieldsIfActionIn(new LibCyretra.DefGen.eAccionSR[]{LibCyretra.DefGen.eAccionSR.Browsing,LibCyretra.DefGen.eAccionSR.Print});
 				WriteFieldEvents();
+				txtCodigo.Validating += txtCodigo_Validating;
+				txtCodigoNew.Validating += txtCodigoNew_Validating;
 				DeactivateCalculatedFields();
 			} catch (Exception vException) {
 				LibError.Show(vException);

@@ -159,6 +159,15 @@ namespace Der
 				InitializeComponent();
 
 				WriteFieldEvents();
+				// The fields' own handlers (named after their controls) are attached here.
+				txtCodigo.Enter += txtCodigo_Enter; txtCodigo.Validating += txtCodigo_Validating; txtNombre.Validating += txtNombre_Validating;
+				txtNumeroDeRIF.Validating += txtNumeroDeRIF_Validating; txtCiudad.Validating += txtCiudad_Validating;
+				txtCodigoCIIU.Validating += txtCodigoCIIU_Validating; txtCodigoCIIU2.Validating += txtCodigoCIIU2_Validating;
+				txtDiaDeCierre.Validating += txtDiaDeCierre_Validating; txtMesDeCierre.Validating += txtMesDeCierre_Validating;
+				txtRLNoNit.Validating += txtRLNoNit_Validating; cmbTipoPorcentaje3.Leave += cmbTipoPorcentaje3_Leave;
+				cmbTipoDeTarifa.Validating += cmbTipoDeTarifa_Validating; cmbTipoDeTarifa.SelectedValueChanged += cmbTipoDeTarifa_SelectedValueChanged;
+				cmbTipoDePersona.Validating += cmbTipoDePersona_Validating; cmbTipoDeSociedad.Validating += cmbTipoDeSociedad_Validating;
+				cmbNacionalidad.Validating += cmbNacionalidad_Validating; cmbRLNacionalidad.Validating += cmbRLNacionalidad_Validating;
 
 				LibBaseApi.FormSizeIsValidFor800x600ScreenRes(this.Width, this.Height);
 

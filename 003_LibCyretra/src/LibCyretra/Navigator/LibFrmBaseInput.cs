@@ -59,7 +59,7 @@ namespace LibCyretra.Navigator {
          txtLastModified.Text = "";
       }
 
-      /// <summary>Buttons and fields for mAction: only Insertar and Modificar leave the fields editable.</summary>
+      /// <summary>Buttons and fields for mAction: only Insertar and Modificar leave the fields editable (the special updates store too, from fields their window enables).</summary>
       protected virtual void InitLookAndFeel() {
          SetButtonsForAction();
          if (mAction != eAccionSR.Insertar && mAction != eAccionSR.Modificar) {
@@ -70,7 +70,7 @@ namespace LibCyretra.Navigator {
       protected void SetButtonsForAction() {
          bool vEdits = mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar;
          btnStore.Text = mAction == eAccionSR.Eliminar ? LibEAccionSR.ToString(eAccionSR.Eliminar) : "Grabar";
-         btnStore.Visible = vEdits || mAction == eAccionSR.Eliminar;
+         btnStore.Visible = vEdits || mAction == eAccionSR.Eliminar || mAction == eAccionSR.UpdateEspecial || mAction == eAccionSR.BrowsingWithEnable;
          btnPrevious.Visible = mAction != eAccionSR.Insertar;
          btnNext.Visible = mAction != eAccionSR.Insertar;
          txtLastModified.Visible = mAction != eAccionSR.Insertar;
@@ -210,6 +210,35 @@ namespace LibCyretra.Navigator {
          } else if (e.KeyCode == Keys.F6 && btnStore.Visible && btnStore.Enabled) {
             btnStore.Focus();
             btnStore_Click(sender, e);
+         }
+      }
+
+      /// <summary>
+      /// Closing validates no field: Mono's Form validates every field on WM_CLOSE, where .NET validates
+      /// at most the one being left, and the forms' field checks (lookups, required values) would run
+      /// or keep the window open. The fields validate again if the window stays open.
+      /// </summary>
+      protected override void WndProc(ref Message m) {
+         const int WM_CLOSE = 0x0010;
+         if (m.Msg != WM_CLOSE) {
+            base.WndProc(ref m);
+            return;
+         }
+         System.Collections.Generic.List<Control> vValidating = new System.Collections.Generic.List<Control>();
+         StopValidating(Controls, vValidating);
+         base.WndProc(ref m);
+         if (!IsDisposed) {
+            vValidating.ForEach(delegate (Control valControl) { valControl.CausesValidation = true; });
+         }
+      }
+
+      private static void StopValidating(Control.ControlCollection refControls, System.Collections.Generic.List<Control> refStopped) {
+         foreach (Control vControl in refControls) {
+            if (vControl.CausesValidation) {
+               vControl.CausesValidation = false;
+               refStopped.Add(vControl);
+            }
+            StopValidating(vControl.Controls, refStopped);
          }
       }
 
