@@ -445,7 +445,7 @@ public class clsMonedaLocalNav: LibBaseNavigator
             refErrorMessage = BuildValidationMessage(refErrorMessage, this.MsgRequiredField("CodigoMoneda"));
             valido = false;
       }
-       else if(ExistePaisYMoneda(valCodigoPais, valCodigoMoneda))
+       else if(valAction == eAccionSR.Insertar && ExistePaisYMoneda(valCodigoPais, valCodigoMoneda))
        {
            // Plain assignment rather than BuildValidationMessage, so this text replaces any
            // message gathered before it.

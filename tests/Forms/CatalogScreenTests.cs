@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Tests.Forms {
    /// <summary>The catalog menus' actions, run as the menu runs them, on a database of the test's own; messages are answered Yes/OK and kept.</summary>
-   public class CatalogScreenTests : IDisposable {
+   public partial class CatalogScreenTests : IDisposable {
       private readonly string mConnectionString = Db.ConnectionString;
       private readonly List<string> mMessages = new List<string>();
       private readonly List<string> mErrors = new List<string>();
@@ -25,7 +25,7 @@ namespace Tests.Forms {
          LibCurrentUser.UserName = "TEST";
          LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
          Db.ConnectionString = "Data Source=" + Path.Combine(Harness.NewFolder("forms"), "Der.db");
-         Db.Execute("CREATE TABLE IGDer_Compania (CodigoPais VARCHAR(4), CodigoCIIU VARCHAR(6), CodigoCIIU2 VARCHAR(6))");
+         Db.Execute("CREATE TABLE IGDer_Compania (CodigoPais VARCHAR(4), CodigoCIIU VARCHAR(6), CodigoCIIU2 VARCHAR(6), Ciudad VARCHAR(30))");
          new clsPaisNav().CreateTable(false);
          new clsMonedaNav().CreateTable(false);
          new clsMonedaLocalNav().CreateTable(false);
@@ -69,13 +69,18 @@ namespace Tests.Forms {
          return Find<DataGridView>(refSearch, "dgvList");
       }
 
-      /// <summary>Chooses the listed row whose valColumn is valValue and runs the action button valButton; returns the input window it opens.</summary>
-      private static T Open<T>(LibFrmSearch refSearch, string valColumn, string valValue, string valButton) where T : Form {
+      /// <summary>Chooses the listed row whose valColumn is valValue and runs the action button valButton.</summary>
+      private static void Choose(LibFrmSearch refSearch, string valColumn, string valValue, string valButton) {
          DataGridView vList = List(refSearch);
          foreach (DataGridViewRow vRow in vList.Rows)
             if (Convert.ToString(vRow.Cells[valColumn].Value) == valValue) vList.CurrentCell = vRow.Cells[valColumn];
          Assert.Equal(valValue, Convert.ToString(vList.CurrentRow.Cells[valColumn].Value));
          Find<Button>(refSearch, valButton).PerformClick();
+      }
+
+      /// <summary>Choose, then the input window it opens.</summary>
+      private static T Open<T>(LibFrmSearch refSearch, string valColumn, string valValue, string valButton) where T : Form {
+         Choose(refSearch, valColumn, valValue, valButton);
          return OpenForms<T>()[0];
       }
 

@@ -1,0 +1,103 @@
+using System;
+using System.Windows.Forms;
+using Der;
+using LibCyretra.DefGen;
+using LibCyretra.Navigator;
+using LibDb;
+using Xunit;
+
+namespace Tests.Forms {
+   /// <summary>What each catalog adds to País's path: its own rules, run from its menu.</summary>
+   public partial class CatalogScreenTests {
+      private string LastMessage { get { return mMessages[mMessages.Count - 1]; } }
+
+      /// <summary>The returns' tables, empty, where the catalogs look before letting a record go.</summary>
+      private static void CreateReturnTables() {
+         foreach (string vTable in new[] { "ActivoEmpresarial", "Forma02", "DPJ26", "Epj28", "Rar23", "DPN25", "EPN29" })
+            Db.Execute("CREATE TABLE IGDer_" + vTable + " (CiudadDePago VARCHAR(30), CiudadLugar VARCHAR(30), CodigoMoneda VARCHAR(4))");
+      }
+
+      private static void Store(Form refInput) {
+         Find<Button>(refInput, "btnStore").PerformClick();
+      }
+
+      [Fact]
+      public void CitiesComeFromTheCountrysTableAndOneACompanyUsesIsNotDeleted() {
+         new clsCiudadNav().CreateTable(false);
+         CreateReturnTables();
+         Db.Execute("INSERT INTO IGDer_Compania (Ciudad) VALUES ('Caracas')");
+         clsCiudadMenu.Execute(LibEAccionSR.ToString(eAccionSR.NavegarLista), null);
+         LibFrmSearch vSearch = OpenForms<LibFrmSearch>()[0];
+         Assert.Equal(4, List(vSearch).Rows.Count);
+
+         Choose(vSearch, "NombreCiudad", "Caracas", "btnEliminar");
+         Assert.Empty(OpenForms<frmCiudadInput>());
+         Assert.Contains("Contribuyente", LastMessage);
+         Store(Open<frmCiudadInput>(vSearch, "NombreCiudad", "Valencia", "btnEliminar"));
+         Assert.Equal(0, Count("IGDer_Ciudad", "NombreCiudad = 'Valencia'"));
+         Assert.Equal(3, List(vSearch).Rows.Count);
+      }
+
+      [Fact]
+      public void CiiuCodesAreAddedOnceAndOneACompanyHasAsSecondActivityIsNotDeleted() {
+         clsCiiuNav vNav = new clsCiiuNav();
+         vNav.CreateTable(false);
+         clsCiiuMenu.Execute(LibEAccionSR.ToString(eAccionSR.New), null);
+         Form vInput = OpenForms<frmCiiuInput>()[0];
+         foreach (string vCodigo in new[] { "0112", "0111" }) {
+            Find<TextBox>(vInput, "txtCodigo").Text = vCodigo;
+            Find<TextBox>(vInput, "txtDescripcion").Text = "Cultivo de hortalizas";
+            Store(vInput);
+         }
+         Assert.Equal(1, Count(vNav.GetTableName(), "Codigo = '0112'"));
+         Assert.Contains(vNav.MsgFieldValueAlreadyExist("Codigo"), LastMessage);
+         vInput.Dispose();
+
+         Db.Execute("INSERT INTO IGDer_Compania (CodigoCIIU, CodigoCIIU2) VALUES ('7411', '0111')");
+         clsCiiuMenu.Execute(LibEAccionSR.ToString(eAccionSR.Printing), null);
+         Choose(OpenForms<LibFrmSearch>()[0], "Codigo", "0111", "btnEliminar");
+         Assert.Empty(OpenForms<frmCiiuInput>());
+         Assert.Contains("Contribuyente", LastMessage);
+         Assert.Equal(1, Count(vNav.GetTableName(), "Codigo = '0111'"));
+      }
+
+      [Fact]
+      public void ACurrencyALocalCurrencyUsesIsNotChangedAndAnotherIs() {
+         CreateReturnTables();
+         clsMonedaMenu.Execute(LibEAccionSR.ToString(eAccionSR.Printing));
+         LibFrmSearch vSearch = OpenForms<LibFrmSearch>()[0];
+         Choose(vSearch, "Codigo", "VEF", "btnModificar");
+         Assert.Empty(OpenForms<frmMonedaInput>());
+         Assert.Contains("Moneda Local", LastMessage);
+
+         Form vInput = Open<frmMonedaInput>(vSearch, "Codigo", "COP", "btnModificar");
+         Find<TextBox>(vInput, "txtSimbolo").Text = "COL$.";
+         Store(vInput);
+         Assert.Equal(1, Count("IGDer_Moneda", "Codigo = 'COP' AND Simbolo = 'COL$.'"));
+      }
+
+      [Fact]
+      public void ALocalCurrencyKeepsItsDatesInOrderAndItsCountryAndCurrencyOnce() {
+         clsMonedaLocalMenu.Execute(LibEAccionSR.ToString(eAccionSR.Browse));
+         LibFrmSearch vSearch = OpenForms<LibFrmSearch>()[0];
+         Assert.Equal(3, List(vSearch).Rows.Count);
+         Form vInput = Open<frmMonedaLocalInput>(vSearch, "CodigoMoneda", "VEF", "btnModificar");
+         Find<DateTimePicker>(vInput, "dtpVigenteHasta").Value = new DateTime(2007, 12, 31);
+         Store(vInput);
+         Assert.Contains("La fecha vigente hasta debe ser mayor", LastMessage);
+         Find<DateTimePicker>(vInput, "dtpVigenteHasta").Value = new DateTime(2018, 8, 19);
+         Find<TextBox>(vInput, "txtFactorDeConversion").Text = "2000";
+         Store(vInput);
+         Assert.Equal(1, Count("IGDer_MonedaLocal", "CodigoMoneda = 'VEF' AND FactorDeConversion = 2000"));
+
+         vInput = Open<frmMonedaLocalInput>(vSearch, "CodigoMoneda", "VES", "btnInsertar");
+         Find<TextBox>(vInput, "txtCodigoPais").Text = "VE";
+         Find<TextBox>(vInput, "txtCodigoMoneda").Text = "VES";
+         Find<TextBox>(vInput, "txtCodigoMonedaAnt").Text = "VEF";
+         Find<TextBox>(vInput, "txtFactorDeConversion").Text = "1";
+         Store(vInput);
+         Assert.Contains("Ya esta creada una moneda local", LastMessage);
+         Assert.Equal(3, List(vSearch).Rows.Count);
+      }
+   }
+}
