@@ -1,7 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Der;
+using LibCyretra.Base;
 using LibCyretra.DefGen;
+using LibCyretra.IGCtrls;
 using LibCyretra.Navigator;
 using LibDb;
 using Xunit;
@@ -98,6 +100,47 @@ namespace Tests.Forms {
          Store(vInput);
          Assert.Contains("Ya esta creada una moneda local", LastMessage);
          Assert.Equal(3, List(vSearch).Rows.Count);
+      }
+      [Fact]
+      public void TheIpcFactorComesFromTwoMonthsEntered() {
+         new clsIpcNav().CreateTable(false);
+         clsIpcMenu.Execute(LibEAccionSR.ToString(eAccionSR.Insert));
+         Form vInput = OpenForms<frmIpcInput>()[0];
+         foreach (string vMonth in new[] { "Marzo 200", "Noviembre 250" }) {
+            Find<TextBox>(vInput, "txtAno").Text = "2023";
+            Find<ComboBox>(vInput, "cmbMes").Text = vMonth.Split(' ')[0];
+            Find<TextBox>(vInput, "txtIndice").Text = vMonth.Split(' ')[1];
+            Store(vInput);
+         }
+         clsIpcMenu.Execute("Calcula Factor");
+         Form vFactor = OpenForms<frmIpcCalcularFactor>()[0];
+         Find<DateTimePicker>(vFactor, "dtpFechaInicial").Value = new DateTime(2023, 3, 15);
+         Find<DateTimePicker>(vFactor, "dtpFechaFinal").Value = new DateTime(2023, 11, 15);
+         Find<Button>(vFactor, "btnCalcular").PerformClick();
+         Assert.Equal(LibConvert.NumToString(1.25m, 5), Find<Label>(vFactor, "lneFactor").Text);
+      }
+
+      [Fact]
+      public void ALawIsSavedOnlyWithRowsInBothRateTables() {
+         new clsLeyNav().CreateTable(false);
+         clsLeyMenu.Execute(LibEAccionSR.ToString(eAccionSR.Insert));
+         Form vInput = OpenForms<frmLeyInput>()[0];
+         DateTime vStart = new DateTime(2024, 1, 1);
+         Find<DateTimePicker>(vInput, "dtpFechaDeInicioDeVigencia").Value = vStart;
+         Find<TextBox>(vInput, "txtNoGaceta").Text = "6.210";
+         IGGridDataBound vTarifa2 = Find<IGGridDataBound>(vInput, "gdbTarifa2");
+         decimal[] vRates = { 0, 2000, 15, 0, 2000, 3000, 22, 140 };
+         for (int i = 0; i < vRates.Length; i++) vTarifa2[1 + i / 4, 1 + i % 4].CellValue = vRates[i];
+         Store(vInput);
+         Assert.Contains(new clsTarifa1Nav("Ley").MsgCantStoreMasterWithoutDetail(), string.Join("|", mMessages));
+
+         IGGridDataBound vTarifa1 = Find<IGGridDataBound>(vInput, "gdbTarifa1");
+         for (int i = 0; i < 4; i++) vTarifa1[1, 1 + i].CellValue = vRates[i + 4];
+         Store(vInput);
+         string vWhere = Sql.SqlDateValueWithAnd("", "FechaDeInicioDeVigencia", vStart);
+         Assert.Equal(1, Count("IGDer_Ley", vWhere + " AND NoGaceta = '6.210'"));
+         Assert.Equal(2, Count("IGDer_Tarifa2", vWhere));
+         Assert.Equal(1, Count("IGDer_Tarifa1", vWhere + " AND Sustraendo = 140"));
       }
    }
 }

@@ -21,12 +21,17 @@ namespace LibCyretra.Navigator {
          return "No se puede almacenar " + mMasterMessageName + " sin registros de " + MessageName() + ".";
       }
 
-      /// <summary>Hands the grid the navigator's table, so the grid edits the rows UpdateDetail stores.</summary>
+      /// <summary>
+      /// Hands the grid the navigator's table, so the grid edits the rows UpdateDetail stores. A row
+      /// typed in the grid gets its key only when stored, so the table holds it without one.
+      /// </summary>
       public void SetGridDataTableWithNavigator(ref DataTable refGridDataTable) {
          if (mDataSet == null) {
             InitDetailDataSetForInsert();
          }
          refGridDataTable = mDataSet.Tables[0];
+         refGridDataTable.PrimaryKey = null;
+         foreach (DataColumn vColumn in refGridDataTable.Columns) vColumn.AllowDBNull = true;
       }
 
       /// <summary>Takes the grid's rows (with their added, changed and deleted states) as the navigator's rows.</summary>
