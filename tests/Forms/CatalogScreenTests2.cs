@@ -142,5 +142,38 @@ namespace Tests.Forms {
          Assert.Equal(2, Count("IGDer_Tarifa2", vWhere));
          Assert.Equal(1, Count("IGDer_Tarifa1", vWhere + " AND Sustraendo = 140"));
       }
+      [Fact]
+      public void ATaxUnitPublishedAfterTheTaxCodeStarts183DaysLaterAndItsGazetteDateGoesOnce() {
+         new clsValorUTNav().CreateTable(false);
+         clsValorUTMenu.Execute(LibEAccionSR.ToString(eAccionSR.Insert));
+         Form vInput = OpenForms<frmValorUTInput>()[0];
+         for (int i = 0; i < 2; i++) {
+            Find<DateTimePicker>(vInput, "dtpFechaEnGacetaOficial").Value = new DateTime(2023, 1, 5);
+            Find<DateTimePicker>(vInput, "dtpFechaDeInicioDeVigencia").Value = new DateTime(2023, 1, 5);
+            Find<TextBox>(vInput, "txtMontoUnidadTributaria").Text = "9";
+            Find<TextBox>(vInput, "txtCodigoMoneda").Text = "VES";
+            Store(vInput);
+         }
+         Assert.Equal(1, Count("IGDer_ValorUT", Sql.SqlDateValueWithAnd("", "FechaDeInicioDeVigencia", new DateTime(2023, 7, 7))));
+         Assert.Contains("ya fue introducida", LastMessage);
+      }
+
+      [Fact]
+      public void GeneralParametersAreEditedOnlyWithEveryScreenClosed() {
+         new clsParametrosGeneralesNav().CreateTable(false);
+         string vEdit = LibEAccionSR.ToString(eAccionSR.EditarDatosGeneralesDelSistema);
+         clsPaisMenu.Execute(LibEAccionSR.ToString(eAccionSR.Listar));
+         clsParametrosGeneralesMenu.Execute(vEdit);
+         Assert.Contains("Debe cerrar todas las pantallas", LastMessage);
+         Assert.Empty(OpenForms<frmParametrosGeneralesInput>());
+         OpenForms<LibFrmSearch>()[0].Close();
+
+         clsParametrosGeneralesMenu.Execute(vEdit);
+         Form vInput = OpenForms<frmParametrosGeneralesInput>()[0];
+         Find<CheckBox>(vInput, "chkUsaPapelesDeTrabajo").Checked = true;
+         Store(vInput);
+         Assert.Equal(1, Count("IGDer_ParametrosGenerales", "UsaPapelesDeTrabajo = 'S'"));
+         Assert.True(clsParametrosGeneralesActual.UsaPapelesDeTrabajo);
+      }
    }
 }

@@ -737,6 +737,7 @@ namespace Der
             switch (mAction)
             {
                 case eAccionSR.Modificar:
+                case eAccionSR.EditarDatosGeneralesDelSistema:
                     {
                         // This comparison must run before SetNavigatorValuesFromForm, because
                         // after that call the navigator already holds the new value and the change
@@ -764,7 +765,7 @@ namespace Der
                         }
                         break;
                     }
-                // Only Modificar saves anything; any other action warns and returns false.
+                // Only Modificar (the menu edits as EditarDatosGeneralesDelSistema) saves; any other action warns and returns false.
                 default:
                     {
                         LibMsg.Warning("Falta Programarlo para esta acción");
