@@ -16,7 +16,7 @@ namespace Tests.Forms {
       /// <summary>The returns' tables, empty, where the catalogs look before letting a record go.</summary>
       private static void CreateReturnTables() {
          foreach (string vTable in new[] { "ActivoEmpresarial", "Forma02", "DPJ26", "Epj28", "Rar23", "DPN25", "EPN29" })
-            Db.Execute("CREATE TABLE IGDer_" + vTable + " (CiudadDePago VARCHAR(30), CiudadLugar VARCHAR(30), CodigoMoneda VARCHAR(4))");
+            Db.Execute("CREATE TABLE IGDer_" + vTable + " (CiudadDePago VARCHAR(30), CiudadLugar VARCHAR(30), CodigoMoneda VARCHAR(4), NombreContador VARCHAR(60))");
       }
 
       private static void Store(Form refInput) {
@@ -174,6 +174,27 @@ namespace Tests.Forms {
          Store(vInput);
          Assert.Equal(1, Count("IGDer_ParametrosGenerales", "UsaPapelesDeTrabajo = 'S'"));
          Assert.True(clsParametrosGeneralesActual.UsaPapelesDeTrabajo);
+      }
+      [Fact]
+      public void AnAccountantIsNumberedHisIdGoesOnceAndOneAReturnNamesIsNotDeleted() {
+         new clsContadorNav().CreateTable(false);
+         CreateReturnTables();
+         Db.Execute("INSERT INTO IGDer_DPJ26 (NombreContador) VALUES ('Ana Pérez')");
+         clsContadorMenu.Execute(LibEAccionSR.ToString(eAccionSR.New));
+         Form vInput = OpenForms<frmContadorInput>()[0];
+         foreach (string vNombre in new[] { "Ana Pérez", "Luis Mora" }) {
+            Find<TextBox>(vInput, "txtCedula").Text = "V-1234567";
+            Find<TextBox>(vInput, "txtNombre").Text = vNombre;
+            Store(vInput);
+         }
+         Assert.Equal(1, Count("IGDer_Contador", "Consecutivo = 1 AND Nombre = 'Ana Pérez'"));
+         Assert.Contains(new clsContadorNav().MsgFieldValueAlreadyExist("Cedula"), LastMessage);
+         vInput.Dispose();
+
+         clsContadorMenu.Execute(LibEAccionSR.ToString(eAccionSR.Open));
+         Choose(OpenForms<LibFrmSearch>()[0], "Nombre", "Ana Pérez", "btnEliminar");
+         Assert.Empty(OpenForms<frmContadorInput>());
+         Assert.Contains("usada en", LastMessage);
       }
    }
 }

@@ -284,7 +284,8 @@ namespace Der {
             if (valAction == eAccionSR.Duplicate || valAction == eAccionSR.Delete) {
                 return true;
             }
-            if (valConsecutivo == 0) {
+            // On insert the number is still 0: ExecuteProcessBeforeInsert assigns it.
+            if (valConsecutivo == 0 && valAction != eAccionSR.Insert) {
                 refErrorMessage = BuildValidationMessage(refErrorMessage, MsgRequiredField(GetFN_Consecutivo()));
                 valid = false;
             }
