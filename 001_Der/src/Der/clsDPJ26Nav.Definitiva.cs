@@ -157,5 +157,36 @@ namespace Der {
             LibError.Show(exc);
          }
       }
+      /// <summary>Loads the statement and inflation-adjustment rows of the current return; rows not stored stay cleared.</summary>
+      public override void SearchAndSetDetailValuesWithDataSet() {
+         InitDetailDataSetFor(ConsecutivoPlanilla);
+         insDPJReajustePorInflacion.FillArrayWithDataSet(ref mArrayDPJReajustePorInflacion);
+         insDPJEstadoDemostrativo.FillArrayWithDataSet(ref mArrayDPJEstadoDemostrativo);
+         insDPJEstadoDemostrativoFET.FillArrayWithDataSet(ref mArrayDPJEstadoDemostrativoFET);
+      }
+
+      public override void SetDetailWithValues() {
+         insDPJReajustePorInflacion.FillDataSetWithArray(mArrayDPJReajustePorInflacion, ConsecutivoPlanilla);
+         insDPJEstadoDemostrativo.FillDataSetWithArray(mArrayDPJEstadoDemostrativo, ConsecutivoPlanilla);
+         insDPJEstadoDemostrativoFET.FillDataSetWithArray(mArrayDPJEstadoDemostrativoFET, ConsecutivoPlanilla);
+      }
+
+      public override bool UpdateDetail() {
+         return insDPJReajustePorInflacion.UpdateDetail() && insDPJEstadoDemostrativo.UpdateDetail() && insDPJEstadoDemostrativoFET.UpdateDetail();
+      }
+
+      /// <summary>A new return starts with no stored detail rows.</summary>
+      public new void InitDetailDataSetForInsert() {
+         InitDetailDataSetFor(0);
+      }
+
+      private void InitDetailDataSetFor(int valConsecutivoPlanilla) {
+         insDPJReajustePorInflacion.ConsecutivoCompania = ConsecutivoCompania;
+         insDPJEstadoDemostrativo.ConsecutivoCompania = ConsecutivoCompania;
+         insDPJEstadoDemostrativoFET.ConsecutivoCompania = ConsecutivoCompania;
+         insDPJReajustePorInflacion.SearchDetail(eAccionSR.Consultar, valConsecutivoPlanilla, false);
+         insDPJEstadoDemostrativo.SearchDetail(eAccionSR.Consultar, valConsecutivoPlanilla, false);
+         insDPJEstadoDemostrativoFET.SearchDetail(eAccionSR.Consultar, valConsecutivoPlanilla, false);
+      }
    }
 }

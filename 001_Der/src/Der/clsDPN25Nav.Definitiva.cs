@@ -152,5 +152,36 @@ namespace Der {
             LibError.Show(exc);
          }
       }
+      /// <summary>Loads the statement and inflation-adjustment rows of the current return; rows not stored stay cleared.</summary>
+      public override void SearchAndSetDetailValuesWithDataSet() {
+         InitDetailDataSetFor(ConsecutivoPlanilla);
+         insDPNReajustePorInflacion.FillArrayWithDataSet(ref mArrayDPNReajustePorInflacion);
+         insDPNEstadoDemostrativo.FillArrayWithDataSet(ref mArrayDPNEstadoDemostrativo);
+         insDPNEstadoDemostrativoFET.FillArrayWithDataSet(ref mArrayDPNEstadoDemostrativoFET);
+      }
+
+      public override void SetDetailWithValues() {
+         insDPNReajustePorInflacion.FillDataSetWithArray(mArrayDPNReajustePorInflacion, ConsecutivoPlanilla);
+         insDPNEstadoDemostrativo.FillDataSetWithArray(mArrayDPNEstadoDemostrativo, ConsecutivoPlanilla);
+         insDPNEstadoDemostrativoFET.FillDataSetWithArray(mArrayDPNEstadoDemostrativoFET, ConsecutivoPlanilla);
+      }
+
+      public override bool UpdateDetail() {
+         return insDPNReajustePorInflacion.UpdateDetail() && insDPNEstadoDemostrativo.UpdateDetail() && insDPNEstadoDemostrativoFET.UpdateDetail();
+      }
+
+      /// <summary>A new return starts with no stored detail rows.</summary>
+      public new void InitDetailDataSetForInsert() {
+         InitDetailDataSetFor(0);
+      }
+
+      private void InitDetailDataSetFor(int valConsecutivoPlanilla) {
+         insDPNReajustePorInflacion.ConsecutivoCompania = ConsecutivoCompania;
+         insDPNEstadoDemostrativo.ConsecutivoCompania = ConsecutivoCompania;
+         insDPNEstadoDemostrativoFET.ConsecutivoCompania = ConsecutivoCompania;
+         insDPNReajustePorInflacion.SearchDetail(eAccionSR.Consultar, valConsecutivoPlanilla, false);
+         insDPNEstadoDemostrativo.SearchDetail(eAccionSR.Consultar, valConsecutivoPlanilla, false);
+         insDPNEstadoDemostrativoFET.SearchDetail(eAccionSR.Consultar, valConsecutivoPlanilla, false);
+      }
    }
 }

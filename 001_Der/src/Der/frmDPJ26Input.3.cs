@@ -121,6 +121,7 @@ namespace Der {
 			mCallingForm = refCallingForm;
 			if (mAction == eAccionSR.Insertar) {
 				insDPJ26 = new clsDPJ26Nav();
+				insDPJ26.ClrRecord();
 				SugiereElSiguienteEjercicioAInsertar();
 				// A new return takes its local currency code from the end date of the suggested
 				// fiscal year. ManejoDeMoneda may then override this with a fixed code.

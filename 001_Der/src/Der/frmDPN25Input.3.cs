@@ -126,6 +126,7 @@ namespace Der {
          mCallingForm = refCallingForm;
          if (mAction == eAccionSR.Insert) {
             insDPN25 = new clsDPN25Nav();
+            insDPN25.ClrRecord();
             this.SugiereElSiguienteEjercicioAInsertar();
             // The currency code is first looked up from the fiscal year end. ManejoDeMoneda may
             // then overwrite it with VEB or VEF.

@@ -61,8 +61,6 @@ namespace LibCyretra.DefGen
         Almacenar,
         Cancelar,
         Cancelado,
-        ChosenAll,
-        ChosenOne,
         Choose,
         Desanular,
         ReverseSustDecl,
@@ -84,8 +82,6 @@ namespace LibCyretra.DefGen
         Detalle,
         AgregarXML,
         Mostrar,
-        ReconversionMonetaria,
-        Secret,
         Copiar,
         Reset,
         ImprimirPlanillaMHG,
@@ -104,9 +100,7 @@ namespace LibCyretra.DefGen
         Navegar,
         Open,
         GenerarPapelesDeTrabajo,
-        SeleccionarYVerPapelesDeTrabajo,
         ReporteDePapelesDeTrabajoV3,
-        ReporteDePapelesDeTrabajo,
         PrintWorkingPapers,
         BuscarPor,
         Desglose,
@@ -137,6 +131,7 @@ namespace LibCyretra.DefGen
         NavigatorInList,
         Process,
         Undelete,
+        Printing,
         /// <summary>
         /// Kept last as an end marker. Do not use it as a real action.
         /// </summary>
@@ -144,16 +139,18 @@ namespace LibCyretra.DefGen
         // Other names the code uses for the same actions: each one is the same value, so a menu
         // that sends one name reaches the code that tests another.
         Insert = Insertar, Inserting = Insertar, New = Insertar, Nuevo = Insertar,
-        Update = Modificar, Updating = Modificar, ToUpdate = Modificar, Edit = Modificar, Editar = Modificar,
+        Update = Modificar, Updating = Modificar, ToUpdate = Modificar, Edit = Modificar, Editar = Modificar, ChosenAll = Modificar,
         Delete = Eliminar, Borrar = Eliminar,
-        Consult = Consultar,
-        Print = Imprimir, PrintOut = Imprimir, Printing = Imprimir,
+        Consult = Consultar, ChosenOne = Consultar,
+        Print = Imprimir, PrintOut = Imprimir,
         Find = Buscar, Search = Buscar, Encontrar = Buscar,
         Exit = Salir,
         Import = Importar,
         Install = Instalar,
         Reinstall = ReInstalar, Reinstalar = ReInstalar,
         Reimprimir = ReImprimir,
-        Cancel = Cancelar
+        Cancel = Cancelar,
+        ReconversionMonetaria = ConvertToBolivaresFuertes, Secret = ConvertToBolivaresFuertes,
+        SeleccionarYVerPapelesDeTrabajo = PrintWorkingPapers, ReporteDePapelesDeTrabajo = PrintWorkingPapers
     }
 }

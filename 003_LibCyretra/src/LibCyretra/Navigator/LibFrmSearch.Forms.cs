@@ -13,7 +13,8 @@ namespace LibCyretra.Navigator {
    /// (GL_SqlSearchForFillGrid, columns as GL_GridFieldsFormat gives them), sorted by the order
    /// chosen. The chosen row goes to the navigator's GL_DoActionOnSelectedRecord with the window's
    /// action. A window opened to list (Listar, Browse, Printing ...) offers the actions Consultar,
-   /// Insertar, Modificar and Eliminar on the chosen row instead.
+   /// Insertar, Modificar and Eliminar on the chosen row instead; one opened to print, or for the
+   /// returns' working papers or reconversion, hands the row to its own action.
    /// </summary>
    public partial class LibFrmSearch {
       private eAccionSR mAction;
@@ -61,7 +62,8 @@ namespace LibCyretra.Navigator {
          refNavigator.GL_CreateControls(this);
          mFieldFormat = new LibCollFieldFormatForGrid();
          refNavigator.GL_GridFieldsFormat(ref mFieldFormat);
-         if (mForSelect || valAction == eAccionSR.Insertar || valAction == eAccionSR.Modificar || valAction == eAccionSR.Eliminar || valAction == eAccionSR.Consultar) {
+         if (mForSelect || valAction == eAccionSR.Insertar || valAction == eAccionSR.Modificar || valAction == eAccionSR.Eliminar || valAction == eAccionSR.Consultar
+            || valAction == eAccionSR.Imprimir || valAction == eAccionSR.PrintWorkingPapers || valAction == eAccionSR.ConvertToBolivaresFuertes) {
             AddButton("btnChoose", "Escoger", delegate { DoAction(mAction); });
          } else {
             // Listing: the row's own actions, the first of them also on Enter and double click.

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Der;
+using LibCyretra.Base;
+using LibCyretra.DB;
+using LibCyretra.DefGen;
+using Syncfusion.Windows.Forms.Grid;
+using Xunit;
+
+namespace Tests.Definitiva {
+   /// <summary>The definitive returns (DPJ-26, DPN-25) reached through Der's menu bar, on a database of their own; messages are answered OK/No and kept, an error window fails the test.</summary>
+   [Collection("Db")]
+   public class DefinitivaTests : IDisposable {
+      private static string mConnection;
+      private static clsCompaniaNav mJuridica, mNatural;
+      private readonly string mConnectionString = LibDb.Db.ConnectionString;
+      private readonly List<string> mMessages = new List<string>();
+      private readonly List<string> mErrors = new List<string>();
+      private readonly Timer mErrorWatch = new Timer { Interval = 200 };
+
+      public DefinitivaTests() {
+         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(t + ": " + m); return b == MessageBoxButtons.YesNo ? DialogResult.No : DialogResult.OK; };
+         mErrorWatch.Tick += delegate {
+            foreach (LibCyretra.Protection.LibFrmError vForm in Application.OpenForms.OfType<LibCyretra.Protection.LibFrmError>().ToList()) {
+               mErrors.Add(Texts(vForm));
+               vForm.Close();
+            }
+         };
+         mErrorWatch.Start();
+         LibApp.AssignCyretraCultureToTheCurrentThread();
+         LibCurrentUser.UserName = "JEFE";
+         LibCurrentUser.IsSuperviser = true;
+         if (mConnection == null) {
+            LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2030, 1, 1), "12:00 A.M.", "", "VE", 0);
+            LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
+            mConnection = "Data Source=" + Path.Combine(Harness.NewFolder("definitiva"), "Der.db");
+            LibDb.Db.ConnectionString = mConnection;
+            ((ILibRestructureDb)new clsControlVersion()).CreateTables(new Form());
+            new LibCyretra.CommonModules.LibGUserSecurityNavigator().CreateTableIfNotExist(false);
+            mJuridica = Compania("Alfa, C.A.", "J000000011", eTipoDePersonaFiscal.PersonaJuridica);
+            mNatural = Compania("Pérez, Ana", "V000000022", eTipoDePersonaFiscal.PersonaNatural);
+         }
+         LibDb.Db.ConnectionString = mConnection;
+         LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
+         new clsMenuBar(new MenuStrip()).LoadGlobalValues();
+      }
+
+      public void Dispose() {
+         mErrorWatch.Dispose();
+         foreach (Form vForm in Application.OpenForms.Cast<Form>().ToList()) vForm.Dispose();
+         LibMsg.TestAnswer = null;
+         LibCurrentUser.IsSuperviser = false;
+         LibDb.Db.ConnectionString = mConnectionString;
+         Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
+      }
+
+      /// <summary>A taxpayer closing on 31 December whose tax is a flat 20 % (tariff 3).</summary>
+      private static clsCompaniaNav Compania(string valNombre, string valRif, eTipoDePersonaFiscal valTipo) {
+         clsCompaniaNav vNav = new clsCompaniaNav();
+         vNav.ClrRecord();
+         vNav.Codigo = vNav.GeneraElProximoCodigo();
+         vNav.Nombre = valNombre;
+         vNav.NumeroDeRIF = valRif;
+         vNav.TipoDePersona = valTipo;
+         vNav.TipoDeTarifa = eTipoDeTarifa.TarifaN3;
+         vNav.PorcentajeTarifa3 = 20;
+         vNav.ResidenteSN = true;
+         string vMessage;
+         Assert.True(vNav.InsertRecord(out vMessage), vMessage);
+         return vNav;
+      }
+
+      private static string Texts(Control refControl) {
+         string vText = refControl.Text;
+         foreach (Control vChild in refControl.Controls) vText += " | " + Texts(vChild);
+         return vText;
+      }
+
+      /// <summary>Clicks the Definitiva menu's entry valCaption on a Principal bar built as the program builds it.</summary>
+      private static void Menu(string valCaption) {
+         MenuStrip vStrip = new MenuStrip();
+         clsMenuBar vBar = new clsMenuBar(vStrip);
+         typeof(clsMenuBar).GetMethod("ReBuildCurrentMenuBar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vBar, null);
+         ToolStripMenuItem vMenu = vStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == clsEMenusDelSistema.ToString(eMenusDelSistema.Definitiva));
+         vMenu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == valCaption).PerformClick();
+      }
+
+      private static T Form<T>() where T : Form {
+         return Application.OpenForms.OfType<T>().Last();
+      }
+
+      private static GridControl Grid(Form refForm, string valName) {
+         return (GridControl)refForm.Controls.Find(valName, true)[0];
+      }
+
+      private static void Click(Form refForm, string valButton) {
+         ((Button)refForm.Controls.Find(valButton, true)[0]).PerformClick();
+      }
+
+      /// <summary>The statement of section E: sales 1,000,000, purchases 400,000, wages 300,000 and 50,000 of reserves added back.</summary>
+      private static void EstadoDemostrativo(Form refInput) {
+         GridControl vE = Grid(refInput, "gcuSeccionE");
+         vE[5, 2].CellValue = 1000000m;
+         vE[16, 2].CellValue = 400000m;
+         vE[39, 2].CellValue = 300000m;
+         vE[52, 2].CellValue = 50000m;
+      }
+
+      [Fact]
+      public void ALegalPersonsReturnIsInsertedWithTheTotalsOfItsStatement() {
+         clsCompaniaActual.FillValues(mJuridica);
+         Menu(LibEAccionSR.ToString(eAccionSR.Insert));
+         frmDPJ26Input vInput = Form<frmDPJ26Input>();
+         EstadoDemostrativo(vInput);
+         Grid(vInput, "gcuSeccionCNw")[23, 6].CellValue = 20000m;
+         Click(vInput, "btnStore");
+         clsDPJ26Nav vNav = new clsDPJ26Nav();
+         Assert.True(vNav.SearchBySqlWhereClause("ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania, true), string.Join("\n", mMessages));
+         vNav.SearchAndSetDetailValuesWithDataSet();
+         Assert.Equal(1000000m, vNav.CalculaTotalIngresosNetosFila11());
+         // 1,000,000 - 400,000 - 300,000; fiscal: plus 50,000 added back.
+         Assert.Equal(300000m, vNav.CalculaUtilidadOPerdidaDelEjercicioContableFila44());
+         Assert.Equal(350000m, vNav.CalculaEnriqoPerdidaFiscalTerritorial());
+         Assert.Equal(20000m, vNav.TotalAnticipos);
+      }
+   }
+}
