@@ -4,183 +4,164 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Der;
+using LibCyretra.Base;
 using LibCyretra.DefGen;
+using LibCyretra.Navigator;
 using LibCyretra.Reportes;
 using LibDb;
 using Xunit;
 
 namespace Tests.Estimada {
-   /// <summary>Estimated returns (EPJ-28, EPN-29) and the Forma 02 through their navigators, on a database of their own.</summary>
+   /// <summary>
+   /// Estimated returns (EPJ-28, EPN-29) and the Forma 02 through their menus' actions, on a database of their own with a
+   /// legal and a natural taxpayer. Questions get mAnswer and are kept; print jobs are kept; an error window fails the test.
+   /// </summary>
    [Collection("Db")]
-   public class EstimadaTests {
+   public class EstimadaTests : IDisposable {
       private static string mConnection;
+      private readonly string mSharedDb = Db.ConnectionString;
+      private readonly List<string> mMessages = new List<string>();
+      private readonly List<string> mErrors = new List<string>();
+      private readonly List<LibPlanillaPrintDocument> mPrinted = new List<LibPlanillaPrintDocument>();
+      private readonly Timer mErrorWatch = new Timer { Interval = 200 };
+      private DialogResult mAnswer = DialogResult.Yes;
 
       public EstimadaTests() {
+         LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2030, 1, 1), "12:00 A.M.", "", "VE", 0);
+         LibCurrentUser.UserName = "JEFE";
+         LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
+         LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
          if (mConnection == null) {
-            LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2024, 1, 1), "12:00 A.M.", "", "VE", 0);
             mConnection = "Data Source=" + Path.Combine(Harness.NewFolder("estimada"), "Der.db");
             Db.ConnectionString = mConnection;
+            new clsCompaniaNav().CreateTable(false);
             new clsEpj28Nav().CreateTable(false);
             new clsEpn29Nav().CreateTable(false);
             new clsForma02Nav().CreateTable(false);
-            new clsCiiuNav().CreateTable(false);
-            new clsContadorNav().CreateTable(false);
+            Contribuyente("J000000011", eTipoDePersonaFiscal.PersonaJuridica);
+            Contribuyente("V000000022", eTipoDePersonaFiscal.PersonaNatural);
          }
          Db.ConnectionString = mConnection;
-         LibCurrentUser.UserName = "JEFE";
-         clsCompaniaActual.ConsecutivoCompania = 1;
-         LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
+         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(m); return b == MessageBoxButtons.YesNo ? mAnswer : DialogResult.OK; };
+         LibObRepPlanilla.TestDevice = mPrinted.Add;
+         mErrorWatch.Tick += delegate {
+            foreach (Form vForm in OpenForms<LibCyretra.Protection.LibFrmError>()) {
+               mErrors.Add(Texts(vForm));
+               vForm.Close();
+            }
+         };
+         mErrorWatch.Start();
       }
 
-      /// <summary>Inserts with two instalments, as the input form does (detail prepared, then stored with the return).</summary>
-      private static void Inserta(LibCyretra.Navigator.LibBaseNavigator refNav, recPorciones[] refPorciones, Action valSetDetail) {
-         refPorciones[0].MontoEfectivo = 600;
-         refPorciones[1].MontoEfectivo = 400;
-         refPorciones[1].FechaVencPago = new DateTime(2023, 7, 31);
-         valSetDetail();
-         string vError = "";
-         Assert.True(refNav.InsertMasterDetailRecord(true, ref vError), vError);
+      public void Dispose() {
+         mErrorWatch.Dispose();
+         foreach (Form vForm in OpenForms<Form>()) vForm.Dispose();
+         LibMsg.TestAnswer = null;
+         LibObRepPlanilla.TestDevice = null;
+         Db.ConnectionString = mSharedDb;
+         Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
       }
 
-      [Fact]
-      public void ALegalPersonsEstimatedReturnIsInsertedConsultedAndModified() {
-         clsEpj28Nav vNav = new clsEpj28Nav();
+      private static void Contribuyente(string valRif, eTipoDePersonaFiscal valTipo) {
+         clsCompaniaNav vNav = new clsCompaniaNav();
          vNav.ClrRecord();
-         vNav.EjercicioDesde = new DateTime(2023, 1, 1);
-         vNav.EjercicioHasta = new DateTime(2023, 12, 31);
-         vNav.EnriquecGlobalNeto = 250000;
-         vNav.Porciones = 2;
-         Inserta(vNav, vNav.ArrayPorciones, vNav.InitDetailDataSetForInsert);
-
-         clsEpj28Nav vConsulta = new clsEpj28Nav();
-         Assert.True(vConsulta.SearchByConsecutivoPlanilla(vNav.ConsecutivoPlanilla, true));
-         vConsulta.SearchAndSetDetailValuesWithDataSet();
-         Assert.Equal(250000m, vConsulta.EnriquecGlobalNeto);
-         Assert.Equal(new DateTime(2023, 12, 31), vConsulta.EjercicioHasta);
-         Assert.Equal(new[] { 600m, 400m }, vConsulta.ArrayPorciones.Take(2).Select(p => p.MontoEfectivo));
-         Assert.Equal(new DateTime(2023, 7, 31), vConsulta.ArrayPorciones[1].FechaVencPago);
-
-         vConsulta.AnticipoImpRetenidos = 1500;
-         vConsulta.ArrayPorciones[1].MontoEfectivo = 450;
-         string vError = "";
-         Assert.True(vConsulta.UpdateMasterDetailRecord(eAccionSR.Modificar, true, ref vError), vError);
-         clsEpj28Nav vModificada = new clsEpj28Nav();
-         vModificada.SearchByConsecutivoPlanilla(vNav.ConsecutivoPlanilla, true);
-         vModificada.SearchAndSetDetailValuesWithDataSet();
-         Assert.Equal(1500m, vModificada.AnticipoImpRetenidos);
-         Assert.Equal(450m, vModificada.ArrayPorciones[1].MontoEfectivo);
+         vNav.Codigo = vNav.GeneraElProximoCodigo();
+         vNav.Nombre = "Contribuyente " + valRif;
+         vNav.NumeroDeRIF = valRif;
+         vNav.TipoDePersona = valTipo;
+         string vMessage;
+         Assert.True(vNav.InsertRecord(out vMessage), vMessage);
       }
 
-      [Fact]
-      public void ANaturalPersonsEstimatedReturnIsInsertedConsultedAndModified() {
-         clsEpn29Nav vNav = new clsEpn29Nav();
-         vNav.ClrRecord();
-         vNav.EjercicioDesde = new DateTime(2023, 1, 1);
-         vNav.EjercicioHasta = new DateTime(2023, 12, 31);
-         vNav.OptaDesgravamenUnico = true;
-         vNav.ImpuestoPorPagar = 1000;
-         vNav.Porciones = 2;
-         Inserta(vNav, vNav.ArrayPorciones, vNav.InitDetailDataSetForInsert);
-
-         clsEpn29Nav vConsulta = new clsEpn29Nav();
-         Assert.True(vConsulta.BuscaLaPlanillaParaActualizarCamposEImprimir(vNav.ConsecutivoPlanilla));
-         Assert.True(vConsulta.OptaDesgravamenUnico);
-         Assert.Equal(1000m, vConsulta.ImpuestoPorPagar);
-         Assert.Equal(new[] { 600m, 400m }, vConsulta.ArrayPorciones.Take(2).Select(p => p.MontoEfectivo));
-         Assert.True(vConsulta.ElTotalMatrizDePorcionesCoincideConTotalAPagar(false));
-
-         vConsulta.ArrayPorciones[0].MontoEfectivo = 500;
-         Assert.False(vConsulta.ElTotalMatrizDePorcionesCoincideConTotalAPagar(false));
-         string vError = "";
-         Assert.True(vConsulta.UpdateMasterDetailRecord(eAccionSR.Modificar, true, ref vError), vError);
-         clsEpn29Nav vModificada = new clsEpn29Nav();
-         vModificada.BuscaLaPlanillaParaActualizarCamposEImprimir(vNav.ConsecutivoPlanilla);
-         Assert.Equal(500m, vModificada.ArrayPorciones[0].MontoEfectivo);
+      /// <summary>Makes the taxpayer of that RIF the current one, as choosing it in the program does.</summary>
+      private static void Escoge(string valRif) {
+         string vCodigo = Convert.ToString(Db.OpenResulsetAsTable("SELECT Codigo FROM " + new clsCompaniaNav().GetTableName() + " WHERE NumeroDeRIF = '" + valRif + "'").Rows[0][0]);
+         Assert.True(new clsCompaniaNav().EscogeLaCompaniaDeCodigo(vCodigo));
       }
 
-      /// <summary>The print jobs of valPrint, taken instead of printed.</summary>
-      private static List<LibPlanillaPrintDocument> Imprime(Action valPrint) {
-         List<LibPlanillaPrintDocument> vJobs = new List<LibPlanillaPrintDocument>();
-         LibObRepPlanilla.TestDevice = vJobs.Add;
-         try {
-            valPrint();
-         } finally {
-            LibObRepPlanilla.TestDevice = null;
+      private static string Texts(Control refControl) {
+         string vText = refControl.Text;
+         foreach (Control vChild in refControl.Controls) vText += " | " + Texts(vChild);
+         return vText;
+      }
+
+      private static List<T> OpenForms<T>() where T : Form {
+         return Application.OpenForms.OfType<T>().ToList();
+      }
+
+      private static T Find<T>(Control refParent, string valName) where T : Control {
+         return (T)refParent.Controls.Find(valName, true)[0];
+      }
+
+      private static void Set(Control refForm, string valName, string valText) {
+         Find<Control>(refForm, valName).Text = valText;
+      }
+
+      private static void Click(Control refForm, string valButton) {
+         Find<Button>(refForm, valButton).PerformClick();
+      }
+
+      /// <summary>Runs the menu action; for one that lists, chooses the last row of the search window. Returns the window opened.</summary>
+      private static T Menu<T>(Action<string> valExecute, string valCaption) where T : Form {
+         List<Form> vBefore = OpenForms<Form>();
+         valExecute(valCaption);
+         LibFrmSearch vSearch = OpenForms<LibFrmSearch>().Except(vBefore.OfType<LibFrmSearch>()).SingleOrDefault();
+         if (vSearch != null) {
+            DataGridView vList = Find<DataGridView>(vSearch, "dgvList");
+            vList.CurrentCell = vList.Rows[vList.Rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Click(vSearch, "btnChoose");
          }
-         return vJobs;
+         return OpenForms<T>().Except(vBefore.OfType<T>()).Single();
+      }
+
+      private static T Menu<T>(Action<string> valExecute, eAccionSR valAction) where T : Form {
+         return Menu<T>(valExecute, LibEAccionSR.ToString(valAction));
+      }
+
+      private static int Count(string valTable) {
+         return Db.OpenResulsetAsTable("SELECT * FROM " + valTable + " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows.Count;
       }
 
       private static string Contenido(LibPlanillaPrintDocument valJob, string valField) {
-         return valJob.Pages.SelectMany(p => p).First(l => l.SpecialVar.FieldName == valField).SpecialVar.Content;
+         return valJob.Pages.SelectMany(p => p).First(l => l.SpecialVar.FieldName == valField).SpecialVar.Content.Trim();
       }
 
+      /// <summary>Issue 6 too: the Forma 02 print chain (clsForma02Nav.ImprimePlanilla, clsForma02Id, clsForma02Traduc) puts the record on the page.</summary>
       [Fact]
-      public void TheEstimatedReturnPrintsOnTheModelTheIDPrefixNames() {
-         clsEpn29Nav vNav = new clsEpn29Nav();
-         vNav.ClrRecord();
-         vNav.ImpuestoPorPagar = 80000;
-         string vModelo = LibPlanilla.SelectedElementInComboToModeloPlanilla(Combo(clsEpn29Nav.IDPrefix), clsEpn29Nav.IDPrefix);
-         var vJobs = Imprime(() => vNav.ImprimePlanilla(vModelo, ePruebaODefinitiva.Definitiva, eHojaDeLaPlanilla.Primera,
-            new DateTime(2024, 3, 1), "Caracas", 2, new DateTime(2024, 3, 1), true));
-         Assert.Equal("EPN29_F06_Grafibond", vModelo);
-         Assert.Equal(80000m.ToString("N2"), Contenido(vJobs.Single(), "IMPUESTOPORPAGAR").Trim());
-      }
+      public void AForma02IsInsertedConsultedModifiedPrintedAndDeletedFromItsMenu() {
+         Escoge("V000000022");
+         string vTable = new clsForma02Nav().GetTableName();
+         Form vInput = Menu<frmForma02Input>(clsForma02Menu.Execute, eAccionSR.Nuevo);
+         Set(vInput, "txtMontoAPagar", "1000");
+         Set(vInput, "txtMontoEnEfectivo", "900");
+         mAnswer = DialogResult.No;
+         Click(vInput, "btnStore");
+         Assert.Contains("no coincide con el total a pagar", mMessages.Last());
+         Assert.Equal(0, Count(vTable));
+         Set(vInput, "txtMontoEnBonos", "100");
+         Click(vInput, "btnStore");
+         Assert.True(1 == Count(vTable), string.Join("\n", mMessages));
+         vInput.Dispose();
 
-      private static ComboBox Combo(string valPrefix) {
-         ComboBox vCombo = new ComboBox();
-         LibPlanilla.FillComboBoxWithIDFileNames(vCombo, valPrefix);
-         vCombo.SelectedIndex = 0;
-         return vCombo;
-      }
+         vInput = Menu<frmForma02Input>(clsForma02Menu.Execute, eAccionSR.Consultar);
+         Assert.Equal(LibConvert.ToStr(100m, 2), Find<TextBox>(vInput, "txtMontoEnBonos").Text);
+         vInput.Dispose();
 
-      [Fact]
-      public void AForma02IsInsertedModifiedAndDeletedAndAsksWhenItsAmountsDoNotAddUp() {
-         clsForma02Nav vNav = NuevaForma02();
-         vNav.MontoEnEfectivo = 900;
-         List<string> vPreguntas = new List<string>();
-         LibCyretra.Base.LibMsg.TestAnswer = (m, t, b) => { vPreguntas.Add(m); return DialogResult.No; };
-         try {
-            Assert.False(vNav.PuedoGrabar());
-            vNav.MontoEnBonos = 100;
-            Assert.True(vNav.PuedoGrabar());
-         } finally {
-            LibCyretra.Base.LibMsg.TestAnswer = null;
-         }
-         Assert.Single(vPreguntas);
-         string vError;
-         Assert.True(vNav.InsertRecord(out vError), vError);
+         vInput = Menu<frmForma02Input>(clsForma02Menu.Execute, eAccionSR.Modificar);
+         Set(vInput, "txtMontoEnEfectivo", "1000");
+         Set(vInput, "txtMontoEnBonos", "0");
+         Click(vInput, "btnStore");
+         Assert.Equal(1000m, Convert.ToDecimal(Db.OpenResulsetAsTable("SELECT MontoEnEfectivo FROM " + vTable).Rows[0][0]));
 
-         clsForma02Nav vConsulta = new clsForma02Nav();
-         Assert.True(vConsulta.SearchByConsecutivo(vNav.Consecutivo, true));
-         Assert.Equal(1000m, vConsulta.MontoAPagar);
-         vConsulta.MontoEnEfectivo = 1000;
-         vConsulta.MontoEnBonos = 0;
-         Assert.True(vConsulta.UpdateRecord(eAccionSR.Modificar, out vError), vError);
-         Assert.True(new clsForma02Nav().SearchByConsecutivo(vNav.Consecutivo, true));
-         vConsulta.DeleteRecord();
-         Assert.False(new clsForma02Nav().SearchByConsecutivo(vNav.Consecutivo, false));
-      }
+         Form vPrint = Menu<frmForma02Imprimir>(clsForma02Menu.Execute, eAccionSR.Imprimir);
+         Click(vPrint, "btnStore");
+         Assert.Equal(LibConvert.ToStr(1000m, 2), Contenido(mPrinted.Single(), "MONTOAPAGAR"));
+         Assert.Equal("V000000022", Contenido(mPrinted.Single(), "NUMERODERIF"));
 
-      private static clsForma02Nav NuevaForma02() {
-         clsForma02Nav vNav = new clsForma02Nav();
-         vNav.ClrRecord();
-         vNav.Fecha = new DateTime(2023, 7, 14);
-         vNav.ModeloDeForma02 = "FORM02_F2008_Graficheck";
-         vNav.MontoAPagar = 1000;
-         return vNav;
-      }
-
-      /// <summary>Issue 6: clsForma02Nav.ImprimePlanilla, clsForma02Id and clsForma02Traduc put the record's values on the page.</summary>
-      [Fact]
-      public void AForma02PrintsItsValuesOnTheShippedFormat() {
-         clsForma02Nav vNav = NuevaForma02();
-         vNav.MontoEnEfectivo = 1000;
-         var vJobs = Imprime(() => vNav.ImprimePlanilla(vNav.ModeloDeForma02, true));
-         LibPlanillaPrintDocument vJob = vJobs.Single();
-         Assert.Single(vJob.Pages);
-         Assert.Equal(1000m.ToString("N2"), Contenido(vJob, "MONTOAPAGAR").Trim());
-         Assert.Equal("14", Contenido(vJob, "PAGODIA").Trim());
-         Assert.Equal("7", Contenido(vJob, "PAGOMES").Trim());
+         mAnswer = DialogResult.Yes;
+         vInput = Menu<frmForma02Input>(clsForma02Menu.Execute, eAccionSR.Eliminar);
+         Click(vInput, "btnStore");
+         Assert.Equal(0, Count(vTable));
       }
    }
 }

@@ -776,6 +776,7 @@ namespace Der
 			if (mAction == eAccionSR.Insertar)
 			{
                 insForma02 = new clsForma02Nav();
+                insForma02.ClrRecord();
 			}
 			else
 			{   	

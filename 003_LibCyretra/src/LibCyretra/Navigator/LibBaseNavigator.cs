@@ -250,11 +250,22 @@ namespace LibCyretra.Navigator {
          return SearchBySqlWhereClause(Sql.SqlIntValueWithAnd("", "ConsecutivoPlanilla", valConsecutivoPlanilla), valSetValues);
       }
 
-      /// <summary>Loads the rows of the list's search and stands on the one chosen in the list.</summary>
+      /// <summary>
+      /// Loads the rows of the list's search and stands on the one chosen in the list. A list that
+      /// shows only some columns has its rows read again whole, by their key, in the list's order.
+      /// </summary>
       public bool SearchBetweenRecordsForListEdit(string valSqlSearch, int valRowPosition) {
          UseAsDataSet(Query(valSqlSearch));
          if (RowCount() == 0) {
             return false;
+         }
+         DataTable vList = mDataSet.Tables[0];
+         DataTable vWhole = Query(SelectFrom("", GetTableName(), "1 = 0"));
+         if (vList.PrimaryKey.Length > 0 && vWhole.Columns.Count > vList.Columns.Count) {
+            foreach (DataRow vRow in vList.Rows) {
+               Db.Fill(vWhole, SelectFrom("", GetTableName(), Db.WhereClauseForPrimaryKeyValue(vRow)));
+            }
+            UseAsDataSet(vWhole);
          }
          MoveRow(Math.Max(0, Math.Min(valRowPosition, RowCount() - 1)));
          return true;

@@ -12,7 +12,7 @@ namespace LibCyretra.Navigator {
    /// The search window: the navigator's filters (GL_CreateControls) over the list of its rows
    /// (GL_SqlSearchForFillGrid, columns as GL_GridFieldsFormat gives them), sorted by the order
    /// chosen. The chosen row goes to the navigator's GL_DoActionOnSelectedRecord with the window's
-   /// action. A window opened to list (Listar, Browse, Printing ...) offers the actions Consultar,
+   /// action. A window opened to list (Listar, Browse ...) offers the actions Consultar,
    /// Insertar, Modificar and Eliminar on the chosen row instead.
    /// </summary>
    public partial class LibFrmSearch {
@@ -61,7 +61,8 @@ namespace LibCyretra.Navigator {
          refNavigator.GL_CreateControls(this);
          mFieldFormat = new LibCollFieldFormatForGrid();
          refNavigator.GL_GridFieldsFormat(ref mFieldFormat);
-         if (mForSelect || valAction == eAccionSR.Insertar || valAction == eAccionSR.Modificar || valAction == eAccionSR.Eliminar || valAction == eAccionSR.Consultar) {
+         if (mForSelect || valAction == eAccionSR.Insertar || valAction == eAccionSR.Modificar || valAction == eAccionSR.Eliminar || valAction == eAccionSR.Consultar
+            || valAction == eAccionSR.Anular || valAction == eAccionSR.Imprimir || valAction == eAccionSR.Desglose || valAction == eAccionSR.Navegar) {
             AddButton("btnChoose", "Escoger", delegate { DoAction(mAction); });
          } else {
             // Listing: the row's own actions, the first of them also on Enter and double click.
