@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using LibCyretra.Backup;
 using LibCyretra.CommonModules;
@@ -51,17 +52,21 @@ namespace Tests.Backup {
          Assert.Single(Directory.GetFiles(Path.Combine(mFolder, "RESPALDO DE DATA"), "Der_*.zip"));
       }
 
+      /// <summary>Der.exe started as a scheduled task starts it: the demo screen is closed, the data is backed up without a login, and the program ends.</summary>
       [Fact]
       public void TheBackupOnlyRunWritesEveryTableWithItsKeyAndLogsIt() {
-         Parameters();
-         LibBackUp.ExecuteProgrammedBackup(mFolder, "zips", "logs", "Der");
-         string vZip = Assert.Single(Directory.GetFiles(Path.Combine(mFolder, "zips"), "*.zip"));
+         Thread vDer = new Thread(() => Harness.RunProcess("Der.exe", mFolder, "/SOLORESPALDO", "/ZIPDIR=" + Path.Combine(mFolder, "zips"), "/LOGDIR=" + Path.Combine(mFolder, "logs")));
+         vDer.Start();
+         Assert.True(Tests.Start.X11.CloseWindow("Programa Demostrativo", 60000));
+         Assert.True(vDer.Join(120000), "Der no terminó");
+         string vZip = Assert.Single(Directory.GetFiles(Path.Combine(mFolder, "zips"), "DER_*.zip"));
          string vTable = new LibParametersLibNav().GetTableName();
          string vXml = Path.Combine(mFolder, "unzipped");
          ZipFile.ExtractToDirectory(vZip, vXml);
          System.Data.DataRow[] vRows = Db.GetRowsFromXml(Path.Combine(vXml, vTable + ".xml"), vTable, "");
          Assert.Equal("Consecutivo = 1", Db.WhereClauseForPrimaryKeyValue(Assert.Single(vRows)));
-         Assert.Contains("Respaldo realizado", File.ReadAllText(Path.Combine(mFolder, "logs", "DerRespaldo.log")));
+         Assert.True(File.Exists(Path.Combine(vXml, "IGDER_Compania.xml")));
+         Assert.Contains("Respaldo realizado", File.ReadAllText(Path.Combine(mFolder, "logs", "DERRespaldo.log")));
       }
 
       private class NewerProgram : ILibBackupRestore {
