@@ -12,7 +12,7 @@ namespace LibCyretra.Navigator {
    /// The search window: the navigator's filters (GL_CreateControls) over the list of its rows
    /// (GL_SqlSearchForFillGrid, columns as GL_GridFieldsFormat gives them), sorted by the order
    /// chosen. The chosen row goes to the navigator's GL_DoActionOnSelectedRecord with the window's
-   /// action. A window opened to list (Listar, Browse ...) offers the actions Consultar,
+   /// action. A window opened to list (Listar, Browse, Printing ...) offers the actions Consultar,
    /// Insertar, Modificar and Eliminar on the chosen row instead; one opened to print, or for the
    /// returns' working papers or reconversion, hands the row to its own action.
    /// </summary>
