@@ -41,6 +41,7 @@ namespace Tests.Compania {
 
       public void Dispose() {
          mMain.Close();
+         LibDefGen.MainForm = null;
          LibMsg.TestAnswer = null;
       }
 
