@@ -20,6 +20,7 @@ namespace Tests.Estimada {
    public class EstimadaTests : IDisposable {
       private static string mConnection;
       private readonly string mSharedDb = Db.ConnectionString;
+      private readonly System.Globalization.CultureInfo mCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
       private readonly List<string> mMessages = new List<string>();
       private readonly List<string> mErrors = new List<string>();
       private readonly List<LibPlanillaPrintDocument> mPrinted = new List<LibPlanillaPrintDocument>();
@@ -27,22 +28,22 @@ namespace Tests.Estimada {
       private DialogResult mAnswer = DialogResult.Yes;
 
       public EstimadaTests() {
+         LibApp.AssignCyretraCultureToTheCurrentThread();
          LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2030, 1, 1), "12:00 A.M.", "", "VE", 0);
          LibCurrentUser.UserName = "JEFE";
+         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(m); return b == MessageBoxButtons.YesNo ? mAnswer : DialogResult.OK; };
          LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
          LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
          if (mConnection == null) {
             mConnection = "Data Source=" + Path.Combine(Harness.NewFolder("estimada"), "Der.db");
             Db.ConnectionString = mConnection;
-            new clsCompaniaNav().CreateTable(false);
-            new clsEpj28Nav().CreateTable(false);
-            new clsEpn29Nav().CreateTable(false);
-            new clsForma02Nav().CreateTable(false);
+            ((LibCyretra.DB.ILibRestructureDb)new clsControlVersion()).CreateTables(new Form());
             Contribuyente("J000000011", eTipoDePersonaFiscal.PersonaJuridica);
             Contribuyente("V000000022", eTipoDePersonaFiscal.PersonaNatural);
          }
          Db.ConnectionString = mConnection;
-         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(m); return b == MessageBoxButtons.YesNo ? mAnswer : DialogResult.OK; };
+         new clsMain().CargaValoresGlobales();
+         clsLibDer.CargarEnMemoriaMonedaLocal();
          LibObRepPlanilla.TestDevice = mPrinted.Add;
          mErrorWatch.Tick += delegate {
             foreach (Form vForm in OpenForms<LibCyretra.Protection.LibFrmError>()) {
@@ -59,6 +60,7 @@ namespace Tests.Estimada {
          LibMsg.TestAnswer = null;
          LibObRepPlanilla.TestDevice = null;
          Db.ConnectionString = mSharedDb;
+         System.Threading.Thread.CurrentThread.CurrentCulture = mCulture;
          Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
       }
 
@@ -101,7 +103,7 @@ namespace Tests.Estimada {
          Find<Button>(refForm, valButton).PerformClick();
       }
 
-      /// <summary>Runs the menu action; for one that lists, chooses the last row of the search window. Returns the window opened.</summary>
+      /// <summary>Runs the menu action; for one that lists, chooses the last row of the search window and closes it. Returns the window opened.</summary>
       private static T Menu<T>(Action<string> valExecute, string valCaption) where T : Form {
          List<Form> vBefore = OpenForms<Form>();
          valExecute(valCaption);
@@ -110,6 +112,7 @@ namespace Tests.Estimada {
             DataGridView vList = Find<DataGridView>(vSearch, "dgvList");
             vList.CurrentCell = vList.Rows[vList.Rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Click(vSearch, "btnChoose");
+            vSearch.Close();
          }
          return OpenForms<T>().Except(vBefore.OfType<T>()).Single();
       }
@@ -160,6 +163,53 @@ namespace Tests.Estimada {
 
          mAnswer = DialogResult.Yes;
          vInput = Menu<frmForma02Input>(clsForma02Menu.Execute, eAccionSR.Eliminar);
+         Click(vInput, "btnStore");
+         Assert.Equal(0, Count(vTable));
+      }
+
+      /// <summary>The tax of the return that stands last, and the sum of its instalments.</summary>
+      private static decimal[] Impuesto(string valTable) {
+         return new[] { "ImpuestoAPagarLuegoCompensacionC31", "(SELECT SUM(MontoEfectivo) FROM IGDer_Porciones p WHERE p.ConsecutivoPlanilla = t.ConsecutivoPlanilla AND p.ConsecutivoCompania = t.ConsecutivoCompania)" }
+            .Select(c => Convert.ToDecimal(Db.OpenResulsetAsTable("SELECT " + c + " FROM " + valTable + " t WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " ORDER BY ConsecutivoPlanilla DESC").Rows[0][0])).ToArray();
+      }
+
+      [Fact]
+      public void ALegalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
+         Escoge("J000000011");
+         string vTable = new clsEpj28Nav().GetTableName();
+         mAnswer = DialogResult.No;
+         Form vInput = Menu<frmEpj28Input>(clsEstimadaMenu.Execute, eAccionSR.Insertar);
+         Find<CheckBox>(vInput, "chkCalculoManualEnriqEstim").Checked = true;
+         Set(vInput, "txtEnriquecNetoEstimado", "250000");
+         Click(vInput, "btnStore");
+         Assert.True(1 == Count(vTable), string.Join("\n", mMessages));
+         // Tariff 2 on 250,000: 52,500, of which 75 % is estimated (39,375), in six instalments.
+         Assert.Equal(new[] { 39375m, 39375m }, Impuesto(vTable));
+         vInput.Dispose();
+
+         vInput = Menu<frmEpj28Input>(clsEstimadaMenu.Execute, eAccionSR.Consultar);
+         Assert.Equal(LibConvert.ToStr(250000m, 2), Find<TextBox>(vInput, "txtEnriquecNetoEstimado").Text);
+         vInput.Dispose();
+
+         vInput = Menu<frmEpj28Input>(clsEstimadaMenu.Execute, eAccionSR.Modificar);
+         Set(vInput, "txtEnriquecNetoEstimado", "100000");
+         Click(vInput, "btnStore");
+         Assert.Equal(Impuesto(vTable)[0], Impuesto(vTable)[1]);
+         Assert.True(Impuesto(vTable)[0] < 39375m);
+
+         Form vPrint = Menu<frmEPJ28Imprimir>(clsEstimadaMenu.Execute, eAccionSR.Imprimir);
+         Click(vPrint, "btnStore");
+         Assert.Equal(LibConvert.ToStr(100000m, 2), Contenido(mPrinted.Single(), "ENRIQUECNETOESTIMADO"));
+
+         Form vPorciones = Menu<frmMasterPorcionesInput>(clsEstimadaMenu.Execute, "Imprimir Porciones");
+         Click(vPorciones, "btnStore");
+         // Instalments 2 to 6, each on a Forma 02.
+         Assert.Equal(6, mPrinted.Count);
+         decimal vSexta = Convert.ToDecimal(Db.OpenResulsetAsTable("SELECT MontoEfectivo FROM IGDer_Porciones WHERE ConsecutivoRenglon = 6 AND ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows[0][0]);
+         Assert.Equal(LibConvert.ToStr(vSexta, 2), Contenido(mPrinted.Last(), "MONTOAPAGAR"));
+
+         mAnswer = DialogResult.Yes;
+         vInput = Menu<frmEpj28Input>(clsEstimadaMenu.Execute, eAccionSR.Anular);
          Click(vInput, "btnStore");
          Assert.Equal(0, Count(vTable));
       }

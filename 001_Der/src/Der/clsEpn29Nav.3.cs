@@ -45,7 +45,8 @@ namespace Der {
 
         /// <summary>
         /// Opens the chosen return, with its instalments, in the print form, the instalments form (ExtendedAction
-        /// "Imprimir Porciones") or the input form, each on a navigator of its own.
+        /// "Imprimir Porciones") or the input form, each on a navigator of its own. The menu's Anular voids the
+        /// return, which the input form does as Eliminar.
         /// </summary>
         public override void GL_DoActionOnSelectedRecord(LibFrmSearch refForm, eAccionSR valAction, string valSqlSearchForInput, int valCurrentRowPosition) {
             clsEpn29Nav nav = new clsEpn29Nav();
@@ -66,7 +67,7 @@ namespace Der {
                 } else {
                     frmEPN29Input frmInput = new frmEPN29Input();
                     frmInput.MdiParent = LibDefGen.MainForm;
-                    if (frmInput.InitLookAndFeelAndSetValues(valAction, nav, refForm)) {
+                    if (frmInput.InitLookAndFeelAndSetValues(valAction == eAccionSR.Anular ? eAccionSR.Eliminar : valAction, nav, refForm)) {
                         frmInput.Show();
                     }
                 }

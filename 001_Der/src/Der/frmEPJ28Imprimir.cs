@@ -397,6 +397,7 @@ namespace Der
             string outResult = "";
             switch (mAction)
             {
+                case eAccionSR.Imprimir:
                 case eAccionSR.ImprimirPlanillaMHG:
                     // Runs before the layout and total checks so they see the grid's current
                     // values. It also copies the grid back into the navigator as a side effect.

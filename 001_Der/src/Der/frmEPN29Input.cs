@@ -109,6 +109,7 @@ namespace Der
                 // off until something changes the instalments.
                 mAplicaReconversion = true;
                 insEPN29 = new clsEpn29Nav();
+                insEPN29.ClrRecord();
                 SugiereElSiguienteEjercicioAInsertar();
                 SetFormValuesFromNavigator();
                 // The detail data set must be ready before the prior net income search, which

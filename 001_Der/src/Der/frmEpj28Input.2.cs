@@ -33,6 +33,7 @@ namespace Der
                 // whenever a record is stored.
                 mAplicaReconversion = true;
                 insEpj28 = new clsEpj28Nav();
+                insEpj28.ClrRecord();
                 SugiereElSiguienteEjercicioAInsertar();
                 SetFormValuesFromNavigator();
                 insEpj28.InitDetailDataSetForInsert();
@@ -489,6 +490,7 @@ namespace Der
                         dtpEjercicioDesde.Focus();
                     }
                     break;
+                case LibCyretra.DefGen.eAccionSR.Anular:
                 case LibCyretra.DefGen.eAccionSR.Borrar:
                     // The delete result is not checked, and bStored stays false.
                     SetNavigatorValuesFromForm();

@@ -27,8 +27,12 @@ namespace LibDb {
       public static string ToSqlValue(int valValue) { return valValue.ToString(CultureInfo.InvariantCulture); }
       public static string ToSqlValue(decimal valValue) { return valValue.ToString(CultureInfo.InvariantCulture); }
 
+      /// <summary>A condition some callers already give with its WHERE is kept as it is.</summary>
       public static string WhereSql(string valWhere) {
-         return LibString.Len(valWhere, true) == 0 ? "" : " WHERE " + valWhere;
+         if (LibString.Len(valWhere, true) == 0) {
+            return "";
+         }
+         return valWhere.TrimStart().StartsWith("WHERE ", StringComparison.OrdinalIgnoreCase) ? " " + valWhere.TrimStart() : " WHERE " + valWhere;
       }
 
       private static string AddWithAnd(string valWhere, string valCondition) {
