@@ -167,51 +167,70 @@ namespace Tests.Estimada {
          Assert.Equal(0, Count(vTable));
       }
 
-      /// <summary>The tax of the return that stands last, and the sum of its instalments.</summary>
-      private static decimal[] Impuesto(string valTable) {
-         return new[] { "ImpuestoAPagarLuegoCompensacionC31", "(SELECT SUM(MontoEfectivo) FROM IGDer_Porciones p WHERE p.ConsecutivoPlanilla = t.ConsecutivoPlanilla AND p.ConsecutivoCompania = t.ConsecutivoCompania)" }
-            .Select(c => Convert.ToDecimal(Db.OpenResulsetAsTable("SELECT " + c + " FROM " + valTable + " t WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " ORDER BY ConsecutivoPlanilla DESC").Rows[0][0])).ToArray();
+      /// <summary>valColumn of the taxpayer's last return of valTable; "Suma" is the sum of its instalments.</summary>
+      private static decimal Valor(string valTable, string valColumn) {
+         if (valColumn == "Suma") valColumn = "(SELECT SUM(MontoEfectivo) FROM " + Porciones(valTable) + " p WHERE p.ConsecutivoPlanilla = t.ConsecutivoPlanilla AND p.ConsecutivoCompania = t.ConsecutivoCompania)";
+         return Convert.ToDecimal(Db.OpenResulsetAsTable("SELECT " + valColumn + " FROM " + valTable + " t WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " ORDER BY ConsecutivoPlanilla DESC").Rows[0][0]);
       }
 
-      [Fact]
-      public void ALegalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
-         Escoge("J000000011");
-         string vTable = new clsEpj28Nav().GetTableName();
+      private static string Porciones(string valTable) {
+         return new clsPorcionesNav(valTable == new clsEpj28Nav().GetTableName() ? eTipoDePersonaFiscal.PersonaJuridica : eTipoDePersonaFiscal.PersonaNatural).GetTableName();
+      }
+
+      /// <summary>
+      /// An estimated return through the Estimada menu: inserted with an estimated net income of 250,000 typed by hand,
+      /// consulted, modified to 100,000, printed, its instalments printed on Forma 02, and voided. valTotal is the column
+      /// the instalments add up to; returns the tax of the inserted return.
+      /// </summary>
+      private decimal Estimada<TInput, TPrint>(string valRif, string valTotal) where TInput : Form where TPrint : Form {
+         Escoge(valRif);
+         string vTable = typeof(TInput) == typeof(frmEpj28Input) ? new clsEpj28Nav().GetTableName() : new clsEpn29Nav().GetTableName();
          mAnswer = DialogResult.No;
-         Form vInput = Menu<frmEpj28Input>(clsEstimadaMenu.Execute, eAccionSR.Insertar);
+         Form vInput = Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Insertar);
          Find<CheckBox>(vInput, "chkCalculoManualEnriqEstim").Checked = true;
          Set(vInput, "txtEnriquecNetoEstimado", "250000");
          Click(vInput, "btnStore");
          Assert.True(1 == Count(vTable), string.Join("\n", mMessages));
-         // Tariff 2 on 250,000: 52,500, of which 75 % is estimated (39,375), in six instalments.
-         Assert.Equal(new[] { 39375m, 39375m }, Impuesto(vTable));
+         decimal vImpuesto = Valor(vTable, valTotal);
+         Assert.Equal(vImpuesto, Valor(vTable, "Suma"));
          vInput.Dispose();
 
-         vInput = Menu<frmEpj28Input>(clsEstimadaMenu.Execute, eAccionSR.Consultar);
+         vInput = Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Consultar);
          Assert.Equal(LibConvert.ToStr(250000m, 2), Find<TextBox>(vInput, "txtEnriquecNetoEstimado").Text);
          vInput.Dispose();
 
-         vInput = Menu<frmEpj28Input>(clsEstimadaMenu.Execute, eAccionSR.Modificar);
+         vInput = Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Modificar);
          Set(vInput, "txtEnriquecNetoEstimado", "100000");
          Click(vInput, "btnStore");
-         Assert.Equal(Impuesto(vTable)[0], Impuesto(vTable)[1]);
-         Assert.True(Impuesto(vTable)[0] < 39375m);
+         Assert.InRange(Valor(vTable, valTotal), 1m, vImpuesto - 1);
+         Assert.Equal(Valor(vTable, valTotal), Valor(vTable, "Suma"));
 
-         Form vPrint = Menu<frmEPJ28Imprimir>(clsEstimadaMenu.Execute, eAccionSR.Imprimir);
-         Click(vPrint, "btnStore");
-         Assert.Equal(LibConvert.ToStr(100000m, 2), Contenido(mPrinted.Single(), "ENRIQUECNETOESTIMADO"));
+         Click(Menu<TPrint>(clsEstimadaMenu.Execute, eAccionSR.Imprimir), "btnStore");
+         Assert.Equal(LibConvert.ToStr(Valor(vTable, "ImpuestoSegunTarifas"), 2), Contenido(mPrinted.Single(), "IMPUESTOSEGUNTARIFAS"));
 
-         Form vPorciones = Menu<frmMasterPorcionesInput>(clsEstimadaMenu.Execute, "Imprimir Porciones");
-         Click(vPorciones, "btnStore");
-         // Instalments 2 to 6, each on a Forma 02.
-         Assert.Equal(6, mPrinted.Count);
-         decimal vSexta = Convert.ToDecimal(Db.OpenResulsetAsTable("SELECT MontoEfectivo FROM IGDer_Porciones WHERE ConsecutivoRenglon = 6 AND ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows[0][0]);
-         Assert.Equal(LibConvert.ToStr(vSexta, 2), Contenido(mPrinted.Last(), "MONTOAPAGAR"));
+         // Instalments 2 to the last, each on a Forma 02.
+         Click(Menu<frmMasterPorcionesInput>(clsEstimadaMenu.Execute, "Imprimir Porciones"), "btnStore");
+         int vPorciones = (int)Valor(vTable, "Porciones");
+         Assert.Equal(vPorciones, mPrinted.Count);
+         decimal vUltima = Convert.ToDecimal(Db.OpenResulsetAsTable("SELECT MontoEfectivo FROM " + Porciones(vTable) + " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND ConsecutivoRenglon = " + vPorciones).Rows[0][0]);
+         Assert.Equal(LibConvert.ToStr(vUltima, 2), Contenido(mPrinted.Last(), "MONTOAPAGAR"));
 
          mAnswer = DialogResult.Yes;
-         vInput = Menu<frmEpj28Input>(clsEstimadaMenu.Execute, eAccionSR.Anular);
-         Click(vInput, "btnStore");
+         Click(Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Anular), "btnStore");
          Assert.Equal(0, Count(vTable));
+         return vImpuesto;
+      }
+
+      [Fact]
+      public void ALegalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
+         // Tariff 2 on 250,000: 52,500, of which 75 % is estimated, in six instalments.
+         Assert.Equal(39375m, Estimada<frmEpj28Input, frmEPJ28Imprimir>("J000000011", "ImpuestoAPagarLuegoCompensacionC31"));
+      }
+
+      [Fact]
+      public void ANaturalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
+         // The tariff on 250,000 (52,500) less the personal rebate of 10 tax units of 65 (650); 75 % of 51,850 is estimated.
+         Assert.Equal(38888m, Estimada<frmEPN29Input, frmEPN29Imprimir>("V000000022", "ImpuestoPorPagar"));
       }
    }
 }
