@@ -232,5 +232,27 @@ namespace Tests.Estimada {
          // The tariff on 250,000 (52,500) less the personal rebate of 10 tax units of 65 (650); 75 % of 51,850 is estimated.
          Assert.Equal(38888m, Estimada<frmEPN29Input, frmEPN29Imprimir>("V000000022", "ImpuestoPorPagar"));
       }
+
+      /// <summary>Issue 6: the system parameters report (its layout, data and fields) holds the stored parameters record.</summary>
+      [Fact]
+      public void TheParametersReportHoldsTheStoredParameters() {
+         clsParametrosGeneralesNav vNav = new clsParametrosGeneralesNav();
+         Assert.True(vNav.SearchParametroActual());
+         vNav.RedondearPromedioF3EnForma31 = true;
+         string vMessage;
+         Assert.True(vNav.UpdateRecord(eAccionSR.Modificar, out vMessage), vMessage);
+         Assert.True(new clsParametrosGeneralesNav().EscogeParametroActual());
+         string vFolder = Harness.NewFolder("parametros");
+         LibWorkPaths.OriginalReportDir = Path.Combine(Harness.BinDir, "..", "Reportes", "Original") + "/";
+         LibARReport.OutPutPath = vFolder;
+         DataDynamics.ActiveReports.ActiveReport3 vRpt = new DataDynamics.ActiveReports.ActiveReport3();
+         // The menu's Listar shows it on screen; the same report is sent to a file here.
+         Assert.True((bool)typeof(clsParametrosGeneralesRpt).GetMethod("ConfigInformeParametrosDelSistema", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(new clsParametrosGeneralesRpt(), new object[] { vRpt }));
+         LibReport.SendReportToDevice(vRpt, 1, ePrintingDevice.DiskDevice, "Parametros", true, eExportFileFormat.PDF, "", false);
+         List<string> vTexts = vRpt.Document.Pages.SelectMany(p => p.Items).Select(i => i.Text).ToList();
+         Assert.Equal(new[] { "Redondear Porcentaje Sección F en Forma 31", "S" }, vTexts.SkipWhile(t => t != "Redondear Porcentaje Sección F en Forma 31").Take(2));
+         Assert.Contains("(Redondear Porcentaje Sección F en Forma 31) Tj", File.ReadAllText(Path.Combine(vFolder, "Parametros.pdf"), System.Text.Encoding.GetEncoding(28591)));
+      }
    }
 }
