@@ -16,14 +16,13 @@ namespace Tests.Definitiva {
    [Collection("Db")]
    public class DefinitivaTests : IDisposable {
       private static string mConnection;
-      private static clsCompaniaNav mJuridica, mNatural;
       private readonly string mConnectionString = LibDb.Db.ConnectionString;
       private readonly List<string> mMessages = new List<string>();
       private readonly List<string> mErrors = new List<string>();
       private readonly Timer mErrorWatch = new Timer { Interval = 200 };
 
       public DefinitivaTests() {
-         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(t + ": " + m); return b == MessageBoxButtons.YesNo ? DialogResult.No : DialogResult.OK; };
+         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(t + ": " + m); return b != MessageBoxButtons.YesNo ? DialogResult.OK : m.Contains("imprimir") ? DialogResult.No : DialogResult.Yes; };
          mErrorWatch.Tick += delegate {
             foreach (LibCyretra.Protection.LibFrmError vForm in Application.OpenForms.OfType<LibCyretra.Protection.LibFrmError>().ToList()) {
                mErrors.Add(Texts(vForm));
@@ -41,8 +40,6 @@ namespace Tests.Definitiva {
             LibDb.Db.ConnectionString = mConnection;
             ((ILibRestructureDb)new clsControlVersion()).CreateTables(new Form());
             new LibCyretra.CommonModules.LibGUserSecurityNavigator().CreateTableIfNotExist(false);
-            mJuridica = Compania("Alfa, C.A.", "J000000011", eTipoDePersonaFiscal.PersonaJuridica);
-            mNatural = Compania("Pérez, Ana", "V000000022", eTipoDePersonaFiscal.PersonaNatural);
          }
          LibDb.Db.ConnectionString = mConnection;
          LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
@@ -63,8 +60,8 @@ namespace Tests.Definitiva {
          clsCompaniaNav vNav = new clsCompaniaNav();
          vNav.ClrRecord();
          vNav.Codigo = vNav.GeneraElProximoCodigo();
-         vNav.Nombre = valNombre;
-         vNav.NumeroDeRIF = valRif;
+         vNav.Nombre = valNombre + " " + vNav.Codigo;
+         vNav.NumeroDeRIF = valRif.Substring(0, 1) + vNav.Codigo.PadLeft(9, '0');
          vNav.TipoDePersona = valTipo;
          vNav.TipoDeTarifa = eTipoDeTarifa.TarifaN3;
          vNav.PorcentajeTarifa3 = 20;
@@ -110,22 +107,93 @@ namespace Tests.Definitiva {
          vE[52, 2].CellValue = 50000m;
       }
 
-      [Fact]
-      public void ALegalPersonsReturnIsInsertedWithTheTotalsOfItsStatement() {
-         clsCompaniaActual.FillValues(mJuridica);
-         Menu(LibEAccionSR.ToString(eAccionSR.Insert));
-         frmDPJ26Input vInput = Form<frmDPJ26Input>();
-         EstadoDemostrativo(vInput);
-         Grid(vInput, "gcuSeccionCNw")[23, 6].CellValue = 20000m;
-         Click(vInput, "btnStore");
+      /// <summary>The taxpayer's return of 2025, as stored.</summary>
+      private static clsDPJ26Nav DPJ26() {
          clsDPJ26Nav vNav = new clsDPJ26Nav();
-         Assert.True(vNav.SearchBySqlWhereClause("ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania, true), string.Join("\n", mMessages));
+         Assert.True(vNav.SearchBySqlWhereClause("ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND ConsecutivoSustitutiva = 0", true));
          vNav.SearchAndSetDetailValuesWithDataSet();
-         Assert.Equal(1000000m, vNav.CalculaTotalIngresosNetosFila11());
-         // 1,000,000 - 400,000 - 300,000; fiscal: plus 50,000 added back.
-         Assert.Equal(300000m, vNav.CalculaUtilidadOPerdidaDelEjercicioContableFila44());
-         Assert.Equal(350000m, vNav.CalculaEnriqoPerdidaFiscalTerritorial());
-         Assert.Equal(20000m, vNav.TotalAnticipos);
+         return vNav;
+      }
+
+      private static clsDPN25Nav DPN25() {
+         clsDPN25Nav vNav = new clsDPN25Nav();
+         Assert.True(vNav.SearchBySqlWhereClause("ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND ConsecutivoSustitutiva = 0", true));
+         vNav.SearchAndSetDetailValuesWithDataSet();
+         return vNav;
+      }
+
+      /// <summary>Inserts the 2025 return from the menu: the statement, and 20,000 withheld for a legal person.</summary>
+      private Form Inserta(bool valJuridica) {
+         clsCompaniaActual.FillValues(valJuridica ? Compania("Alfa, C.A.", "J000000011", eTipoDePersonaFiscal.PersonaJuridica) : Compania("Pérez, Ana", "V000000022", eTipoDePersonaFiscal.PersonaNatural));
+         Menu(LibEAccionSR.ToString(eAccionSR.Insert));
+         Form vInput = valJuridica ? (Form)Form<frmDPJ26Input>() : Form<frmDPN25Input>();
+         EstadoDemostrativo(vInput);
+         if (valJuridica) Grid(vInput, "gcuSeccionCNw")[23, 6].CellValue = 20000m;
+         Click(vInput, "btnStore");
+         return vInput;
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void AReturnIsInsertedWithTheTotalsOfItsStatement(bool valJuridica) {
+         Inserta(valJuridica);
+         if (valJuridica) {
+            clsDPJ26Nav vNav = DPJ26();
+            Assert.Equal(1000000m, vNav.CalculaTotalIngresosNetosFila11());
+            // 1,000,000 - 400,000 - 300,000; fiscal: plus 50,000 added back.
+            Assert.Equal(300000m, vNav.CalculaUtilidadOPerdidaDelEjercicioContableFila44());
+            Assert.Equal(350000m, vNav.CalculaEnriqoPerdidaFiscalTerritorial());
+            Assert.Equal(20000m, vNav.TotalAnticipos);
+         } else {
+            clsDPN25Nav vNav = DPN25();
+            Assert.Equal(1000000m, vNav.CalculaTotalIngresosNetosFila11());
+            Assert.Equal(300000m, vNav.CalculaUtilidadOPerdidaDelEjercicioContableFila44());
+            Assert.Equal(350000m, vNav.CalculaEnriqoPerdidaFiscalTerritorial());
+         }
+      }
+
+      /// <summary>Opens the menu's search for valAction and runs valButton on the taxpayer's only return.</summary>
+      private static T Escoge<T>(eAccionSR valAction, string valButton) where T : Form {
+         Menu(LibEAccionSR.ToString(valAction));
+         LibCyretra.Navigator.LibFrmSearch vSearch = Form<LibCyretra.Navigator.LibFrmSearch>();
+         Assert.Equal(1, ((DataGridView)vSearch.Controls.Find("dgvList", true)[0]).Rows.Count);
+         Click(vSearch, valButton);
+         return Form<T>();
+      }
+
+      private static Form Escoge(bool valJuridica, eAccionSR valAction, string valButton) {
+         return valJuridica ? (Form)Escoge<frmDPJ26Input>(valAction, valButton) : Escoge<frmDPN25Input>(valAction, valButton);
+      }
+
+      private static decimal Fila44(bool valJuridica) {
+         return valJuridica ? DPJ26().CalculaUtilidadOPerdidaDelEjercicioContableFila44() : DPN25().CalculaUtilidadOPerdidaDelEjercicioContableFila44();
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void AReturnIsConsultedWithItsComputedLines(bool valJuridica) {
+         Inserta(valJuridica).Dispose();
+         Form vInput = Escoge(valJuridica, eAccionSR.Browse, "btnConsultar");
+         Assert.Equal(300000m, LibConvert.ToDec(Grid(vInput, "gcuSeccionE")[48, 2].CellValue));
+         Assert.Equal(350000m, LibConvert.ToDec(Grid(vInput, "gcuSeccionE")[70, 2].CellValue));
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void AModifiedReturnStoresItsNewStatement(bool valJuridica) {
+         Inserta(valJuridica).Dispose();
+         Form vInput = Escoge(valJuridica, eAccionSR.Update, "btnChoose");
+         Grid(vInput, "gcuSeccionE")[46, 2].CellValue = 100000m;
+         Click(vInput, "btnStore");
+         // 300,000 less 100,000 of other expenses.
+         Assert.Equal(200000m, Fila44(valJuridica));
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void ADeletedReturnTakesItsStatementAway(bool valJuridica) {
+         Inserta(valJuridica).Dispose();
+         Click(Escoge(valJuridica, eAccionSR.Delete, "btnChoose"), "btnStore");
+         string vWhere = " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania;
+         string vPrefijo = valJuridica ? "IGDer_DPJ" : "IGDer_DPN";
+         Assert.Equal(0, LibDb.Db.OpenResulsetAsTable("SELECT * FROM " + vPrefijo + (valJuridica ? "26" : "25") + vWhere).Rows.Count);
+         Assert.Equal(0, LibDb.Db.OpenResulsetAsTable("SELECT * FROM " + vPrefijo + "EstadoDemostrativo" + vWhere).Rows.Count);
       }
    }
 }

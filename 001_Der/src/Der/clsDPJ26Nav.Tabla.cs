@@ -60,7 +60,8 @@ namespace Der {
             GetFN_K_Regalias(), GetFN_K_DividendosMineros(), GetFN_K_DividendosPetroleros(),
             GetFN_K_OtrosDividendos(), GetFN_K_GanaciasFortuitas(), GetFN_K_EnriquecimientoNeto(),
             GetFN_MontoEnEfectivo(), GetFN_MontoEnBonos(), GetFN_MontoEnCertificados(),
-            GetFN_MontoEnChequeDeGerencia(), GetFN_TotalRentasExentasParaProduc(), GetFN_PorcentajeTarifa3()
+            GetFN_MontoEnChequeDeGerencia(), GetFN_TotalRentasExentasParaProduc(), GetFN_PorcentajeTarifa3(),
+            GetFN_AnticipoPagadoEnEstimada(), GetFN_ImpuestoAPagarLuegoCompensacion()
          }) {
             vSql += vCampo + LibDb.Sql.DecimalTypeForDb(25, 4) + ", ";
          }

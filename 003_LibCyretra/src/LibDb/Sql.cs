@@ -27,7 +27,11 @@ namespace LibDb {
       public static string ToSqlValue(int valValue) { return valValue.ToString(CultureInfo.InvariantCulture); }
       public static string ToSqlValue(decimal valValue) { return valValue.ToString(CultureInfo.InvariantCulture); }
 
+      /// <summary>A clause the caller already begins with WHERE is kept as it is.</summary>
       public static string WhereSql(string valWhere) {
+         if (valWhere != null && valWhere.TrimStart().StartsWith("WHERE ", StringComparison.OrdinalIgnoreCase)) {
+            return " " + valWhere.TrimStart();
+         }
          return LibString.Len(valWhere, true) == 0 ? "" : " WHERE " + valWhere;
       }
 

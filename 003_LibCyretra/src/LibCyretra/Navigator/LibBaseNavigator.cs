@@ -251,7 +251,11 @@ namespace LibCyretra.Navigator {
       }
 
       /// <summary>Loads the rows of the list's search and stands on the one chosen in the list.</summary>
+      /// <summary>The rows of the list (valSqlSearch) with every column of the table first, so that the record opened from it is whole.</summary>
       public bool SearchBetweenRecordsForListEdit(string valSqlSearch, int valRowPosition) {
+         if (valSqlSearch.StartsWith("SELECT ") && !valSqlSearch.StartsWith("SELECT DISTINCT") && valSqlSearch.Contains(" FROM " + GetTableName())) {
+            valSqlSearch = "SELECT " + GetTableName() + ".*, " + valSqlSearch.Substring(7);
+         }
          UseAsDataSet(Query(valSqlSearch));
          if (RowCount() == 0) {
             return false;
