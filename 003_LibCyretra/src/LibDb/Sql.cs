@@ -27,12 +27,12 @@ namespace LibDb {
       public static string ToSqlValue(int valValue) { return valValue.ToString(CultureInfo.InvariantCulture); }
       public static string ToSqlValue(decimal valValue) { return valValue.ToString(CultureInfo.InvariantCulture); }
 
-      /// <summary>A condition some callers already give with its WHERE is kept as it is.</summary>
+      /// <summary>A clause the caller already begins with WHERE is kept as it is.</summary>
       public static string WhereSql(string valWhere) {
-         if (LibString.Len(valWhere, true) == 0) {
-            return "";
+         if (valWhere != null && valWhere.TrimStart().StartsWith("WHERE ", StringComparison.OrdinalIgnoreCase)) {
+            return " " + valWhere.TrimStart();
          }
-         return valWhere.TrimStart().StartsWith("WHERE ", StringComparison.OrdinalIgnoreCase) ? " " + valWhere.TrimStart() : " WHERE " + valWhere;
+         return LibString.Len(valWhere, true) == 0 ? "" : " WHERE " + valWhere;
       }
 
       private static string AddWithAnd(string valWhere, string valCondition) {
