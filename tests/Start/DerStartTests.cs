@@ -70,20 +70,25 @@ namespace Tests.Start {
             if (vForm == null) return;
             mSteps.Dequeue();
             Seen.Add(vForm.GetType().Name);
-            foreach (string vAction in vStep[1].Split(',')) {
-               string[] vParts = vAction.Split('=', '>');
-               if (vAction == "Close") {
-                  vForm.Close();
-               } else if (vAction.Contains(">")) {
-                  ToolStripMenuItem vMenu = All(vForm).OfType<MenuStrip>().First().Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == vParts[0]);
-                  vMenu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == vParts[1]).PerformClick();
-               } else if (vAction.Contains("=")) {
-                  All(vForm).First(c => c.Name == vParts[0]).Text = vParts[1];
-               } else {
-                  ((Button)All(vForm).First(c => c.Name == vAction)).PerformClick();
-               }
-            }
+            // Run as a message of the form's own, not inside Idle, so that the loop sees a window close.
+            vForm.BeginInvoke((MethodInvoker)delegate { Act(vForm, vStep[1]); });
          };
+      }
+
+      private static void Act(Form vForm, string valActions) {
+         foreach (string vAction in valActions.Split(',')) {
+            string[] vParts = vAction.Split('=', '>');
+            if (vAction == "Close") {
+               vForm.Close();
+            } else if (vAction.Contains(">")) {
+               ToolStripMenuItem vMenu = All(vForm).OfType<MenuStrip>().First().Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == vParts[0]);
+               vMenu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == vParts[1]).PerformClick();
+            } else if (vAction.Contains("=")) {
+               All(vForm).First(c => c.Name == vParts[0]).Text = vParts[1];
+            } else {
+               ((Button)All(vForm).First(c => c.Name == vAction)).PerformClick();
+            }
+         }
       }
 
       public string OpenForms() {
