@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.Compania {
    /// <summary>The taxpayer jobs through clsCompaniaNav and its access list, on a database of their own.</summary>
    [Collection("Db")]
-   public class CompaniaTests {
+   public class CompaniaTests : IDisposable {
       private static string mConnection;
 
       public CompaniaTests() {
@@ -29,6 +29,14 @@ namespace Tests.Compania {
          Db.ConnectionString = mConnection;
          LibCurrentUser.UserName = "JEFE";
          LibCurrentUser.IsSuperviser = true;
+         LibDefGen.MainForm = mMain;
+      }
+
+      private readonly VentanaPrincipal mMain = new VentanaPrincipal();
+
+      /// <summary>The stand-in main window is no MDI container: the next tests' windows must not take it as their parent.</summary>
+      public void Dispose() {
+         LibDefGen.MainForm = null;
       }
 
       /// <summary>Inserts as frmCompaniaInput does: the next code, then the access list of the new code.</summary>
@@ -157,6 +165,16 @@ namespace Tests.Compania {
          Assert.Equal(vNav.Codigo, clsCompaniaActual.Codigo);
          Assert.Equal("Theta, C.A.", clsCompaniaActual.Nombre);
          Assert.Equal(vNav.ConsecutivoCompania, clsCompaniaActual.ConsecutivoCompania);
+         Assert.Equal("Theta, C.A.", mMain.Panel);
+      }
+
+      /// <summary>Takes the main window's place: its panel shows the taxpayer after the choice.</summary>
+      public class VentanaPrincipal : Form {
+         public string Panel;
+
+         public void ProcesoPostEscogerCompania() {
+            Panel = clsCompaniaActual.Nombre;
+         }
       }
    }
 }
