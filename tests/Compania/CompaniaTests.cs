@@ -42,14 +42,11 @@ namespace Tests.Compania {
       public void Dispose() {
          mMain.Close();
          LibMsg.TestAnswer = null;
+         // The stand-in main window is no MDI container: the next tests' windows must not take it as their parent.
+         LibDefGen.MainForm = null;
       }
 
       private readonly VentanaPrincipal mMain = new VentanaPrincipal();
-
-      /// <summary>The stand-in main window is no MDI container: the next tests' windows must not take it as their parent.</summary>
-      public void Dispose() {
-         LibDefGen.MainForm = null;
-      }
 
       /// <summary>Inserts as frmCompaniaInput does: the next code, then the access list of the new code.</summary>
       private static clsCompaniaNav Inserta(string valNombre, string valRif, string valUsuarios) {
