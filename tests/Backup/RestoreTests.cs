@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Der;
+using LibCyretra.Base;
+using LibCyretra.CommonModules;
+using LibCyretra.DB;
+using LibCyretra.DefGen;
+using LibDb;
+using Xunit;
+
+namespace Tests.Backup {
+   /// <summary>
+   /// Der's main window after a login (its menu bar and start steps), on a database of the test's own. A user plays
+   /// the steps in each window as it comes up (file windows get a path typed); messages are answered Yes/OK and kept;
+   /// an error window fails the test.
+   /// </summary>
+   [Collection("Db")]
+   public class RestoreTests : IDisposable {
+      private readonly string mFolder = Harness.NewFolder("restore");
+      private readonly List<string> mMessages = new List<string>();
+      private readonly List<string> mErrors = new List<string>();
+      private readonly Queue<KeyValuePair<string, Action<Form>>> mSteps = new Queue<KeyValuePair<string, Action<Form>>>();
+      private readonly Timer mUser = new Timer { Interval = 100 };
+      private readonly LibFrmMain mMain = new LibFrmMain();
+      private readonly System.Globalization.CultureInfo mCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+
+      public RestoreTests() {
+         LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2024, 1, 1), "12:00 A.M.", "", "VE", 0);
+         LibApp.AssignCyretraCultureToTheCurrentThread();
+         LibWorkPaths.LogicUnitDir = mFolder + Path.DirectorySeparatorChar;
+         LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
+         Db.ConnectionString = "Data Source=" + Path.Combine(mFolder, "Der.db");
+         ((ILibRestructureDb)new clsControlVersion()).CreateTables(mMain);
+         new LibGUserSecurityNavigator().CreateTableIfNotExist(false);
+         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(m); return b == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK; };
+         mUser.Tick += delegate {
+            foreach (Form vError in Application.OpenForms.OfType<LibCyretra.Protection.LibFrmError>().ToList()) {
+               mErrors.Add(string.Join(" | ", All(vError).Select(c => c.Text)));
+               vError.Close();
+            }
+            Form vLast = Application.OpenForms.Cast<Form>().LastOrDefault();
+            if (mSteps.Count > 0 && vLast != null && vLast.GetType().Name == mSteps.Peek().Key) {
+               // Run from the window's messages, so that this timer goes on while the step opens a modal window.
+               Action<Form> vStep = mSteps.Dequeue().Value;
+               vLast.BeginInvoke((MethodInvoker)(() => vStep(vLast)));
+            }
+         };
+         mUser.Start();
+      }
+
+      public void Dispose() {
+         mUser.Dispose();
+         System.Threading.Thread.CurrentThread.CurrentCulture = mCulture;
+         LibMsg.TestAnswer = null;
+         mMain.Dispose();
+         LibDefGen.MainForm = null;
+         Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
+      }
+
+      private static IEnumerable<Control> All(Control valParent) {
+         return valParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+      }
+
+      private void Step(string valWindow, Action<Form> valAction) {
+         mSteps.Enqueue(new KeyValuePair<string, Action<Form>>(valWindow, valAction));
+      }
+
+      private static void Click(Form valForm, string valButton) {
+         ((Button)All(valForm).First(c => c.Name == valButton)).PerformClick();
+      }
+
+      /// <summary>A file window (Mono's own): the path typed in its name box, then its Open/Save button.</summary>
+      private void ChooseFile(string valPath) {
+         Step("DialogForm", f => {
+            All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = valPath;
+            ((Button)f.AcceptButton).PerformClick();
+         });
+      }
+
+      private void Menu(string valMenu, string valItem) {
+         ToolStripMenuItem vMenu = mMain.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == valMenu);
+         vMenu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == valItem).PerformClick();
+      }
+
+      private static void Contribuyente(string valCodigo, string valNombre, string valUsuarios) {
+         string vMessage;
+         clsCompaniaNav vNav = new clsCompaniaNav();
+         vNav.ClrRecord();
+         vNav.Codigo = valCodigo;
+         vNav.Nombre = valNombre;
+         vNav.NumeroDeRIF = "J0000000" + valCodigo;
+         Assert.True(vNav.InsertRecord(out vMessage), vMessage);
+         LibCompanySecurityNav vSecurity = new LibCompanySecurityNav(vNav.GetTableName(), "Codigo", "");
+         vSecurity.ClrRecord();
+         vSecurity.CompanyCode = valCodigo;
+         vSecurity.SetUsersWithAccess(valUsuarios);
+         Assert.True(vSecurity.InsertRecord(out vMessage), vMessage);
+      }
+
+      /// <summary>
+      /// ANA backs up Beta's data (a taxpayer only PEDRO may open); Beta is then deleted, Alfa added and a parameter
+      /// changed; the restore brings Beta and the parameters back and, since ANA may not open Beta, Alfa becomes the
+      /// current taxpayer on the main window, with the parameters reloaded.
+      /// </summary>
+      [Fact]
+      public void TheDataIsBackedUpAndRestoredFromTheMaintenanceBar() {
+         LibCurrentUser.UserName = "ANA";
+         LibCurrentUser.IsSuperviser = false;
+         new LibGUserSecurityNavigator().SaveGrantsOf("ANA", new[] { "Respaldo|Respaldar", "Respaldo|Restaurar" });
+         Contribuyente("B1", "Beta, C.A.", "PEDRO");
+         LibDefGen.MainForm = mMain;
+         typeof(LibFrmMain).GetField("mMenuBar", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mMain, new clsMenuBar(mMain.MainMenuStrip));
+         typeof(LibFrmMain).GetMethod("EjecutaProcesosDeInicio", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mMain, null);
+         string vZip = Path.Combine(mFolder, "respaldo.zip");
+         Step("LibFrmBackUp", f => Click(f, "btnRespaldar"));
+         ChooseFile(vZip);
+         Step("LibFrmBackUp", f => {
+            Assert.True(File.Exists(vZip));
+            Db.Execute("DELETE FROM IGDer_Compania");
+            Db.Execute("DELETE FROM IGDer_CompanySecurity");
+            Contribuyente("A1", "Alfa, C.A.", "Todos");
+            Db.Execute("UPDATE IGDer_ParametrosGenerales SET UsaPapelesDeTrabajo = 'S'");
+            clsParametrosGeneralesActual.UsaPapelesDeTrabajo = true;
+            ((CheckBox)All(f).First(c => c.Name == "chkOverwriteParameters")).Checked = true;
+            Click(f, "btnRestaurar");
+         });
+         ChooseFile(vZip);
+         Step("LibFrmBackUp", f => f.Close());
+         Menu("Menús", "Mantenimiento de Archivos");
+         Menu("Respaldo", LibEAccionSR.ToString(eAccionSR.AlasalidaDelSistema));
+         Assert.Empty(mSteps);
+         Assert.True(new clsCompaniaNav().SearchByNombre("Beta, C.A.", false));
+         Assert.Contains("Beta, C.A.", Assert.Single(mMessages, m => m.StartsWith("Usted no tiene acceso")));
+         Assert.Equal("Alfa, C.A.", clsCompaniaActual.Nombre);
+         Assert.Contains("Alfa, C.A.", All(mMain).OfType<StatusStrip>().Single().Items["tsslCompania"].Text);
+         Assert.Equal("N", Db.OpenResulsetAsTable("SELECT UsaPapelesDeTrabajo FROM IGDer_ParametrosGenerales").Rows[0][0]);
+         Assert.False(clsParametrosGeneralesActual.UsaPapelesDeTrabajo);
+      }
+   }
+}
