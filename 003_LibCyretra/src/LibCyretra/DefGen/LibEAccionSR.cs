@@ -26,6 +26,16 @@ namespace LibCyretra.DefGen {
             case eAccionSR.ReInstalar: return "Reinstalar";
             case eAccionSR.ReImprimir: return "Reimprimir";
             case eAccionSR.Cancelar: return "Cancelar";
+            case eAccionSR.Browse: return "Recorrer";
+            case eAccionSR.Browsing: return "Recorrer Registros";
+            case eAccionSR.Printing: return "Imprimir Listado";
+            case eAccionSR.Choose: return "Escoger";
+            case eAccionSR.View: return "Ver";
+            case eAccionSR.Open: return "Abrir";
+            case eAccionSR.NavigatorInList: return "Navegar en Lista";
+            case eAccionSR.PrintWorkingPapers: return "Imprimir Papeles de Trabajo";
+            case eAccionSR.ConvertToBolivaresFuertes: return "Reconversión Monetaria";
+            case eAccionSR.AlasalidaDelSistema: return "A la Salida del Sistema";
             case eAccionSR.ImTheLastDontUseMe: return "";
          }
          string vName = Enum.GetName(typeof(eAccionSR), valEnumValue);
