@@ -43,6 +43,8 @@ namespace Tests.Compania {
          mMain.Close();
          LibDefGen.MainForm = null;
          LibMsg.TestAnswer = null;
+         // The stand-in main window is no MDI container: the next tests' windows must not take it as their parent.
+         LibDefGen.MainForm = null;
       }
 
       private readonly VentanaPrincipal mMain = new VentanaPrincipal();

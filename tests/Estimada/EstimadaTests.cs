@@ -20,6 +20,7 @@ namespace Tests.Estimada {
    public class EstimadaTests : IDisposable {
       private static string mConnection;
       private readonly string mSharedDb = Db.ConnectionString;
+      private readonly System.Globalization.CultureInfo mCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
       private readonly List<string> mMessages = new List<string>();
       private readonly List<string> mErrors = new List<string>();
       private readonly List<LibPlanillaPrintDocument> mPrinted = new List<LibPlanillaPrintDocument>();
@@ -27,22 +28,22 @@ namespace Tests.Estimada {
       private DialogResult mAnswer = DialogResult.Yes;
 
       public EstimadaTests() {
+         LibApp.AssignCyretraCultureToTheCurrentThread();
          LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2030, 1, 1), "12:00 A.M.", "", "VE", 0);
          LibCurrentUser.UserName = "JEFE";
+         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(m); return b == MessageBoxButtons.YesNo ? mAnswer : DialogResult.OK; };
          LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
          LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
          if (mConnection == null) {
             mConnection = "Data Source=" + Path.Combine(Harness.NewFolder("estimada"), "Der.db");
             Db.ConnectionString = mConnection;
-            new clsCompaniaNav().CreateTable(false);
-            new clsEpj28Nav().CreateTable(false);
-            new clsEpn29Nav().CreateTable(false);
-            new clsForma02Nav().CreateTable(false);
+            ((LibCyretra.DB.ILibRestructureDb)new clsControlVersion()).CreateTables(new Form());
             Contribuyente("J000000011", eTipoDePersonaFiscal.PersonaJuridica);
             Contribuyente("V000000022", eTipoDePersonaFiscal.PersonaNatural);
          }
          Db.ConnectionString = mConnection;
-         LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(m); return b == MessageBoxButtons.YesNo ? mAnswer : DialogResult.OK; };
+         new clsMain().CargaValoresGlobales();
+         clsLibDer.CargarEnMemoriaMonedaLocal();
          LibObRepPlanilla.TestDevice = mPrinted.Add;
          mErrorWatch.Tick += delegate {
             foreach (Form vForm in OpenForms<LibCyretra.Protection.LibFrmError>()) {
@@ -59,6 +60,7 @@ namespace Tests.Estimada {
          LibMsg.TestAnswer = null;
          LibObRepPlanilla.TestDevice = null;
          Db.ConnectionString = mSharedDb;
+         System.Threading.Thread.CurrentThread.CurrentCulture = mCulture;
          Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
       }
 
@@ -101,7 +103,7 @@ namespace Tests.Estimada {
          Find<Button>(refForm, valButton).PerformClick();
       }
 
-      /// <summary>Runs the menu action; for one that lists, chooses the last row of the search window. Returns the window opened.</summary>
+      /// <summary>Runs the menu action; for one that lists, chooses the last row of the search window and closes it. Returns the window opened.</summary>
       private static T Menu<T>(Action<string> valExecute, string valCaption) where T : Form {
          List<Form> vBefore = OpenForms<Form>();
          valExecute(valCaption);
@@ -110,6 +112,7 @@ namespace Tests.Estimada {
             DataGridView vList = Find<DataGridView>(vSearch, "dgvList");
             vList.CurrentCell = vList.Rows[vList.Rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Click(vSearch, "btnChoose");
+            vSearch.Close();
          }
          return OpenForms<T>().Except(vBefore.OfType<T>()).Single();
       }
@@ -162,6 +165,94 @@ namespace Tests.Estimada {
          vInput = Menu<frmForma02Input>(clsForma02Menu.Execute, eAccionSR.Eliminar);
          Click(vInput, "btnStore");
          Assert.Equal(0, Count(vTable));
+      }
+
+      /// <summary>valColumn of the taxpayer's last return of valTable; "Suma" is the sum of its instalments.</summary>
+      private static decimal Valor(string valTable, string valColumn) {
+         if (valColumn == "Suma") valColumn = "(SELECT SUM(MontoEfectivo) FROM " + Porciones(valTable) + " p WHERE p.ConsecutivoPlanilla = t.ConsecutivoPlanilla AND p.ConsecutivoCompania = t.ConsecutivoCompania)";
+         return Convert.ToDecimal(Db.OpenResulsetAsTable("SELECT " + valColumn + " FROM " + valTable + " t WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " ORDER BY ConsecutivoPlanilla DESC").Rows[0][0]);
+      }
+
+      private static string Porciones(string valTable) {
+         return new clsPorcionesNav(valTable == new clsEpj28Nav().GetTableName() ? eTipoDePersonaFiscal.PersonaJuridica : eTipoDePersonaFiscal.PersonaNatural).GetTableName();
+      }
+
+      /// <summary>
+      /// An estimated return through the Estimada menu: inserted with an estimated net income of 250,000 typed by hand,
+      /// consulted, modified to 100,000, printed, its instalments printed on Forma 02, and voided. valTotal is the column
+      /// the instalments add up to; returns the tax of the inserted return.
+      /// </summary>
+      private decimal Estimada<TInput, TPrint>(string valRif, string valTotal) where TInput : Form where TPrint : Form {
+         Escoge(valRif);
+         string vTable = typeof(TInput) == typeof(frmEpj28Input) ? new clsEpj28Nav().GetTableName() : new clsEpn29Nav().GetTableName();
+         mAnswer = DialogResult.No;
+         Form vInput = Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Insertar);
+         Find<CheckBox>(vInput, "chkCalculoManualEnriqEstim").Checked = true;
+         Set(vInput, "txtEnriquecNetoEstimado", "250000");
+         Click(vInput, "btnStore");
+         Assert.True(1 == Count(vTable), string.Join("\n", mMessages));
+         decimal vImpuesto = Valor(vTable, valTotal);
+         Assert.Equal(vImpuesto, Valor(vTable, "Suma"));
+         vInput.Dispose();
+
+         vInput = Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Consultar);
+         Assert.Equal(LibConvert.ToStr(250000m, 2), Find<TextBox>(vInput, "txtEnriquecNetoEstimado").Text);
+         vInput.Dispose();
+
+         vInput = Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Modificar);
+         Set(vInput, "txtEnriquecNetoEstimado", "100000");
+         Click(vInput, "btnStore");
+         Assert.InRange(Valor(vTable, valTotal), 1m, vImpuesto - 1);
+         Assert.Equal(Valor(vTable, valTotal), Valor(vTable, "Suma"));
+
+         Click(Menu<TPrint>(clsEstimadaMenu.Execute, eAccionSR.Imprimir), "btnStore");
+         Assert.Equal(LibConvert.ToStr(Valor(vTable, "ImpuestoSegunTarifas"), 2), Contenido(mPrinted.Single(), "IMPUESTOSEGUNTARIFAS"));
+
+         // Instalments 2 to the last, each on a Forma 02.
+         Click(Menu<frmMasterPorcionesInput>(clsEstimadaMenu.Execute, "Imprimir Porciones"), "btnStore");
+         int vPorciones = (int)Valor(vTable, "Porciones");
+         Assert.Equal(vPorciones, mPrinted.Count);
+         decimal vUltima = Convert.ToDecimal(Db.OpenResulsetAsTable("SELECT MontoEfectivo FROM " + Porciones(vTable) + " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND ConsecutivoRenglon = " + vPorciones).Rows[0][0]);
+         Assert.Equal(LibConvert.ToStr(vUltima, 2), Contenido(mPrinted.Last(), "MONTOAPAGAR"));
+
+         mAnswer = DialogResult.Yes;
+         Click(Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Anular), "btnStore");
+         Assert.Equal(0, Count(vTable));
+         return vImpuesto;
+      }
+
+      [Fact]
+      public void ALegalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
+         // Tariff 2 on 250,000: 52,500, of which 75 % is estimated, in six instalments.
+         Assert.Equal(39375m, Estimada<frmEpj28Input, frmEPJ28Imprimir>("J000000011", "ImpuestoAPagarLuegoCompensacionC31"));
+      }
+
+      [Fact]
+      public void ANaturalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
+         // The tariff on 250,000 (52,500) less the personal rebate of 10 tax units of 65 (650); 75 % of 51,850 is estimated.
+         Assert.Equal(38888m, Estimada<frmEPN29Input, frmEPN29Imprimir>("V000000022", "ImpuestoPorPagar"));
+      }
+
+      /// <summary>Issue 6: the system parameters report (its layout, data and fields) holds the stored parameters record.</summary>
+      [Fact]
+      public void TheParametersReportHoldsTheStoredParameters() {
+         clsParametrosGeneralesNav vNav = new clsParametrosGeneralesNav();
+         Assert.True(vNav.SearchParametroActual());
+         vNav.RedondearPromedioF3EnForma31 = true;
+         string vMessage;
+         Assert.True(vNav.UpdateRecord(eAccionSR.Modificar, out vMessage), vMessage);
+         Assert.True(new clsParametrosGeneralesNav().EscogeParametroActual());
+         string vFolder = Harness.NewFolder("parametros");
+         LibWorkPaths.OriginalReportDir = Path.Combine(Harness.BinDir, "..", "Reportes", "Original") + "/";
+         LibARReport.OutPutPath = vFolder;
+         DataDynamics.ActiveReports.ActiveReport3 vRpt = new DataDynamics.ActiveReports.ActiveReport3();
+         // The menu's Listar shows it on screen; the same report is sent to a file here.
+         Assert.True((bool)typeof(clsParametrosGeneralesRpt).GetMethod("ConfigInformeParametrosDelSistema", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(new clsParametrosGeneralesRpt(), new object[] { vRpt }));
+         LibReport.SendReportToDevice(vRpt, 1, ePrintingDevice.DiskDevice, "Parametros", true, eExportFileFormat.PDF, "", false);
+         List<string> vTexts = vRpt.Document.Pages.SelectMany(p => p.Items).Select(i => i.Text).ToList();
+         Assert.Equal(new[] { "Redondear Porcentaje Sección F en Forma 31", "S" }, vTexts.SkipWhile(t => t != "Redondear Porcentaje Sección F en Forma 31").Take(2));
+         Assert.Contains("(Redondear Porcentaje Sección F en Forma 31) Tj", File.ReadAllText(Path.Combine(vFolder, "Parametros.pdf"), System.Text.Encoding.GetEncoding(28591)));
       }
    }
 }

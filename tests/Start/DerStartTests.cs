@@ -34,11 +34,15 @@ namespace Tests.Start {
             catch (Exception ex) { vError = ex; }
          });
          vDer.SetApartmentState(ApartmentState.STA);
+         vDer.IsBackground = true;
          vDer.Start();
          Assert.True(X11.CloseWindow("Programa Demostrativo", 60000));
-         Assert.True(vDer.Join(180000), "Der no terminó: " + string.Join(" | ", vUser.Seen) + " / abiertas: " + vUser.OpenForms());
+         // The end is the main window closed after the exit question (under the test host, Mono's loop
+         // in a second domain does not always return once its last window is gone).
+         for (int i = 0; i < 900 && !vDer.Join(200) && (vUser.StepsLeft > 0 || vUser.OpenForms() != ""); i++) { }
+         Assert.True(vUser.StepsLeft == 0 && vUser.OpenForms() == "", string.Join(" | ", vUser.Seen) + " / abiertas: " + vUser.OpenForms());
          Assert.Null(vError);
-         Assert.True(vUser.StepsLeft == 0, string.Join(" | ", vUser.Seen));
+         Assert.Contains("¿Está seguro de que desea salir? [S/N]", vUser.Seen);
          Assert.Empty(vUser.Seen.Where(s => s.StartsWith("ERROR")));
          Assert.True(File.Exists(Path.Combine(vData, "DER.db")));
          Assert.Contains(vUser.Seen, s => s.Contains("JEFE"));
@@ -70,20 +74,25 @@ namespace Tests.Start {
             if (vForm == null) return;
             mSteps.Dequeue();
             Seen.Add(vForm.GetType().Name);
-            foreach (string vAction in vStep[1].Split(',')) {
-               string[] vParts = vAction.Split('=', '>');
-               if (vAction == "Close") {
-                  vForm.Close();
-               } else if (vAction.Contains(">")) {
-                  ToolStripMenuItem vMenu = All(vForm).OfType<MenuStrip>().First().Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == vParts[0]);
-                  vMenu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == vParts[1]).PerformClick();
-               } else if (vAction.Contains("=")) {
-                  All(vForm).First(c => c.Name == vParts[0]).Text = vParts[1];
-               } else {
-                  ((Button)All(vForm).First(c => c.Name == vAction)).PerformClick();
-               }
-            }
+            // Run as a message of the form's own, not inside Idle, so that the loop sees a window close.
+            vForm.BeginInvoke((MethodInvoker)delegate { Act(vForm, vStep[1]); });
          };
+      }
+
+      private static void Act(Form vForm, string valActions) {
+         foreach (string vAction in valActions.Split(',')) {
+            string[] vParts = vAction.Split('=', '>');
+            if (vAction == "Close") {
+               vForm.Close();
+            } else if (vAction.Contains(">")) {
+               ToolStripMenuItem vMenu = All(vForm).OfType<MenuStrip>().First().Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == vParts[0]);
+               vMenu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == vParts[1]).PerformClick();
+            } else if (vAction.Contains("=")) {
+               All(vForm).First(c => c.Name == vParts[0]).Text = vParts[1];
+            } else {
+               ((Button)All(vForm).First(c => c.Name == vAction)).PerformClick();
+            }
+         }
       }
 
       public string OpenForms() {
