@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using Der;
 using LibCyretra.Base;
+using LibCyretra.Reportes;
 using LibCyretra.DefGen;
 using LibDb;
 using Xunit;
@@ -26,6 +27,9 @@ namespace Tests.Compania {
             new clsMonedaNav().CreateTable(false);
             new clsMonedaLocalNav().CreateTable(false);
             Db.Execute("CREATE TABLE IGDer_Forma02 (ConsecutivoCompania NUMERIC(10,0))");
+            new clsRar23Nav().CreateTable(false);
+            new LibCyretra.Reportes.LibGraphPrnSettingsNav().CreateTableIfNotExist(false);
+            new LibCyretra.Reportes.LibGraphPrnGeneralMarginNav().CreateTableIfNotExist(false);
          }
          Db.ConnectionString = mConnection;
          LibCurrentUser.UserName = "JEFE";
@@ -190,6 +194,41 @@ namespace Tests.Compania {
          Assert.Equal("Theta, C.A.", clsCompaniaActual.Nombre);
          Assert.Equal(vNav.ConsecutivoCompania, clsCompaniaActual.ConsecutivoCompania);
          Assert.Equal("Theta, C.A.", mMain.Panel);
+      }
+
+      [Fact]
+      public void TheThreeReportsListTheTaxpayersOfTheMonthAndTheirReturns() {
+         clsCompaniaNav vNav = new clsCompaniaNav();
+         vNav.ClrRecord();
+         vNav.Codigo = vNav.GeneraElProximoCodigo();
+         vNav.Nombre = "Lambda, C.A.";
+         vNav.NumeroDeRIF = "J000000111";
+         vNav.DiaDeCierre = 30;
+         vNav.MesDeCierre = 6;
+         string vMessage;
+         Assert.True(vNav.InsertRecord(out vMessage), vMessage);
+         Db.RunNonQuery("INSERT INTO IGDer_Rar23 (ConsecutivoCompania, ConsecutivoPlanilla, FechaHasta, TotalCantidadAPagar, TotalCantidadPorCompensar) VALUES (@p0, 1, @p1, 1500, 0)",
+            vNav.ConsecutivoCompania, new DateTime(2009, 6, 30));
+         LibWorkPaths.OriginalReportDir = Path.Combine(Harness.BinDir, "Reportes", "Original") + "/";
+         LibARReport.OutPutPath = Harness.NewFolder("informes");
+         using (frmCompaniaInforme vForm = new frmCompaniaInforme()) {
+            vForm.InitLookAndFeel();
+            vForm.Show();
+            Informe(vForm, "rdbInformexMesDeCierre", "cmbMesInforme", "Junio");
+            Informe(vForm, "rdbInformeDeEstimadas", "cmbMesInforme", "Diciembre");
+            Informe(vForm, "rdbListaDeDeclaraciones", "cmbPlanilla", "RAR 23");
+         }
+         foreach (string vPdf in new string[] { "Contribuyentes con Fecha de Cierre en el Mes de Junio", "Contribuyentes que Presentan Estimada en el Mes de Diciembre", "Listado de Declaraciones RAR 23" }) {
+            Assert.Contains("(Lambda, C.A.) Tj", File.ReadAllText(Path.Combine(LibARReport.OutPutPath, vPdf + ".pdf"), System.Text.Encoding.GetEncoding(28591)));
+         }
+      }
+
+      /// <summary>Runs one report as the user does: its button, its choice, the disk as device, Ejecutar.</summary>
+      private static void Informe(Form refForm, string valInforme, string valCombo, string valEleccion) {
+         ((RadioButton)refForm.Controls.Find(valInforme, true)[0]).PerformClick();
+         LibBaseApi.SelectElementInComboBox((ComboBox)refForm.Controls.Find(valCombo, true)[0], valEleccion);
+         LibBaseApi.SelectElementInComboBox((ComboBox)refForm.Controls.Find("cmbPrintingDevice", true)[0], "Disco");
+         ((Button)refForm.Controls.Find("btnStore", true)[0]).PerformClick();
       }
 
       /// <summary>Takes the main window's place: its panel shows the taxpayer after the choice.</summary>
