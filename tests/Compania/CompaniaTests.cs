@@ -188,8 +188,7 @@ namespace Tests.Compania {
             }
          };
          vUsuario.Start();
-         // As clsCompaniaMenu does for Choose when no taxpayer is current yet.
-         Assert.True(new frmCompaniaEscoger().InitLookAndFeelAndShow(true));
+         clsCompaniaMenu.Execute(LibEAccionSR.ToString(eAccionSR.Choose));
          Assert.Equal(vNav.Codigo, clsCompaniaActual.Codigo);
          Assert.Equal("Theta, C.A.", clsCompaniaActual.Nombre);
          Assert.Equal(vNav.ConsecutivoCompania, clsCompaniaActual.ConsecutivoCompania);

@@ -30,6 +30,9 @@ namespace LibCyretra.DefGen {
             case eAccionSR.Browsing: return "Recorrer Registros";
             case eAccionSR.Printing: return "Imprimir Listado";
             case eAccionSR.Choose: return "Escoger";
+            // Escoger (choosing in a search list) is a value of its own, with a caption apart from
+            // Choose's, so the menus' "Escoger" turns back into Choose.
+            case eAccionSR.Escoger: return "Escoger de la Lista";
             case eAccionSR.View: return "Ver";
             case eAccionSR.Open: return "Abrir";
             case eAccionSR.NavigatorInList: return "Navegar en Lista";
