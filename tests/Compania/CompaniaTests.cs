@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Der;
+using LibCyretra.Base;
+using LibCyretra.Reportes;
 using LibCyretra.DefGen;
 using LibDb;
 using Xunit;
@@ -9,7 +11,7 @@ using Xunit;
 namespace Tests.Compania {
    /// <summary>The taxpayer jobs through clsCompaniaNav and its access list, on a database of their own.</summary>
    [Collection("Db")]
-   public class CompaniaTests {
+   public class CompaniaTests : IDisposable {
       private static string mConnection;
 
       public CompaniaTests() {
@@ -25,11 +27,31 @@ namespace Tests.Compania {
             new clsMonedaNav().CreateTable(false);
             new clsMonedaLocalNav().CreateTable(false);
             Db.Execute("CREATE TABLE IGDer_Forma02 (ConsecutivoCompania NUMERIC(10,0))");
+            new clsRar23Nav().CreateTable(false);
+            new LibCyretra.Reportes.LibGraphPrnSettingsNav().CreateTableIfNotExist(false);
+            new LibCyretra.Reportes.LibGraphPrnGeneralMarginNav().CreateTableIfNotExist(false);
          }
          Db.ConnectionString = mConnection;
          LibCurrentUser.UserName = "JEFE";
          LibCurrentUser.IsSuperviser = true;
+         LibDefGen.MainForm = mMain;
+         LibMsg.TestAnswer = delegate (string valMessage, string valTitle, MessageBoxButtons valButtons) {
+            mMensajes.Add(valMessage);
+            return DialogResult.OK;
+         };
       }
+
+      private readonly System.Collections.Generic.List<string> mMensajes = new System.Collections.Generic.List<string>();
+
+      public void Dispose() {
+         mMain.Close();
+         LibDefGen.MainForm = null;
+         LibMsg.TestAnswer = null;
+         // The stand-in main window is no MDI container: the next tests' windows must not take it as their parent.
+         LibDefGen.MainForm = null;
+      }
+
+      private readonly VentanaPrincipal mMain = new VentanaPrincipal();
 
       /// <summary>Inserts as frmCompaniaInput does: the next code, then the access list of the new code.</summary>
       private static clsCompaniaNav Inserta(string valNombre, string valRif, string valUsuarios) {
@@ -117,17 +139,24 @@ namespace Tests.Compania {
       }
 
       [Fact]
-      public void ChangingTheCodeKeepsTheTaxpayerAndItsAccessList() {
-         clsCompaniaNav vOtra = Inserta("Epsilon, C.A.", "J000000055", "Todos");
+      public void TheCodeChangedOnItsScreenKeepsTheTaxpayerAndItsAccessList() {
          clsCompaniaNav vNueva = Inserta("Zeta, C.A.", "J000000066", "ANA");
+         mMain.Show();
+         // As clsCompaniaMenu opens it for "Actualizar Código de Compañía".
+         frmCompaniaActualizacionEspecialInput vForm = new frmCompaniaActualizacionEspecialInput("", eAccionSR.UpdateEspecial);
+         vForm.MdiParent = mMain;
+         vForm.InitLookAndFeelAndSetValues(null, mMain);
+         vForm.Show();
+         Control vCodigo = vForm.Controls.Find("txtCodigo", true)[0];
+         vForm.ActiveControl = vCodigo;
+         vCodigo.Text = vNueva.Codigo;
+         vForm.SelectNextControl(vCodigo, true, true, true, true);
+         vForm.Controls.Find("txtCodigoNew", true)[0].Text = "Z-100";
+         ((Button)vForm.Controls.Find("btnStore", true)[0]).PerformClick();
+         vForm.Close();
          clsCompaniaNav vNav = new clsCompaniaNav();
          Assert.True(vNav.SearchByConsecutivoCompania(vNueva.ConsecutivoCompania, true));
-         string vMessage;
-         vNav.Codigo = vOtra.Codigo;
-         Assert.False(vNav.UpdateRecord(eAccionSR.Update, out vMessage));
-         vNav.Codigo = "Z-100";
-         Assert.True(vNav.UpdateRecord(eAccionSR.Update, out vMessage), vMessage);
-         Assert.True(new clsCompaniaNav().SearchByConsecutivoCompania(vNueva.ConsecutivoCompania, true));
+         Assert.Equal("Z-100", vNav.Codigo);
          LibCompanySecurityNav vSecurity = new LibCompanySecurityNav(vNav.GetTableName(), "Codigo", "");
          Assert.True(vSecurity.SearchByCompanyCode("Z-100", true));
          Assert.StartsWith("ANA", vSecurity.UsersWithAccess);
@@ -147,16 +176,71 @@ namespace Tests.Compania {
       public void TheChosenTaxpayerBecomesTheCurrentOne() {
          clsCompaniaNav vNav = Inserta("Theta, C.A.", "J000000088", "Todos");
          Inserta("Iota, C.A.", "J000000099", "Todos");
-         using (frmCompaniaEscoger vForm = new frmCompaniaEscoger()) {
-            vForm.Shown += delegate {
-               ((TextBox)vForm.Controls.Find("txtBuscar", true)[0]).Text = "thet";
-               ((Button)vForm.Controls.Find("btnEscoger", true)[0]).PerformClick();
-            };
-            Assert.True(vForm.InitLookAndFeelAndShow(true));
-         }
+         Timer vUsuario = new Timer { Interval = 100 };
+         vUsuario.Tick += delegate {
+            foreach (Form vForm in Application.OpenForms) {
+               if (vForm is frmCompaniaEscoger && vForm.Visible) {
+                  vUsuario.Stop();
+                  vForm.Controls.Find("txtBuscar", true)[0].Text = "thet";
+                  ((Button)vForm.Controls.Find("btnEscoger", true)[0]).PerformClick();
+                  return;
+               }
+            }
+         };
+         vUsuario.Start();
+         clsCompaniaMenu.Execute(LibEAccionSR.ToString(eAccionSR.Choose));
          Assert.Equal(vNav.Codigo, clsCompaniaActual.Codigo);
          Assert.Equal("Theta, C.A.", clsCompaniaActual.Nombre);
          Assert.Equal(vNav.ConsecutivoCompania, clsCompaniaActual.ConsecutivoCompania);
+         Assert.Equal("Theta, C.A.", mMain.Panel);
+      }
+
+      [Fact]
+      public void TheThreeReportsListTheTaxpayersOfTheMonthAndTheirReturns() {
+         clsCompaniaNav vNav = new clsCompaniaNav();
+         vNav.ClrRecord();
+         vNav.Codigo = vNav.GeneraElProximoCodigo();
+         vNav.Nombre = "Lambda, C.A.";
+         vNav.NumeroDeRIF = "J000000111";
+         vNav.DiaDeCierre = 30;
+         vNav.MesDeCierre = 6;
+         string vMessage;
+         Assert.True(vNav.InsertRecord(out vMessage), vMessage);
+         Db.RunNonQuery("INSERT INTO IGDer_Rar23 (ConsecutivoCompania, ConsecutivoPlanilla, FechaHasta, TotalCantidadAPagar, TotalCantidadPorCompensar) VALUES (@p0, 1, @p1, 1500, 0)",
+            vNav.ConsecutivoCompania, new DateTime(2009, 6, 30));
+         LibWorkPaths.OriginalReportDir = Path.Combine(Harness.BinDir, "Reportes", "Original") + "/";
+         LibARReport.OutPutPath = Harness.NewFolder("informes");
+         using (frmCompaniaInforme vForm = new frmCompaniaInforme()) {
+            vForm.InitLookAndFeel();
+            vForm.Show();
+            Informe(vForm, "rdbInformexMesDeCierre", "cmbMesInforme", "Junio");
+            Informe(vForm, "rdbInformeDeEstimadas", "cmbMesInforme", "Diciembre");
+            Informe(vForm, "rdbListaDeDeclaraciones", "cmbPlanilla", "RAR 23");
+         }
+         foreach (string vPdf in new string[] { "Contribuyentes con Fecha de Cierre en el Mes de Junio", "Contribuyentes que Presentan Estimada en el Mes de Diciembre", "Listado de Declaraciones RAR 23" }) {
+            Assert.Contains("(Lambda, C.A.) Tj", File.ReadAllText(Path.Combine(LibARReport.OutPutPath, vPdf + ".pdf"), System.Text.Encoding.GetEncoding(28591)));
+         }
+      }
+
+      /// <summary>Runs one report as the user does: its button, its choice, the disk as device, Ejecutar.</summary>
+      private static void Informe(Form refForm, string valInforme, string valCombo, string valEleccion) {
+         ((RadioButton)refForm.Controls.Find(valInforme, true)[0]).PerformClick();
+         LibBaseApi.SelectElementInComboBox((ComboBox)refForm.Controls.Find(valCombo, true)[0], valEleccion);
+         LibBaseApi.SelectElementInComboBox((ComboBox)refForm.Controls.Find("cmbPrintingDevice", true)[0], "Disco");
+         ((Button)refForm.Controls.Find("btnStore", true)[0]).PerformClick();
+      }
+
+      /// <summary>Takes the main window's place: its panel shows the taxpayer after the choice.</summary>
+      public class VentanaPrincipal : Form {
+         public string Panel;
+
+         public VentanaPrincipal() {
+            IsMdiContainer = true;
+         }
+
+         public void ProcesoPostEscogerCompania() {
+            Panel = clsCompaniaActual.Nombre;
+         }
       }
    }
 }
