@@ -37,6 +37,7 @@ namespace Tests.Returns {
             clsLibDer.CargarEnMemoriaMonedaLocal();
          }
          Db.ConnectionString = mConnection;
+         LibApp.AssignCyretraCultureToTheCurrentThread();
          LibCurrentUser.UserName = "TEST";
          clsCompaniaActual.ConsecutivoCompania = 7;
          LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
