@@ -55,6 +55,7 @@ public class LibFrmMain : Form {
    #region InitializeComponent
 
    private void InitializeComponent() {
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LibFrmMain));
       this.mnuStMain = new System.Windows.Forms.MenuStrip();
       this.ssMainBar = new System.Windows.Forms.StatusStrip();
       this.tsslCompania = new System.Windows.Forms.ToolStripStatusLabel();
@@ -173,6 +174,7 @@ public class LibFrmMain : Form {
       this.ClientSize = new System.Drawing.Size(406, 325);
       this.Controls.Add(this.ssMainBar);
       this.Controls.Add(this.mnuStMain);
+      this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.IsMdiContainer = true;
       this.KeyPreview = true;
       this.MainMenuStrip = this.mnuStMain;
