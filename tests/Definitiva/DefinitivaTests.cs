@@ -19,6 +19,7 @@ namespace Tests.Definitiva {
       private readonly string mConnectionString = LibDb.Db.ConnectionString;
       private readonly List<string> mMessages = new List<string>();
       private readonly List<string> mErrors = new List<string>();
+      private readonly List<LibCyretra.Reportes.LibPlanillaPrintDocument> mPrinted = new List<LibCyretra.Reportes.LibPlanillaPrintDocument>();
       private readonly Timer mErrorWatch = new Timer { Interval = 200 };
 
       public DefinitivaTests() {
@@ -44,12 +45,14 @@ namespace Tests.Definitiva {
          LibDb.Db.ConnectionString = mConnection;
          LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
          new clsMenuBar(new MenuStrip()).LoadGlobalValues();
+         LibCyretra.Reportes.LibObRepPlanilla.TestDevice = mPrinted.Add;
       }
 
       public void Dispose() {
          mErrorWatch.Dispose();
          foreach (Form vForm in Application.OpenForms.Cast<Form>().ToList()) vForm.Dispose();
          LibMsg.TestAnswer = null;
+         LibCyretra.Reportes.LibObRepPlanilla.TestDevice = null;
          LibCurrentUser.IsSuperviser = false;
          LibDb.Db.ConnectionString = mConnectionString;
          Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
@@ -194,6 +197,21 @@ namespace Tests.Definitiva {
          string vPrefijo = valJuridica ? "IGDer_DPJ" : "IGDer_DPN";
          Assert.Equal(0, LibDb.Db.OpenResulsetAsTable("SELECT * FROM " + vPrefijo + (valJuridica ? "26" : "25") + vWhere).Rows.Count);
          Assert.Equal(0, LibDb.Db.OpenResulsetAsTable("SELECT * FROM " + vPrefijo + "EstadoDemostrativo" + vWhere).Rows.Count);
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void AReturnIsPrintedWithItsTotals(bool valJuridica) {
+         Inserta(valJuridica).Dispose();
+         Form vPrint = valJuridica ? (Form)Escoge<frmDPJ26Imprimir>(eAccionSR.Print, "btnChoose") : Escoge<frmDPN25Imprimir>(eAccionSR.Print, "btnChoose");
+         ((TextBox)vPrint.Controls.Find("txtMontoEnEfectivo", true)[0]).Text = vPrint.Controls.Find("lneImpuestoPorPagar", true)[0].Text;
+         vPrint.Controls.Find("txtPorciones", true)[0].Text = "1";
+         Click(vPrint, "btnStore");
+         Assert.True(mPrinted.Count > 0, string.Join("\n", mMessages));
+         var vLines = mPrinted.SelectMany(d => d.Pages).SelectMany(p => p).Select(l => l.SpecialVar).ToList();
+         Func<string, string> vContent = f => vLines.First(v => v.FieldName == f).Content.Trim();
+         Assert.Equal(clsCompaniaActual.NumeroDeRIF, vContent("NUMERODERIF"));
+         Assert.Equal("31/12/2025", vContent("EJERCICIOHASTA"));
+         if (valJuridica) Assert.Equal(LibConvert.ToStr(20000m, 2), vContent("TOTALANTICIPOS"));
       }
    }
 }

@@ -218,7 +218,7 @@ namespace Der {
             decimal impuesto = 0;
 
             switch (mAction) {
-                case LibCyretra.DefGen.eAccionSR.ImprimirPlanilla:
+                case LibCyretra.DefGen.eAccionSR.Imprimir:
                     // VEF always goes on to validation and printing. VEB goes on only when the
                     // type combo shows Definitiva, otherwise it shows the error below. Any other
                     // currency code does nothing.
