@@ -126,12 +126,13 @@ namespace Tests.Definitiva {
       }
 
       /// <summary>Inserts the 2025 return from the menu: the statement, and 20,000 withheld for a legal person.</summary>
-      private Form Inserta(bool valJuridica) {
+      private Form Inserta(bool valJuridica, Action<Form> valAntesDeGrabar = null) {
          clsCompaniaActual.FillValues(valJuridica ? Compania("Alfa, C.A.", "J000000011", eTipoDePersonaFiscal.PersonaJuridica) : Compania("Pérez, Ana", "V000000022", eTipoDePersonaFiscal.PersonaNatural));
          Menu(LibEAccionSR.ToString(eAccionSR.Insert));
          Form vInput = valJuridica ? (Form)Form<frmDPJ26Input>() : Form<frmDPN25Input>();
          EstadoDemostrativo(vInput);
          if (valJuridica) Grid(vInput, "gcuSeccionCNw")[23, 6].CellValue = 20000m;
+         if (valAntesDeGrabar != null) valAntesDeGrabar(vInput);
          Click(vInput, "btnStore");
          return vInput;
       }
@@ -212,6 +213,43 @@ namespace Tests.Definitiva {
          Assert.Equal(clsCompaniaActual.NumeroDeRIF, vContent("NUMERODERIF"));
          Assert.Equal("31/12/2025", vContent("EJERCICIOHASTA"));
          if (valJuridica) Assert.Equal(LibConvert.ToStr(20000m, 2), vContent("TOTALANTICIPOS"));
+      }
+
+      /// <summary>Clicks a control of a tab not in front, as the user does once it is.</summary>
+      private static void Pulsa(Form refForm, string valName) {
+         Control vControl = refForm.Controls.Find(valName, true)[0];
+         vControl.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vControl, new object[] { EventArgs.Empty });
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void WorkingPapersAreEnteredFromTheReturn(bool valJuridica) {
+         clsParametrosGeneralesActual.UsaPapelesDeTrabajo = true;
+         clsParametrosGeneralesActual.NumeroDeLineasPapelesDeTrabajo = 3;
+         Timer vPapeles = new Timer { Interval = 100 };
+         vPapeles.Tick += delegate {
+            frmPapelesDeTrabajoInput vForm = Application.OpenForms.OfType<frmPapelesDeTrabajoInput>().FirstOrDefault();
+            if (vForm == null) return;
+            if (vForm.Tag != null) { mErrors.Add("papeles: " + Texts(vForm) + string.Join("\n", mMessages)); vForm.DialogResult = DialogResult.Cancel; vPapeles.Stop(); return; }
+            vForm.Tag = 1;
+            GridControl vDetalle = Grid(vForm, "gcuDetalle");
+            vDetalle[1, 1].CellValue = "Ventas de contado";
+            vDetalle[1, 2].CellValue = 1200000m;
+            Click(vForm, "btnStore");
+         };
+         try {
+            Inserta(valJuridica, f => {
+               Pulsa(f, "chkUsaPapelesDeTrabajo");
+               Grid(f, "gcuSeccionE").CurrentCell.MoveTo(5, 2);
+               vPapeles.Start();
+               Pulsa(f, "btnPapelesDeTrabajo");
+            }).Dispose();
+            Assert.True(valJuridica ? DPJ26().TienePapelesDeTrabajo : DPN25().TienePapelesDeTrabajo);
+            Assert.Equal(1200000m, LibConvert.ToDec(LibDb.Db.OpenResulsetAsTable("SELECT SaldoContable FROM IGDer_DetallePapelesDeTrabajo WHERE Descripcion = 'Ventas de contado' AND ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows[0][0]));
+         } finally {
+            vPapeles.Dispose();
+            clsParametrosGeneralesActual.UsaPapelesDeTrabajo = false;
+            clsParametrosGeneralesActual.NumeroDeLineasPapelesDeTrabajo = 0;
+         }
       }
    }
 }

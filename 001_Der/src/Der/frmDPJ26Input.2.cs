@@ -752,6 +752,8 @@ namespace Der {
             this.btnConexion.Text = "Restablecer Valores";
             this.btnConexion.Visible = false;
             this.btnConexion.Click += new System.EventHandler(this.btnConexion_Click);
+            this.chkUsaPapelesDeTrabajo.Click += new System.EventHandler(this.chkUsaPapelesDeTrabajo_Click);
+            this.btnPapelesDeTrabajo.Click += new System.EventHandler(this.btnPapelesDeTrabajo_Click);
             // 
             // lblMoneda
             // 

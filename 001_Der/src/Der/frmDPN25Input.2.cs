@@ -809,6 +809,8 @@ namespace Der
             this.btnConexion.Text = "Restablece Valores";
             this.btnConexion.Visible = false;
             this.btnConexion.Click += new System.EventHandler(this.btnConexion_Click_1);
+            this.chkUsaPapelesDeTrabajo.Click += new System.EventHandler(this.chkUsaPapelesDeTrabajo_Click);
+            this.btnPapelesDeTrabajo.Click += new System.EventHandler(this.btnPapelesDeTrabajo_Click);
             // 
             // cmbMonedasVenezolanas
             // 

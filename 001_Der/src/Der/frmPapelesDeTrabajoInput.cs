@@ -49,6 +49,7 @@ namespace Der {
          mCallingForm = valCallingForm;
          insPapelesDeTrabajo = valPapelesDeTrabajo;
          if (mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar) {
+            insPapelesDeTrabajo.ClrRecord();
             insPapelesDeTrabajo.InsertaOModificaSegunCorresponda(refConsecutivoPapelesDeTrabajo, valCasilla, valSeccion);
             refConsecutivoPapelesDeTrabajo = insPapelesDeTrabajo.ConsecutivoPapelesDeTrabajo;
          } else if (insPapelesDeTrabajo.ElPapelDeTrabajoExiste(refConsecutivoPapelesDeTrabajo, valCasilla)) {
