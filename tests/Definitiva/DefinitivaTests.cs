@@ -251,5 +251,17 @@ namespace Tests.Definitiva {
             clsParametrosGeneralesActual.NumeroDeLineasPapelesDeTrabajo = 0;
          }
       }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void ASubstituteReturnIsInsertedBesideTheFirst(bool valJuridica) {
+         Inserta(valJuridica).Dispose();
+         Menu("Insertar Sustitutiva");
+         Form vInput = valJuridica ? (Form)Form<frmDPJ26Input>() : Form<frmDPN25Input>();
+         Grid(vInput, "gcuSeccionE")[46, 2].CellValue = 100000m;
+         Click(vInput, "btnStore");
+         System.Data.DataTable vRows = LibDb.Db.OpenResulsetAsTable("SELECT ConsecutivoSustitutiva, EsDeclSustitutiva FROM " + (valJuridica ? "IGDer_DPJ26" : "IGDer_DPN25") + " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " ORDER BY ConsecutivoSustitutiva");
+         Assert.True(2 == vRows.Rows.Count, string.Join("\n", mMessages));
+         Assert.Equal("1", Convert.ToString(vRows.Rows[1][0]));
+      }
    }
 }
