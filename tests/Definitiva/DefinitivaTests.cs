@@ -19,6 +19,7 @@ namespace Tests.Definitiva {
       private readonly string mConnectionString = LibDb.Db.ConnectionString;
       private readonly List<string> mMessages = new List<string>();
       private readonly List<string> mErrors = new List<string>();
+      private readonly List<LibCyretra.Reportes.LibPlanillaPrintDocument> mPrinted = new List<LibCyretra.Reportes.LibPlanillaPrintDocument>();
       private readonly Timer mErrorWatch = new Timer { Interval = 200 };
 
       public DefinitivaTests() {
@@ -44,12 +45,14 @@ namespace Tests.Definitiva {
          LibDb.Db.ConnectionString = mConnection;
          LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
          new clsMenuBar(new MenuStrip()).LoadGlobalValues();
+         LibCyretra.Reportes.LibObRepPlanilla.TestDevice = mPrinted.Add;
       }
 
       public void Dispose() {
          mErrorWatch.Dispose();
          foreach (Form vForm in Application.OpenForms.Cast<Form>().ToList()) vForm.Dispose();
          LibMsg.TestAnswer = null;
+         LibCyretra.Reportes.LibObRepPlanilla.TestDevice = null;
          LibCurrentUser.IsSuperviser = false;
          LibDb.Db.ConnectionString = mConnectionString;
          Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
@@ -123,12 +126,13 @@ namespace Tests.Definitiva {
       }
 
       /// <summary>Inserts the 2025 return from the menu: the statement, and 20,000 withheld for a legal person.</summary>
-      private Form Inserta(bool valJuridica) {
+      private Form Inserta(bool valJuridica, Action<Form> valAntesDeGrabar = null) {
          clsCompaniaActual.FillValues(valJuridica ? Compania("Alfa, C.A.", "J000000011", eTipoDePersonaFiscal.PersonaJuridica) : Compania("Pérez, Ana", "V000000022", eTipoDePersonaFiscal.PersonaNatural));
          Menu(LibEAccionSR.ToString(eAccionSR.Insert));
          Form vInput = valJuridica ? (Form)Form<frmDPJ26Input>() : Form<frmDPN25Input>();
          EstadoDemostrativo(vInput);
          if (valJuridica) Grid(vInput, "gcuSeccionCNw")[23, 6].CellValue = 20000m;
+         if (valAntesDeGrabar != null) valAntesDeGrabar(vInput);
          Click(vInput, "btnStore");
          return vInput;
       }
@@ -194,6 +198,70 @@ namespace Tests.Definitiva {
          string vPrefijo = valJuridica ? "IGDer_DPJ" : "IGDer_DPN";
          Assert.Equal(0, LibDb.Db.OpenResulsetAsTable("SELECT * FROM " + vPrefijo + (valJuridica ? "26" : "25") + vWhere).Rows.Count);
          Assert.Equal(0, LibDb.Db.OpenResulsetAsTable("SELECT * FROM " + vPrefijo + "EstadoDemostrativo" + vWhere).Rows.Count);
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void AReturnIsPrintedWithItsTotals(bool valJuridica) {
+         Inserta(valJuridica).Dispose();
+         Form vPrint = valJuridica ? (Form)Escoge<frmDPJ26Imprimir>(eAccionSR.Print, "btnChoose") : Escoge<frmDPN25Imprimir>(eAccionSR.Print, "btnChoose");
+         ((TextBox)vPrint.Controls.Find("txtMontoEnEfectivo", true)[0]).Text = vPrint.Controls.Find("lneImpuestoPorPagar", true)[0].Text;
+         vPrint.Controls.Find("txtPorciones", true)[0].Text = "1";
+         Click(vPrint, "btnStore");
+         Assert.True(mPrinted.Count > 0, string.Join("\n", mMessages));
+         var vLines = mPrinted.SelectMany(d => d.Pages).SelectMany(p => p).Select(l => l.SpecialVar).ToList();
+         Func<string, string> vContent = f => vLines.First(v => v.FieldName == f).Content.Trim();
+         Assert.Equal(clsCompaniaActual.NumeroDeRIF, vContent("NUMERODERIF"));
+         Assert.Equal("31/12/2025", vContent("EJERCICIOHASTA"));
+         if (valJuridica) Assert.Equal(LibConvert.ToStr(20000m, 2), vContent("TOTALANTICIPOS"));
+      }
+
+      /// <summary>Clicks a control of a tab not in front, as the user does once it is.</summary>
+      private static void Pulsa(Form refForm, string valName) {
+         Control vControl = refForm.Controls.Find(valName, true)[0];
+         vControl.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vControl, new object[] { EventArgs.Empty });
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void WorkingPapersAreEnteredFromTheReturn(bool valJuridica) {
+         clsParametrosGeneralesActual.UsaPapelesDeTrabajo = true;
+         clsParametrosGeneralesActual.NumeroDeLineasPapelesDeTrabajo = 3;
+         Timer vPapeles = new Timer { Interval = 100 };
+         vPapeles.Tick += delegate {
+            frmPapelesDeTrabajoInput vForm = Application.OpenForms.OfType<frmPapelesDeTrabajoInput>().FirstOrDefault();
+            if (vForm == null) return;
+            if (vForm.Tag != null) { mErrors.Add("papeles: " + Texts(vForm) + string.Join("\n", mMessages)); vForm.DialogResult = DialogResult.Cancel; vPapeles.Stop(); return; }
+            vForm.Tag = 1;
+            GridControl vDetalle = Grid(vForm, "gcuDetalle");
+            vDetalle[1, 1].CellValue = "Ventas de contado";
+            vDetalle[1, 2].CellValue = 1200000m;
+            Click(vForm, "btnStore");
+         };
+         try {
+            Inserta(valJuridica, f => {
+               Pulsa(f, "chkUsaPapelesDeTrabajo");
+               Grid(f, "gcuSeccionE").CurrentCell.MoveTo(5, 2);
+               vPapeles.Start();
+               Pulsa(f, "btnPapelesDeTrabajo");
+            }).Dispose();
+            Assert.True(valJuridica ? DPJ26().TienePapelesDeTrabajo : DPN25().TienePapelesDeTrabajo);
+            Assert.Equal(1200000m, LibConvert.ToDec(LibDb.Db.OpenResulsetAsTable("SELECT SaldoContable FROM IGDer_DetallePapelesDeTrabajo WHERE Descripcion = 'Ventas de contado' AND ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows[0][0]));
+         } finally {
+            vPapeles.Dispose();
+            clsParametrosGeneralesActual.UsaPapelesDeTrabajo = false;
+            clsParametrosGeneralesActual.NumeroDeLineasPapelesDeTrabajo = 0;
+         }
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void ASubstituteReturnIsInsertedBesideTheFirst(bool valJuridica) {
+         Inserta(valJuridica).Dispose();
+         Menu("Insertar Sustitutiva");
+         Form vInput = valJuridica ? (Form)Form<frmDPJ26Input>() : Form<frmDPN25Input>();
+         Grid(vInput, "gcuSeccionE")[46, 2].CellValue = 100000m;
+         Click(vInput, "btnStore");
+         System.Data.DataTable vRows = LibDb.Db.OpenResulsetAsTable("SELECT ConsecutivoSustitutiva, EsDeclSustitutiva FROM " + (valJuridica ? "IGDer_DPJ26" : "IGDer_DPN25") + " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " ORDER BY ConsecutivoSustitutiva");
+         Assert.True(2 == vRows.Rows.Count, string.Join("\n", mMessages));
+         Assert.Equal("1", Convert.ToString(vRows.Rows[1][0]));
       }
    }
 }
