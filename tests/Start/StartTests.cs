@@ -26,7 +26,7 @@ namespace Tests.Start {
          protected override void InitDefProgDefinitions() { }
       }
 
-      private static void NewDataBase() {
+      internal static void NewDataBase() {
          LibDefGen.InitializeProgramInfo(LibProduct.GetInitialsDer(), "3.79", "1.43", new DateTime(2010, 2, 4), "12:00 A.M.", "", "VE", 60);
          string vFolder = Harness.NewFolder("start");
          LibWorkPaths.LogicUnitDir = vFolder + "/";
@@ -71,6 +71,41 @@ namespace Tests.Start {
          Assert.True(vLoggedIn);
          Assert.Equal("JEFE", LibCurrentUser.UserName);
          Assert.True(LibCurrentUser.IsSuperviser);
+      }
+
+      [Fact]
+      public void TheSecurityBarAddsModifiesListsAndDeletesAUserAndChangesThePassword() {
+         NewDataBase();
+         new LibGUserSecurityNavigator().CreateTableIfNotExist(false);
+         LibCurrentUser.UserName = "JEFE";
+         var vUser = new DerUser();
+         Thread vUi = new Thread(() => {
+            vUser.Play(new[] { "LibFrmUserInput:txtUsuario=ANA,txtPassword=uno,txtConfirmacion=uno,btnAceptar",
+               "LibFrmUserInput:cmbUsuario=ANA,txtPassword=tres,txtConfirmacion=tres,btnAceptar",
+               "LibFrmChangePassword:txtActual=,txtNueva=dos,txtConfirmacion=dos,btnAceptar" });
+            foreach (string vItem in new[] { "Agregar", "Modificar", "Cambiar Password", "Listado" }) {
+               LibCyretra.GMenu.LibMenuSecurity.ExecuteActionUserMenu(vItem);
+            }
+         });
+         vUi.SetApartmentState(ApartmentState.STA);
+         vUi.Start();
+         Assert.True(vUi.Join(30000));
+         LibGUserNavigator vNav = new LibGUserNavigator();
+         Assert.True(vNav.SearchByUserName("ANA"));
+         Assert.Equal(LibGUserNavigator.HashOfPassword("tres"), vNav.Password);
+         Assert.True(vNav.SearchByUserName("JEFE"));
+         Assert.Equal(LibGUserNavigator.HashOfPassword("dos"), vNav.Password);
+         Assert.Contains("La contraseña fue cambiada.", vUser.Seen);
+         Assert.Contains(vUser.Seen, s => s.Contains("ANA  Activo"));
+         vUi = new Thread(() => {
+            vUser.Play(new[] { "LibFrmUserInput:cmbUsuario=ANA,btnAceptar" });
+            LibCyretra.GMenu.LibMenuSecurity.ExecuteActionUserMenu("Eliminar");
+         });
+         vUi.SetApartmentState(ApartmentState.STA);
+         vUi.Start();
+         Assert.True(vUi.Join(30000));
+         Assert.Contains("¿Desea eliminar el usuario ANA?", vUser.Seen);
+         Assert.DoesNotContain("ANA", vNav.UserNames());
       }
 
       private static void Type(Form refLogin, string valUser, string valPassword) {
