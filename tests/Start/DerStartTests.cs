@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.Start {
    /// <summary>
    /// Der.exe from clsMain.Main on a new database, in an application domain of its own: the demo screen is
-   /// closed, JEFE logs in, and one menu item of each bar runs.
+   /// closed, JEFE logs in, one menu item of each bar runs, the demo refuses the advanced mode and the licence window opens.
    /// </summary>
    [Collection("Db")]
    public class DerStartTests {
@@ -27,7 +27,7 @@ namespace Tests.Start {
             "LibFrmMain:Menús>Datos de la Ley,Unidad Tributaria>Insertar", "frmValorUTInput:Close",
             "LibFrmMain:Menús>Seguridad,Usuario>Listado",
             "LibFrmMain:Menús>Mantenimiento de Archivos,Conversión>Importar Archivos .EXP", "frmImportarDeDOS:Close",
-            "LibFrmMain:G>Salir" };
+            "LibFrmMain:G>Activar Modo Avanzado", "LibFrmMain:G>Administre su Licencia...", "LibFrmMain:G>Salir" };
          Exception vError = null;
          var vDer = new Thread(() => {
             try { vUser.Play(vSteps); vDomain.ExecuteAssembly(Path.Combine(Harness.BinDir, "Der.exe")); }
@@ -37,11 +37,13 @@ namespace Tests.Start {
          vDer.IsBackground = true;
          vDer.Start();
          Assert.True(X11.CloseWindow("Programa Demostrativo", 60000));
+         Assert.True(X11.CloseWindow("Administrador de Licencia DER", 120000));
          // The end is the main window closed after the exit question (under the test host, Mono's loop
          // in a second domain does not always return once its last window is gone).
          for (int i = 0; i < 900 && !vDer.Join(200) && (vUser.StepsLeft > 0 || vUser.OpenForms() != ""); i++) { }
          Assert.True(vUser.StepsLeft == 0 && vUser.OpenForms() == "", string.Join(" | ", vUser.Seen) + " / abiertas: " + vUser.OpenForms());
          Assert.Null(vError);
+         Assert.Contains("No puede desactivar/activar el Modo Avanzado desde un programa en demostración.", vUser.Seen);
          Assert.Contains("¿Está seguro de que desea salir? [S/N]", vUser.Seen);
          Assert.Empty(vUser.Seen.Where(s => s.StartsWith("ERROR")));
          Assert.True(File.Exists(Path.Combine(vData, "DER.db")));
