@@ -756,8 +756,8 @@ namespace Der
         /// </summary>
         private bool ExistePlanillaParaElEjercicioAImportar()
         {
-            bool vExisteLaPlanilla = this.insDPN25Nav.ExistBySqlClause(clsCompaniaActual.SqlSearchByFieldDateAndConsecutivoCia(this.insDPN25Nav.GetTableName(),
-                                                                       "EjercicioHasta", this.insDPN25Nav.EjercicioHasta));
+            bool vExisteLaPlanilla = this.insDPN25Nav.SearchBySql(clsCompaniaActual.SqlSearchByFieldDateAndConsecutivoCia(this.insDPN25Nav.GetTableName(),
+                                                                       "EjercicioHasta", this.insDPN25Nav.EjercicioHasta), false);
            return vExisteLaPlanilla;
         }
 

@@ -19,7 +19,7 @@ namespace Tests.Backup {
    /// an error window fails the test.
    /// </summary>
    [Collection("Db")]
-   public class RestoreTests : IDisposable {
+   public class MaintenanceBarTests : IDisposable {
       private readonly string mFolder = Harness.NewFolder("restore");
       private readonly List<string> mMessages = new List<string>();
       private readonly List<string> mErrors = new List<string>();
@@ -28,7 +28,7 @@ namespace Tests.Backup {
       private readonly LibFrmMain mMain = new LibFrmMain();
       private readonly System.Globalization.CultureInfo mCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
 
-      public RestoreTests() {
+      public MaintenanceBarTests() {
          LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2024, 1, 1), "12:00 A.M.", "", "VE", 0);
          LibApp.AssignCyretraCultureToTheCurrentThread();
          LibWorkPaths.LogicUnitDir = mFolder + Path.DirectorySeparatorChar;
@@ -40,7 +40,8 @@ namespace Tests.Backup {
          mUser.Tick += delegate {
             foreach (Form vError in Application.OpenForms.OfType<LibCyretra.Protection.LibFrmError>().ToList()) {
                mErrors.Add(string.Join(" | ", All(vError).Select(c => c.Text)));
-               vError.Close();
+               // Every window is closed, so that the test ends (and fails) instead of waiting on one.
+               foreach (Form vForm in Application.OpenForms.Cast<Form>().Reverse().ToList()) vForm.Close();
             }
             Form vLast = Application.OpenForms.Cast<Form>().LastOrDefault();
             if (mSteps.Count > 0 && vLast != null && vLast.GetType().Name == mSteps.Peek().Key) {
@@ -86,6 +87,16 @@ namespace Tests.Backup {
          vMenu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == valItem).PerformClick();
       }
 
+      /// <summary>What LibFrmMain does once the user has logged in: its menu bar and start steps.</summary>
+      private void Start(string valUser, bool valIsSuperviser) {
+         LibCurrentUser.UserName = valUser;
+         LibCurrentUser.IsSuperviser = valIsSuperviser;
+         LibDefGen.MainForm = mMain;
+         typeof(LibFrmMain).GetField("mMenuBar", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mMain, new clsMenuBar(mMain.MainMenuStrip));
+         typeof(LibFrmMain).GetMethod("EjecutaProcesosDeInicio", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mMain, null);
+         Menu("Menús", "Mantenimiento de Archivos");
+      }
+
       private static void Contribuyente(string valCodigo, string valNombre, string valUsuarios) {
          string vMessage;
          clsCompaniaNav vNav = new clsCompaniaNav();
@@ -108,13 +119,9 @@ namespace Tests.Backup {
       /// </summary>
       [Fact]
       public void TheDataIsBackedUpAndRestoredFromTheMaintenanceBar() {
-         LibCurrentUser.UserName = "ANA";
-         LibCurrentUser.IsSuperviser = false;
          new LibGUserSecurityNavigator().SaveGrantsOf("ANA", new[] { "Respaldo|Respaldar", "Respaldo|Restaurar" });
          Contribuyente("B1", "Beta, C.A.", "PEDRO");
-         LibDefGen.MainForm = mMain;
-         typeof(LibFrmMain).GetField("mMenuBar", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mMain, new clsMenuBar(mMain.MainMenuStrip));
-         typeof(LibFrmMain).GetMethod("EjecutaProcesosDeInicio", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mMain, null);
+         Start("ANA", false);
          string vZip = Path.Combine(mFolder, "respaldo.zip");
          Step("LibFrmBackUp", f => Click(f, "btnRespaldar"));
          ChooseFile(vZip);
@@ -130,7 +137,6 @@ namespace Tests.Backup {
          });
          ChooseFile(vZip);
          Step("LibFrmBackUp", f => f.Close());
-         Menu("Menús", "Mantenimiento de Archivos");
          Menu("Respaldo", LibEAccionSR.ToString(eAccionSR.AlasalidaDelSistema));
          Assert.Empty(mSteps);
          Assert.True(new clsCompaniaNav().SearchByNombre("Beta, C.A.", false));
@@ -139,6 +145,50 @@ namespace Tests.Backup {
          Assert.Contains("Alfa, C.A.", All(mMain).OfType<StatusStrip>().Single().Items["tsslCompania"].Text);
          Assert.Equal("N", Db.OpenResulsetAsTable("SELECT UsaPapelesDeTrabajo FROM IGDer_ParametrosGenerales").Rows[0][0]);
          Assert.False(clsParametrosGeneralesActual.UsaPapelesDeTrabajo);
+      }
+   
+      private static void Write(string valFile, params string[] valLines) {
+         Directory.CreateDirectory(Path.GetDirectoryName(valFile));
+         File.WriteAllLines(valFile, valLines, System.Text.Encoding.GetEncoding("iso-8859-1"));
+      }
+
+      /// <summary>
+      /// The files the DOS programs export (DPN's here): CONTRIB.EXP (one natural person, with the folder of its
+      /// return), that folder's dpn2001.exp (the return) and CONTADOR.EXP (the accountants), tab-separated.
+      /// </summary>
+      [Fact]
+      public void TaxpayersTheirReturnsAndAccountantsAreConvertedFromTheDOSProgramsEXPFiles() {
+         Start("JEFE", true);
+         string vDir = Path.Combine(mFolder, "EXP");
+         string[] vContribuyente = Enumerable.Repeat("", 73).ToArray();
+         vContribuyente[0] = "0007";
+         vContribuyente[2] = "V123456789";
+         vContribuyente[5] = vContribuyente[25] = "9309";
+         vContribuyente[6] = "PÉREZ, JUAN";
+         vContribuyente[32] = "TARIFA Nº 1";
+         vContribuyente[34] = "31";
+         vContribuyente[35] = "12";
+         vContribuyente[36] = "JUAN";
+         vContribuyente[58] = vContribuyente[59] = "OTRAS ACTIVIDADES DE SERVICIOS";
+         vContribuyente[60] = "V12345678";
+         Write(Path.Combine(vDir, "CONTRIB.EXP"), string.Join("\t", vContribuyente));
+         Write(Path.Combine(vDir, "JUAN", "dpn2001.exp"), "31/12/2007\t01/01/2007\t\tFALSE\t\t\t37632.00");
+         Write(Path.Combine(vDir, "contador.exp"), "GÓMEZ, ANA\tV11111111\t1234");
+         Step("frmImportarDeDOS", f => {
+            ((RadioButton)All(f).First(c => c.Name == "rdbDPN")).Checked = true;
+            Click(f, "btnSearchExe");
+         });
+         ChooseFile(Path.Combine(vDir, "CONTRIB.EXP"));
+         Step("frmImportarDeDOS", f => Click(f, "btnImportar"));
+         Menu("Conversión", "Importar Archivos .EXP");
+         Assert.Empty(mSteps);
+         Assert.Contains("Se ha realizado la importación satisfactoriamente", mMessages);
+         clsCompaniaNav vCompania = new clsCompaniaNav();
+         Assert.True(vCompania.SearchByFieldString("NumeroDeRIF", "V123456789", true));
+         Assert.Equal("PÉREZ, JUAN", vCompania.Nombre);
+         Assert.Equal(eTipoDePersonaFiscal.PersonaNatural, vCompania.TipoDePersona);
+         Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DPN25 WHERE ConsecutivoCompania = " + vCompania.ConsecutivoCompania + " AND MontoUnidadTributaria = 37632").Rows.Count);
+         Assert.True(new clsContadorNav().SearchByFieldString("Cedula", "V11111111", false));
       }
    }
 }
