@@ -244,6 +244,7 @@ namespace Tests.Definitiva {
                Pulsa(f, "btnPapelesDeTrabajo");
             }).Dispose();
             Assert.True(valJuridica ? DPJ26().TienePapelesDeTrabajo : DPN25().TienePapelesDeTrabajo);
+            Assert.Equal(1200000m, valJuridica ? DPJ26().CalculaTotalIngresosNetosFila11() : DPN25().CalculaTotalIngresosNetosFila11());
             Assert.Equal(1200000m, LibConvert.ToDec(LibDb.Db.OpenResulsetAsTable("SELECT SaldoContable FROM IGDer_DetallePapelesDeTrabajo WHERE Descripcion = 'Ventas de contado' AND ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows[0][0]));
          } finally {
             vPapeles.Dispose();

@@ -934,6 +934,8 @@ namespace Der
                 NumeroDeLineasDelED = ((clsDPN25Nav)valDefinitiva).NumeroDeFilasDPNEstadoDemostrativo;
             }
                 
+            // The detail navigator searches within its own company, which only its ClrRecord sets.
+            this.insDetallePapelesDeTrabajo.ClrRecord();
             // Starts at box 3 because each box is written at index box − 3. Box 3 maps to index 0.
             for (int NroCasilla = 3; NroCasilla < NumeroDeLineasDelED; NroCasilla++)
             {
