@@ -1,4 +1,6 @@
 using System;
+using System.Windows.Forms;
+using LibCyretra.Base;
 
 namespace LibCyretra.DefGen
 {
@@ -57,5 +59,47 @@ namespace LibCyretra.DefGen
         {
             return "número de fax de " + CyretraName();
         }
+
+      /// <summary>The program's main window (the parent of its input and search windows).</summary>
+      public static Form MainForm { get; set; }
+
+      public static bool IsProduct(string valProgramInitials) {
+         return ProgramInfo != null && string.Equals(ProgramInfo.ProgramInitials, valProgramInitials, StringComparison.OrdinalIgnoreCase);
+      }
+
+      /// <summary>The demo takes no data dated after its version's date.</summary>
+      public static bool DateIsGreaterThanDateLimitForEnterData(DateTime valDate, bool valShowMessage, eAccionSR valAction) {
+         bool vResult = IsDemoProgram && valDate.Date > ProgramInfo.DateOfVersion.Date;
+         if (vResult && valShowMessage) {
+            Base.LibMsg.Warning(MessageDateRestrictionDemoProgram());
+         }
+         return vResult;
+      }
+
+      public static string MessageDateRestrictionDemoProgram() {
+         return "La versión demostrativa no acepta fechas posteriores al " + ProgramInfo.DateOfVersion.ToString("dd/MM/yyyy") + ".";
+      }
+
+      public static bool AllowSpanishNumericSettings { get; set; }
+      public static bool ShowAlertReconversionPhaseOne { get; set; }
+      public static bool ShowAlertReconversionPhaseTwo { get; set; }
+      /// <summary>False makes the local currencies load into memory again.</summary>
+      public static bool LoadedLocalCurrency { get; set; }
+
+      public static string FileNameOfBackgroungImage() {
+         return LibWorkPaths.PathOfFondos() + ProgramInfo.FileNameProgramBackgroundImage;
+      }
+
+      /// <summary>The licence state for the main window's status bar.</summary>
+      public static string ProtectionSecurityInfoForPanelInMainForm() {
+         if (IsDemoProgram) {
+            return "DEMOSTRATIVO";
+         }
+         string vInfo = IsMultiUserVersion ? (IsAdditionalUser ? "Usuario Adicional" : "Multiusuario") : "Monousuario";
+         if (IsCreditProgram) {
+            vInfo += " - Crédito";
+         }
+         return vInfo + (LibString.Len(VersionSerial) > 0 ? " - " + VersionSerial : "");
+      }
     }
 }

@@ -65,5 +65,8 @@ namespace LibCyretra.DefGen
         public static string GetInitialsWinIva() { return mProducts[27, 0]; }
         public static string GetInitialsPdv() { return mProducts[28, 0]; }
         public static string GetInitialsBugs() { return mProducts[29, 0]; }
+
+      /// <summary>The database administrator, which is not one of the numbered products.</summary>
+      public static string GetInitialsAdmBDD() { return "ADMBDD"; }
     }
 }

@@ -1,9 +1,42 @@
-using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Drawing;
 using LibCyretra.DefGen;
 
 namespace LibCyretra.Base {
    public partial class LibBaseApi {
+      /// <summary>Tells the programmer when a window is larger than an 800x600 screen.</summary>
+      public static void FormSizeIsValidFor800x600ScreenRes(int valWidth, int valHeight) {
+         if (valWidth > 800 || valHeight > 600) {
+            LibMsg.Programmer("La pantalla mide " + valWidth + "x" + valHeight + " y no cabe en una resolución de 800x600.");
+         }
+      }
+
+      /// <summary>
+      /// Calls valTarget's public method valMethodName, without arguments (e.g. the main window's
+      /// post-choose processes, which the library doesn't know by type). Nothing happens when there
+      /// is no target or it has no such method.
+      /// </summary>
+      public static void InvokeMethod(object valTarget, string valMethodName) {
+         MethodInfo vMethod = valTarget == null ? null : valTarget.GetType().GetMethod(valMethodName, BindingFlags.Public | BindingFlags.Instance, null, System.Type.EmptyTypes, null);
+         if (vMethod != null) {
+            vMethod.Invoke(valTarget, null);
+         }
+      }
+
+      /// <summary>Empties the text boxes and unchecks the check boxes among the controls, at any depth.</summary>
+      public static void ClearAllControls(Control.ControlCollection refControls) {
+         foreach (Control vControl in refControls) {
+            if (vControl is TextBoxBase) {
+               vControl.Text = "";
+            } else if (vControl is CheckBox) {
+               ((CheckBox)vControl).Checked = false;
+            } else {
+               ClearAllControls(vControl.Controls);
+            }
+         }
+      }
+
       /// <summary>Selects the item whose text is valElement; none is selected when no item has it.</summary>
       public static void SelectElementInComboBox(ComboBox refComboBox, string valElement) {
          refComboBox.SelectedIndex = refComboBox.FindStringExact(valElement);
@@ -64,6 +97,12 @@ namespace LibCyretra.Base {
             Visible = valVisible, TextAlign = valTextAlign, AutoSize = valAutoSize };
          vLabel.Font = new Font(vLabel.Font.FontFamily, valFontSize, valBold ? FontStyle.Bold : FontStyle.Regular);
          refControls.Add(vLabel);
+      }
+
+      /// <summary>Moves the bar one unit and repaints it at once (the caller keeps the UI thread busy).</summary>
+      public static void AddProgress(ProgressBar refProgressBar) {
+         refProgressBar.Increment(1);
+         refProgressBar.Refresh();
       }
    }
 }
