@@ -221,8 +221,8 @@ namespace Tests.Definitiva {
          vControl.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vControl, new object[] { EventArgs.Empty });
       }
 
-      [Theory, InlineData(true), InlineData(false)]
-      public void WorkingPapersAreEnteredFromTheReturn(bool valJuridica) {
+      /// <summary>Inserts the return with one working paper of 1,200,000 of sales (line 5) entered from it, then runs valDespues while papers are in use.</summary>
+      private void InsertaConPapeles(bool valJuridica, Action valDespues = null) {
          clsParametrosGeneralesActual.UsaPapelesDeTrabajo = true;
          clsParametrosGeneralesActual.NumeroDeLineasPapelesDeTrabajo = 3;
          Timer vPapeles = new Timer { Interval = 100 };
@@ -243,14 +243,37 @@ namespace Tests.Definitiva {
                vPapeles.Start();
                Pulsa(f, "btnPapelesDeTrabajo");
             }).Dispose();
-            Assert.True(valJuridica ? DPJ26().TienePapelesDeTrabajo : DPN25().TienePapelesDeTrabajo);
-            Assert.Equal(1200000m, valJuridica ? DPJ26().CalculaTotalIngresosNetosFila11() : DPN25().CalculaTotalIngresosNetosFila11());
-            Assert.Equal(1200000m, LibConvert.ToDec(LibDb.Db.OpenResulsetAsTable("SELECT SaldoContable FROM IGDer_DetallePapelesDeTrabajo WHERE Descripcion = 'Ventas de contado' AND ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows[0][0]));
+            if (valDespues != null) valDespues();
          } finally {
             vPapeles.Dispose();
             clsParametrosGeneralesActual.UsaPapelesDeTrabajo = false;
             clsParametrosGeneralesActual.NumeroDeLineasPapelesDeTrabajo = 0;
          }
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void WorkingPapersAreEnteredFromTheReturn(bool valJuridica) {
+         InsertaConPapeles(valJuridica);
+         Assert.True(valJuridica ? DPJ26().TienePapelesDeTrabajo : DPN25().TienePapelesDeTrabajo);
+         Assert.Equal(1200000m, valJuridica ? DPJ26().CalculaTotalIngresosNetosFila11() : DPN25().CalculaTotalIngresosNetosFila11());
+         Assert.Equal(1200000m, LibConvert.ToDec(LibDb.Db.OpenResulsetAsTable("SELECT SaldoContable FROM IGDer_DetallePapelesDeTrabajo WHERE Descripcion = 'Ventas de contado' AND ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows[0][0]));
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void TheWorkingPapersReportHoldsThePaperLine(bool valJuridica) {
+         InsertaConPapeles(valJuridica, () => Escoge<frmPapelesDeTrabajoRMInforme>(eAccionSR.PrintWorkingPapers, "btnChoose"));
+         LibWorkPaths.OriginalReportDir = Path.Combine(Harness.BinDir, "Reportes", "Original") + "/";
+         LibARReport.OutPutPath = Harness.NewFolder("papeles");
+         frmPapelesDeTrabajoRMInforme vInforme = Form<frmPapelesDeTrabajoRMInforme>();
+         ((RadioButton)vInforme.Controls.Find("rdbEstadoDemostrativo", true)[0]).PerformClick();
+         ((RadioButton)vInforme.Controls.Find("rdbDisco", true)[0]).Checked = true;
+         LibBaseApi.SelectElementInComboBox((ComboBox)vInforme.Controls.Find("cmbBloqueAImprimir", true)[0], clsETipoDeSeccionAimprimir.ToString(eTipoDeSeccionAimprimir.todo));
+         Click(vInforme, "btnStore");
+         string vPdf = Path.Combine(LibARReport.OutPutPath, new clsPapelesDeTrabajoRpt().ReportName(1) + ".pdf");
+         Assert.True(File.Exists(vPdf), string.Join("\n", mMessages));
+         string vText = File.ReadAllText(vPdf, System.Text.Encoding.GetEncoding(28591));
+         Assert.Contains("(Ventas de contado) Tj", vText);
+         Assert.Contains("(1,200,000.00) Tj", vText);
       }
 
       [Theory, InlineData(true), InlineData(false)]

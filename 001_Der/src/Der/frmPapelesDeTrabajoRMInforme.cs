@@ -349,12 +349,12 @@ namespace Der {
             if (valEsPersonaJuridica) {
                 // The date pickers are disabled in the designer, so these dates come only from the
                 // navigator and the user cannot edit them.
-                dtpFechaDesde.Text = LibConvert.ToStr(((clsDPJ26Nav)valDefinitiva).EjercicioDesde);
-                dtpFechaHasta.Text = LibConvert.ToStr(((clsDPJ26Nav)valDefinitiva).EjercicioHasta);
+                dtpFechaDesde.Value = ((clsDPJ26Nav)valDefinitiva).EjercicioDesde;
+                dtpFechaHasta.Value = ((clsDPJ26Nav)valDefinitiva).EjercicioHasta;
                 mCosecutivoPapeleDeTrabajo = ((clsDPJ26Nav)valDefinitiva).ConsecutivoPapelesDeTrabajo;
             } else {
-                dtpFechaDesde.Text = LibConvert.ToStr(((clsDPN25Nav)valDefinitiva).EjercicioDesde);
-                dtpFechaHasta.Text = LibConvert.ToStr(((clsDPN25Nav)valDefinitiva).EjercicioHasta);
+                dtpFechaDesde.Value = ((clsDPN25Nav)valDefinitiva).EjercicioDesde;
+                dtpFechaHasta.Value = ((clsDPN25Nav)valDefinitiva).EjercicioHasta;
                 mCosecutivoPapeleDeTrabajo = ((clsDPN25Nav)valDefinitiva).ConsecutivoPapelesDeTrabajo;
             }
         }

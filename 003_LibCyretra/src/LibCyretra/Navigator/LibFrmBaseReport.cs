@@ -17,11 +17,15 @@ namespace LibCyretra.Navigator {
       public LibFrmBaseReport() {
          gbxInformes = new Panel { Name = "gbxInformes", Location = new Point(8, 16), Size = new Size(176, 96) };
          lblTituloDelInforme = new Label { Name = "lblTituloDelInforme", Location = new Point(192, 16), Size = new Size(300, 16), Font = new Font(Font, FontStyle.Bold) };
-         pnlPrintingDevice = new Panel { Name = "pnlPrintingDevice", Location = new Point(8, 120), Size = new Size(176, 48) };
+         pnlPrintingDevice = new Panel { Name = "pnlPrintingDevice", Location = new Point(8, 120), Size = new Size(176, 68) };
          RadioButton vPantalla = new RadioButton { Text = "Pantalla", Location = new Point(4, 4), Checked = true };
          RadioButton vImpresora = new RadioButton { Text = "Impresora", Location = new Point(4, 24) };
-         vPantalla.CheckedChanged += delegate { mPrintingDevice = vPantalla.Checked ? ePrintingDevice.Monitor : ePrintingDevice.Printer; };
-         pnlPrintingDevice.Controls.AddRange(new Control[] { vPantalla, vImpresora });
+         RadioButton vDisco = new RadioButton { Name = "rdbDisco", Text = "Disco", Location = new Point(4, 44) };
+         System.EventHandler vCambia = delegate { mPrintingDevice = vPantalla.Checked ? ePrintingDevice.Monitor : vImpresora.Checked ? ePrintingDevice.Printer : ePrintingDevice.DiskDevice; };
+         vPantalla.CheckedChanged += vCambia;
+         vImpresora.CheckedChanged += vCambia;
+         vDisco.CheckedChanged += vCambia;
+         pnlPrintingDevice.Controls.AddRange(new Control[] { vPantalla, vImpresora, vDisco });
          Controls.AddRange(new Control[] { gbxInformes, lblTituloDelInforme, pnlPrintingDevice });
       }
 
