@@ -190,5 +190,38 @@ namespace Tests.Backup {
          Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DPN25 WHERE ConsecutivoCompania = " + vCompania.ConsecutivoCompania + " AND MontoUnidadTributaria = 37632").Rows.Count);
          Assert.True(new clsContadorNav().SearchByFieldString("Cedula", "V11111111", false));
       }
+   
+      /// <summary>
+      /// The file the accounting program exports for a return: the taxpayer's RIF, name and kind, the return's
+      /// period and currency, then a line per box (section, box, amount in 18 places); the amounts go to the
+      /// working papers of the return chosen.
+      /// </summary>
+      [Fact]
+      public void AccountingBalancesAreImportedIntoTheWorkingPapersOfTheReturnChosen() {
+         Contribuyente("N1", "CASTRO, LUIS", "Todos");
+         Db.Execute("UPDATE IGDer_Compania SET TipoDePersona = '1'");
+         Start("JEFE", true);
+         clsDPN25Nav vPlanilla = new clsDPN25Nav();
+         vPlanilla.InitDetailDataSetForInsert();
+         vPlanilla.ClrRecord();
+         vPlanilla.EjercicioDesde = new DateTime(2007, 1, 1);
+         vPlanilla.EjercicioHasta = new DateTime(2007, 12, 31);
+         vPlanilla.TienePapelesDeTrabajo = true;
+         vPlanilla.RealizaLosCalculos();
+         string vMessage = "";
+         Assert.True(vPlanilla.InsertMasterDetailRecord(true, ref vMessage), vMessage);
+         string vFile = Path.Combine(mFolder, "contabilidad.txt");
+         Write(vFile, "J0000000N1", "CASTRO, LUIS", "DPN-Persona Natural", LibConvert.ToStr(vPlanilla.EjercicioDesde) + "-" + LibConvert.ToStr(vPlanilla.EjercicioHasta),
+            vPlanilla.CodigoMoneda, "0001" + "1500.00".PadLeft(18));
+         Step("LibFrmSearch", f => Click(f, "btnChoose"));
+         Step("frmImportarDeContabilidad", f => Click(f, "btnBuscarArchivo"));
+         ChooseFile(vFile);
+         Step("frmImportarDeContabilidad", f => Click(f, "btnImportarDeContabilidad"));
+         Step("Form", f => All(f).OfType<Button>().First(b => b.Text == "Continuar").PerformClick());
+         Menu("Conversión", "Importar de Contabilidad");
+         Assert.Empty(mSteps);
+         Assert.Contains("La importación se realizó con éxito", mMessages);
+         Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DetallePapelesDeTrabajo WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND SaldoContable = 1500").Rows.Count);
+      }
    }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Der;
 using LibCyretra.Base;
@@ -141,7 +142,11 @@ namespace Tests.Compania {
          frmCompaniaActualizacionEspecialInput vForm = new frmCompaniaActualizacionEspecialInput("", eAccionSR.UpdateEspecial);
          vForm.MdiParent = mMain;
          vForm.InitLookAndFeelAndSetValues(null, mMain);
+         // Shown as an MDI child, the screen validates its empty code, and "*" opens the list of every taxpayer: closed unchosen.
+         EventHandler vCloseList = delegate { foreach (Form vList in Application.OpenForms.OfType<LibCyretra.Navigator.LibFrmSearch>().ToList()) vList.Close(); };
+         Application.Idle += vCloseList;
          vForm.Show();
+         Application.Idle -= vCloseList;
          Control vCodigo = vForm.Controls.Find("txtCodigo", true)[0];
          vForm.ActiveControl = vCodigo;
          vCodigo.Text = vNueva.Codigo;

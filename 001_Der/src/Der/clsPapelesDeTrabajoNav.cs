@@ -35,6 +35,8 @@ namespace Der
             // NumeroDeFilasDetallePapelesDeTrabajo, so the array must stay at least that long if
             // the parameter changes.
             recDetallePapelesDeTrabajo.InitializeArray(ref mArrayDetallePapelesDeTrabajo, NumeroDeFilasDetallePapelesDeTrabajo);
+            // A new navigator is a cleared record of the current company, as the papers it inserts need.
+            ClrRecord();
         }
         #endregion Constructors
 

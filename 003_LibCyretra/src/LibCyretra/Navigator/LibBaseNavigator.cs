@@ -64,8 +64,11 @@ namespace LibCyretra.Navigator {
          return InsertRecord(out outErrorMsg);
       }
 
-      /// <summary>Looks the typed value up in the field; true (and the record loaded) when found.</summary>
+      /// <summary>Looks the typed value up in the field; "*" (any row) lets the user pick one from the list. True with the record loaded.</summary>
       public virtual bool ShowListSelect(string valFieldName, string valFieldValue) {
+         if (valFieldValue == "*") {
+            return new LibFrmSearch().InitLookAndFeelForSelect(MessageName(), GetTableName(), this, valFieldName, "");
+         }
          return SearchByFieldString(valFieldName, valFieldValue, true);
       }
 
@@ -368,6 +371,8 @@ namespace LibCyretra.Navigator {
             LibMsg.Error("No se pudo crear la tabla de " + MessageName() + ": " + vEx.Message, MessageName());
             return false;
          }
+         // The default records start from a cleared record: what they don't set keeps ClrRecord's value.
+         ClrRecord();
          InsertDefaultRecords();
          return true;
       }
