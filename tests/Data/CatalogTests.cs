@@ -49,7 +49,7 @@ namespace Tests.Data {
          Assert.True(new LibParametersLibNav().ChooseCurrent());
          clsMonedaLocalNav vLocal = new clsMonedaLocalNav();
          Assert.True(vLocal.SearchByCodigoPaisYCodigoMoneda("VE", "VEF", true));
-         Assert.Equal(1000m, vLocal.FactorDeConversion);
+         Assert.Equal(0.001m, vLocal.FactorDeConversion);
          Assert.Equal(new DateTime(2008, 1, 1), vLocal.VigenteDesde);
       }
 

@@ -287,5 +287,22 @@ namespace Tests.Definitiva {
          Assert.True(2 == vRows.Rows.Count, string.Join("\n", mMessages));
          Assert.Equal("1", Convert.ToString(vRows.Rows[1][0]));
       }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void TheReconversionStoresABolivarReturnInBolivaresFuertes(bool valJuridica) {
+         Inserta(valJuridica).Dispose();
+         LibDb.Db.Execute("UPDATE " + (valJuridica ? "IGDer_DPJ26" : "IGDer_DPN25") + " SET CodigoMoneda = 'VEB' WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania);
+         LibDefGen.ProgramIsInAdvancedWay = true;
+         try {
+            Menu("Aplicar Reconversión Monetaria");
+            Click(Form<LibCyretra.Navigator.LibFrmSearch>(), "btnChoose");
+            Click(valJuridica ? (Form)Form<frmDPJ26Input>() : Form<frmDPN25Input>(), "btnStore");
+         } finally {
+            LibDefGen.ProgramIsInAdvancedWay = false;
+         }
+         Assert.Equal("VEF", valJuridica ? DPJ26().CodigoMoneda : DPN25().CodigoMoneda);
+         // 300,000 old bolivars are 300 bolivares fuertes.
+         Assert.Equal(300m, Fila44(valJuridica));
+      }
    }
 }

@@ -366,7 +366,7 @@ namespace Der
 
         /// <summary>
         /// Amounts are converted only when all of these hold: the amount is nonzero, the form was
-        /// entered to insert a substitute return or the action is DefinirComo, the record's
+        /// entered to insert a substitute return or to apply the currency reconversion, the record's
         /// currency is "VEB", and the combo selects "VEF". Otherwise the value comes back
         /// unchanged, so editing or viewing an existing return never rescales its figures. Zero
         /// skips the conversion call entirely.
@@ -376,7 +376,7 @@ namespace Der
             decimal retMonto = valMonto;
             if(valMonto!=0)
             {
-                if(mEntroPorInsertarSustitutiva || mAction==eAccionSR.DefinirComo)
+                if(mEntroPorInsertarSustitutiva || mAction==eAccionSR.ReconversionMonetaria)
                 {
                     if (insDPJ26.CodigoMoneda == "VEB" && CodigoMonedaSeleccionado() == "VEF")
                     {

@@ -127,13 +127,13 @@ namespace Der {
 
       /// <summary>
       /// Returns the amount unchanged unless all three hold: the amount is non-zero, the form is
-      /// inserting an amended return or copying one, and the stored currency is VEB while the combo
+      /// inserting an amended return or applying the currency reconversion, and the stored currency is VEB while the combo
       /// now selects VEF. Only then is it converted at the bolívar fuerte start date.
       /// </summary>
       private decimal ConvertirMontoBsABsFSiAplica(decimal valMonto) {
          decimal retorno=valMonto;
          if (valMonto!=0) {
-            if (mEntroPorInsertarSustitutiva || mAction==eAccionSR.Copiar) {
+            if (mEntroPorInsertarSustitutiva || mAction==eAccionSR.Secret) {
                if (insDPN25.CodigoMoneda=="VEB" && CodigoMonedaSeleccionado()=="VEF") {
                   retorno=insDPN25.ConvertirBolivarABolivarFuerte(valMonto,clsLibDer.FechaInicioVigenciaBolivarFuerte());
                }
