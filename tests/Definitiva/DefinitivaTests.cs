@@ -178,6 +178,8 @@ namespace Tests.Definitiva {
          Form vInput = Escoge(valJuridica, eAccionSR.Browse, "btnConsultar");
          Assert.Equal(300000m, LibConvert.ToDec(Grid(vInput, "gcuSeccionE")[48, 2].CellValue));
          Assert.Equal(350000m, LibConvert.ToDec(Grid(vInput, "gcuSeccionE")[70, 2].CellValue));
+         // Section C's line 1 is the statement's enrichment.
+         Assert.Equal(350000m, LibConvert.ToDec(Grid(vInput, valJuridica ? "gcuSeccionCNw" : "gcuSeccionC")[3, 6].CellValue));
       }
 
       [Theory, InlineData(true), InlineData(false)]

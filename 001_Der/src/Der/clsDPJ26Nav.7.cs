@@ -62,12 +62,15 @@ namespace Der {
       }
 
       /// <summary>
-      /// Section C from the lines the user keeps: each total as its label gives it, then the rebates, the
+      /// Section C from the statements (line 1 from section E, line 4 from section F) and the lines the user
+      /// keeps: each total as its label gives it, then the rebates, the
       /// business-assets credit and the compensations in the order the calculation methods need.
       /// </summary>
       public void RealizaLosCalculos() {
          LimpiaVariablesQueAplicanParaUnaUOtraTarifa();
          AsignaCodigoMonedaSiAplica();
+         EnriqoPerdidaFiscalTerritorial = CalculaEnriqoPerdidaFiscalTerritorial();
+         EnriqoPerdidaFiscalExtraTerrit = CalculaEnriquecimientoOPerdidaSeccionF();
          EnriqGravablePerdidaFiscal = EnriqGravablePerdidaTerritorial();
          RentaMundialGravableoPerdidaFiscal = Casilla5();
          ImpuestoSegunTarifas = 0;

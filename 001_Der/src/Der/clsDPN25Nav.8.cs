@@ -62,12 +62,15 @@ namespace Der {
       }
 
       /// <summary>
-      /// Section C from the lines the user keeps: each total as its label gives it (lines 4, 6, 11, 20, 21, 26,
+      /// Section C from the statements (line 1 from section E, line 7 from section F) and the lines the user
+      /// keeps: each total as its label gives it (lines 4, 6, 11, 20, 21, 26,
       /// 27, 33-35), the business-assets credit (37-39), the overpayment to offset (41) and the compensations.
       /// </summary>
       public void RealizaLosCalculos() {
          LimpiaVariablesQueAplicanParaUnaUOtraTarifa();
          AsignaCodigoMonedaSiAplica();
+         EnriqoPerdidaFiscalTerritorial = CalculaEnriqoPerdidaFiscalTerritorial();
+         EnriqoPerdidaFiscalExtraTerrit = CalculaEnriquecimientoOPerdidaSeccionF();
          TotalEnriquecimientoNetoOPerdidaFiscal = EnriqoPerdidaFiscalTerritorial + SueldosSalarios - TotalSeccionDesgravamenes;
          EnriqGravablePerdidaFiscal = TotalEnriquecimientoNetoOPerdidaFiscal - TotalPerdidas;
          RentaMundialGravableoPerdidaFiscal = Casilla5();

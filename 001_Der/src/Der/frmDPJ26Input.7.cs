@@ -245,7 +245,7 @@ namespace Der
             RedondeaTodasLasCasillasSiAplica(refGrid);
             // The grid is left editable only for insert, modify and DefinirComo; any other action
             // leaves it read-only.
-            insPlanillaGeneral.EndWrite(refGrid, mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar || mAction == eAccionSR.DefinirComo);
+            insPlanillaGeneral.EndWrite(refGrid, !(mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar || mAction == eAccionSR.DefinirComo));
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace Der
             refGrid[67, 2].CellValue =  insDPJ26.CalculaUtilidadOPerdidaFiscal();
             refGrid[70, 2].CellValue = insDPJ26.CalculaEnriqoPerdidaFiscalTerritorial();
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar || mAction == eAccionSR.DefinirComo);
+            insPlanillaGeneral.EndWrite(refGrid, !(mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar || mAction == eAccionSR.DefinirComo));
         }
 
         /// <summary>
@@ -571,7 +571,7 @@ namespace Der
             refGrid[5, 2].CellValue = insDPJ26.CalculaUtilidadOPerdidaSeccionF();
             refGrid[8, 2].CellValue = insDPJ26.CalculaEnriquecimientoOPerdidaSeccionF();
             RedondeaTodasLasCasillasSiAplica(refGrid);
-            insPlanillaGeneral.EndWrite(refGrid, mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar || mAction == eAccionSR.DefinirComo);
+            insPlanillaGeneral.EndWrite(refGrid, !(mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar || mAction == eAccionSR.DefinirComo));
         }
 
         /// <summary>

@@ -811,6 +811,36 @@ namespace Der
             this.btnConexion.Click += new System.EventHandler(this.btnConexion_Click_1);
             this.chkUsaPapelesDeTrabajo.Click += new System.EventHandler(this.chkUsaPapelesDeTrabajo_Click);
             this.btnPapelesDeTrabajo.Click += new System.EventHandler(this.btnPapelesDeTrabajo_Click);
+            this.btnImpuesto.Click += new System.EventHandler(this.btnImpuesto_Click);
+            this.chkCompensarPerdidas.Click += new System.EventHandler(this.chkCompensarPerdidas_Click);
+            this.chkEsDeclSustitutiva.Click += new System.EventHandler(this.chkEsDeclSustitutiva_Click);
+            this.chkProrrogaParaDeclarar.Click += new System.EventHandler(this.chkProrrogaParaDeclarar_Click);
+            this.chkOptaDesgravamen.Click += new System.EventHandler(this.chkOptaDesgravamen_Click);
+            this.cmbMonedasVenezolanas.SelectedValueChanged += new System.EventHandler(this.cmbMonedasVenezolanas_SelectedValueChanged);
+            this.cmbMonedasVenezolanas.Validating += new System.ComponentModel.CancelEventHandler(this.cmbMonedasVenezolanas_Validating);
+            this.dtpEjercicioDesde.Validating += new System.ComponentModel.CancelEventHandler(this.dtpEjercicioDesde_Validating);
+            this.dtpEjercicioHasta.Validating += new System.ComponentModel.CancelEventHandler(this.dtpEjercicioHasta_Validating);
+            this.gcuSeccionE.CurrentCellStartEditing += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellStartEditingSeccionE);
+            this.gcuSeccionE.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChangesForSeccionE);
+            this.gcuSeccionC.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionC.KeyDown += new KeyEventHandler(this.gcuSeccionC_KeyDown);
+            this.gcuSeccionD.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionD.KeyDown += new KeyEventHandler(this.gcuSeccionD_KeyDown);
+            this.gcuSeccionE.KeyDown += new KeyEventHandler(this.gcuSeccionE_KeyDown);
+            this.gcuSeccionF.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionF.KeyDown += new KeyEventHandler(this.gcuSeccionF_KeyDown);
+            this.gcuSeccionG.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionG.KeyDown += new KeyEventHandler(this.gcuSeccionG_KeyDown);
+            this.gcuSeccionH.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionH.KeyDown += new KeyEventHandler(this.gcuSeccionH_KeyDown);
+            this.gcuSeccionI.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionI.KeyDown += new KeyEventHandler(this.gcuSeccionI_KeyDown);
+            this.gcuSeccionJ.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionJ.KeyDown += new KeyEventHandler(this.gcuSeccionJ_KeyDown);
+            this.gcuSeccionK.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionK.KeyDown += new KeyEventHandler(this.gcuSeccionK_KeyDown);
+            this.gcuSeccionL.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionL.KeyDown += new KeyEventHandler(this.gcuSeccionL_KeyDown);
             // 
             // cmbMonedasVenezolanas
             // 

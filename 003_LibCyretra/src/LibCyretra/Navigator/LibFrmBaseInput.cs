@@ -194,9 +194,9 @@ namespace LibCyretra.Navigator {
          Close();
       }
 
-      /// <summary>Enter moves to the next field, F6 stores (after the field being left is validated), Escape exits.</summary>
+      /// <summary>Enter moves to the next field (in a grid, to the next cell), F6 stores (after the field being left is validated), Escape exits.</summary>
       protected virtual void CheckForSpecialKeys(object sender, KeyEventArgs e) {
-         if (LibBaseApi.EnterLikeTab(this, sender, e.KeyCode)) {
+         if (!(sender is Syncfusion.Windows.Forms.Grid.GridControlBase) && LibBaseApi.EnterLikeTab(this, sender, e.KeyCode)) {
             e.Handled = true;
             return;
          }
