@@ -35,12 +35,13 @@ namespace LibCyretra.Base {
          Add(valFieldName, valTitle, valWidth, 0, null);
       }
 
-      public void AddDecimal(string valFieldName, string valTitle, int valWidth, int valDecimals) {
-         Add(valFieldName, valTitle, valWidth, valDecimals, null);
+      /// <summary>An amount, shown with two decimals; the callers give valLength the same size as valWidth.</summary>
+      public void AddDecimal(string valFieldName, string valTitle, int valWidth, int valLength) {
+         Add(valFieldName, valTitle, valWidth, 2, null);
       }
 
-      public void AddDecimal(string valFieldName, string valTitle, int valWidth, int valDecimals, byte valAlignment) {
-         Add(valFieldName, valTitle, valWidth, valDecimals, null);
+      public void AddDecimal(string valFieldName, string valTitle, int valWidth, int valLength, byte valAlignment) {
+         Add(valFieldName, valTitle, valWidth, 2, null);
       }
 
       /// <summary>Stored values are shown as the enum's texts.</summary>
