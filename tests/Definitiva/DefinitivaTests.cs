@@ -186,7 +186,13 @@ namespace Tests.Definitiva {
       public void AModifiedReturnStoresItsNewStatement(bool valJuridica) {
          Inserta(valJuridica).Dispose();
          Form vInput = Escoge(valJuridica, eAccionSR.Update, "btnChoose");
-         Grid(vInput, "gcuSeccionE")[46, 2].CellValue = 100000m;
+         // Typed as the user types it: the line's total follows before the return is stored.
+         GridControl vE = Grid(vInput, "gcuSeccionE");
+         vE.CurrentCell.MoveTo(46, 2);
+         vE.CurrentCell.BeginEdit();
+         vE.Controls.OfType<TextBox>().Single().Text = "100000";
+         vE.CurrentCell.MoveTo(47, 2);
+         Assert.Equal(200000m, LibConvert.ToDec(vE[48, 2].CellValue));
          Click(vInput, "btnStore");
          // 300,000 less 100,000 of other expenses.
          Assert.Equal(200000m, Fila44(valJuridica));
