@@ -58,7 +58,7 @@ namespace Tests.Definitiva {
          Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
       }
 
-      /// <summary>A taxpayer closing on 31 December whose tax is a flat 20 % (tariff 3).</summary>
+      /// <summary>A taxpayer closing on 31 December: a legal person taxed a flat 20 % (tariff 3), a natural person on tariff 1.</summary>
       private static clsCompaniaNav Compania(string valNombre, string valRif, eTipoDePersonaFiscal valTipo) {
          clsCompaniaNav vNav = new clsCompaniaNav();
          vNav.ClrRecord();
@@ -66,7 +66,7 @@ namespace Tests.Definitiva {
          vNav.Nombre = valNombre + " " + vNav.Codigo;
          vNav.NumeroDeRIF = valRif.Substring(0, 1) + vNav.Codigo.PadLeft(9, '0');
          vNav.TipoDePersona = valTipo;
-         vNav.TipoDeTarifa = eTipoDeTarifa.TarifaN3;
+         vNav.TipoDeTarifa = valTipo == eTipoDePersonaFiscal.PersonaNatural ? eTipoDeTarifa.TarifaN1 : eTipoDeTarifa.TarifaN3;
          vNav.PorcentajeTarifa3 = 20;
          vNav.ResidenteSN = true;
          string vMessage;
@@ -152,6 +152,10 @@ namespace Tests.Definitiva {
             Assert.Equal(1000000m, vNav.CalculaTotalIngresosNetosFila11());
             Assert.Equal(300000m, vNav.CalculaUtilidadOPerdidaDelEjercicioContableFila44());
             Assert.Equal(350000m, vNav.CalculaEnriqoPerdidaFiscalTerritorial());
+            // Line 8, the world income the tariff applies to: line 6 (line 4 less losses) plus line 7.
+            Assert.Equal(350000m, vNav.RentaMundialGravableoPerdidaFiscal);
+            // Tariff 1 at 65 per tax unit: 350,000 x 29 % less 575 units.
+            Assert.Equal(64125m, vNav.ImpuestoSegunTarifas);
          }
       }
 

@@ -39,13 +39,14 @@ namespace Der {
             }
         }
         /// <summary>
-        /// Tariff N1 (non-agricultural) takes the territorial field. Every other tariff reads row
+        /// Tariff N1 (non-agricultural) takes the territorial total (line 4: enrichment plus salaries less
+        /// allowances). Every other tariff reads row
         /// 66 of the demonstrative statement, so that array must hold at least 67 rows.
         /// </summary>
         decimal EnriqNetoOPerdidaFiscal() {
             decimal mMonto = 0;
             if (clsCompaniaActual.TipoDeTarifa == eTipoDeTarifa.TarifaN1) {
-                mMonto = EnriqoPerdidaFiscalTerritorial;
+                mMonto = TotalEnriquecimientoNetoOPerdidaFiscal;
             } else {
                 mMonto = ArrayDPNEstadoDemostrativo[66].DatosContables;
             }

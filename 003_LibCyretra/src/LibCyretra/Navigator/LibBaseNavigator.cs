@@ -397,8 +397,10 @@ namespace LibCyretra.Navigator {
          }
       }
 
+      /// <summary>ExecuteProcessBeforeInsert runs first: it gives the record its key (the next free number), which ValidateAll then finds set.</summary>
       public bool InsertRecord(out string outErrorMessage) {
-         if (!ValidateAll(eAccionSR.Insertar, out outErrorMessage) || !CanBeInserted() || !ExecuteProcessBeforeInsert()) {
+         outErrorMessage = "";
+         if (!ExecuteProcessBeforeInsert() || !ValidateAll(eAccionSR.Insertar, out outErrorMessage) || !CanBeInserted()) {
             return false;
          }
          if (mDataSet == null || mDataSet.Tables.Count == 0) {
