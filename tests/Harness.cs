@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace Tests
 {
@@ -19,6 +22,24 @@ namespace Tests
         }
 
         public static void Init() { }
+
+        /// <summary>A window's text and those of all its controls, for a failing test's message.</summary>
+        public static string Texts(Control refControl)
+        {
+            string vText = refControl.Text;
+            foreach (Control vChild in refControl.Controls) vText += " | " + Texts(vChild);
+            return vText;
+        }
+
+        /// <summary>Closes the error windows open now and keeps their texts in refErrors (the tests' error watch).</summary>
+        public static void CloseErrorWindows(List<string> refErrors)
+        {
+            foreach (Form vForm in Application.OpenForms.OfType<LibCyretra.Protection.LibFrmError>().ToList())
+            {
+                refErrors.Add(Texts(vForm));
+                vForm.Close();
+            }
+        }
 
         public static string NewFolder(string name)
         {

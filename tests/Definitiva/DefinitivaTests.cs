@@ -24,12 +24,7 @@ namespace Tests.Definitiva {
 
       public DefinitivaTests() {
          LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(t + ": " + m); return b != MessageBoxButtons.YesNo ? DialogResult.OK : m.Contains("imprimir") ? DialogResult.No : DialogResult.Yes; };
-         mErrorWatch.Tick += delegate {
-            foreach (LibCyretra.Protection.LibFrmError vForm in Application.OpenForms.OfType<LibCyretra.Protection.LibFrmError>().ToList()) {
-               mErrors.Add(Texts(vForm));
-               vForm.Close();
-            }
-         };
+         mErrorWatch.Tick += delegate { Harness.CloseErrorWindows(mErrors); };
          mErrorWatch.Start();
          LibApp.AssignCyretraCultureToTheCurrentThread();
          LibCurrentUser.UserName = "JEFE";
@@ -72,12 +67,6 @@ namespace Tests.Definitiva {
          string vMessage;
          Assert.True(vNav.InsertRecord(out vMessage), vMessage);
          return vNav;
-      }
-
-      private static string Texts(Control refControl) {
-         string vText = refControl.Text;
-         foreach (Control vChild in refControl.Controls) vText += " | " + Texts(vChild);
-         return vText;
       }
 
       /// <summary>Clicks the Definitiva menu's entry valCaption on a Principal bar built as the program builds it.</summary>
@@ -241,7 +230,7 @@ namespace Tests.Definitiva {
          vPapeles.Tick += delegate {
             frmPapelesDeTrabajoInput vForm = Application.OpenForms.OfType<frmPapelesDeTrabajoInput>().FirstOrDefault();
             if (vForm == null) return;
-            if (vForm.Tag != null) { mErrors.Add("papeles: " + Texts(vForm) + string.Join("\n", mMessages)); vForm.DialogResult = DialogResult.Cancel; vPapeles.Stop(); return; }
+            if (vForm.Tag != null) { mErrors.Add("papeles: " + Harness.Texts(vForm) + string.Join("\n", mMessages)); vForm.DialogResult = DialogResult.Cancel; vPapeles.Stop(); return; }
             vForm.Tag = 1;
             GridControl vDetalle = Grid(vForm, "gcuDetalle");
             vDetalle[1, 1].CellValue = "Ventas de contado";

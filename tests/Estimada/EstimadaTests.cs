@@ -45,12 +45,7 @@ namespace Tests.Estimada {
          new clsMain().CargaValoresGlobales();
          clsLibDer.CargarEnMemoriaMonedaLocal();
          LibObRepPlanilla.TestDevice = mPrinted.Add;
-         mErrorWatch.Tick += delegate {
-            foreach (Form vForm in OpenForms<LibCyretra.Protection.LibFrmError>()) {
-               mErrors.Add(Texts(vForm));
-               vForm.Close();
-            }
-         };
+         mErrorWatch.Tick += delegate { Harness.CloseErrorWindows(mErrors); };
          mErrorWatch.Start();
       }
 
@@ -79,12 +74,6 @@ namespace Tests.Estimada {
       private static void Escoge(string valRif) {
          string vCodigo = Convert.ToString(Db.OpenResulsetAsTable("SELECT Codigo FROM " + new clsCompaniaNav().GetTableName() + " WHERE NumeroDeRIF = '" + valRif + "'").Rows[0][0]);
          Assert.True(new clsCompaniaNav().EscogeLaCompaniaDeCodigo(vCodigo));
-      }
-
-      private static string Texts(Control refControl) {
-         string vText = refControl.Text;
-         foreach (Control vChild in refControl.Controls) vText += " | " + Texts(vChild);
-         return vText;
       }
 
       private static List<T> OpenForms<T>() where T : Form {

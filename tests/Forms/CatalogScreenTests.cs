@@ -31,19 +31,8 @@ namespace Tests.Forms {
          new clsMonedaLocalNav().CreateTable(false);
          LibMsg.TestAnswer = (m, t, b) => { mMessages.Add(m); return b == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK; };
          // An error window (LibError) would wait for a user: its text is kept and the test fails with it.
-         mErrorWatch.Tick += delegate {
-            foreach (Form vForm in OpenForms<LibCyretra.Protection.LibFrmError>()) {
-               mErrors.Add(Texts(vForm));
-               vForm.Close();
-            }
-         };
+         mErrorWatch.Tick += delegate { Harness.CloseErrorWindows(mErrors); };
          mErrorWatch.Start();
-      }
-
-      private static string Texts(Control refControl) {
-         string vText = refControl.Text;
-         foreach (Control vChild in refControl.Controls) vText += " | " + Texts(vChild);
-         return vText;
       }
 
       public void Dispose() {

@@ -41,19 +41,8 @@ namespace Tests.Returns {
          LibCurrentUser.UserName = "TEST";
          clsCompaniaActual.ConsecutivoCompania = 7;
          LibWorkPaths.PrintingFormatDir = Path.Combine(Harness.BinDir, "..", "Formatos de Impresion") + Path.DirectorySeparatorChar;
-         mErrorWatch.Tick += delegate {
-            foreach (Form vForm in Application.OpenForms.OfType<LibCyretra.Protection.LibFrmError>().ToList()) {
-               mErrors.Add(Texts(vForm));
-               vForm.Close();
-            }
-         };
+         mErrorWatch.Tick += delegate { Harness.CloseErrorWindows(mErrors); };
          mErrorWatch.Start();
-      }
-
-      private static string Texts(Control refControl) {
-         string vText = refControl.Text;
-         foreach (Control vChild in refControl.Controls) vText += " | " + Texts(vChild);
-         return vText;
       }
 
       public void Dispose() {
