@@ -92,6 +92,14 @@ namespace Tests.Estimada {
          Find<Button>(refForm, valButton).PerformClick();
       }
 
+      /// <summary>Enters valValue in the field as the user does: the field gets the focus, takes the value, and leaving it validates it.</summary>
+      private static void Type(Form refForm, string valName, object valValue) {
+         Control vField = Find<Control>(refForm, valName);
+         refForm.ActiveControl = vField;
+         if (vField is DateTimePicker) ((DateTimePicker)vField).Value = (DateTime)valValue; else vField.Text = (string)valValue;
+         refForm.SelectNextControl(vField, true, true, true, true);
+      }
+
       /// <summary>Runs the menu action; for one that lists, chooses the last row of the search window and closes it. Returns the window opened.</summary>
       private static T Menu<T>(Action<string> valExecute, string valCaption) where T : Form {
          List<Form> vBefore = OpenForms<Form>();
@@ -167,17 +175,23 @@ namespace Tests.Estimada {
       }
 
       /// <summary>
-      /// An estimated return through the Estimada menu: inserted with an estimated net income of 250,000 typed by hand,
-      /// consulted, modified to 100,000, printed, its instalments printed on Forma 02, and voided. valTotal is the column
-      /// the instalments add up to; returns the tax of the inserted return.
+      /// An estimated return through the Estimada menu: inserted for 2009 (within the demo's dates) with an estimated net
+      /// income of 250,000 typed by hand after choosing Cálculo Manual, consulted, modified to 100,000, printed, its
+      /// instalments printed on Forma 02, and voided. valTotal is the column the instalments add up to; returns the tax of
+      /// the inserted return.
       /// </summary>
       private decimal Estimada<TInput, TPrint>(string valRif, string valTotal) where TInput : Form where TPrint : Form {
          Escoge(valRif);
          string vTable = typeof(TInput) == typeof(frmEpj28Input) ? new clsEpj28Nav().GetTableName() : new clsEpn29Nav().GetTableName();
          mAnswer = DialogResult.No;
          Form vInput = Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Insertar);
-         Find<CheckBox>(vInput, "chkCalculoManualEnriqEstim").Checked = true;
-         Set(vInput, "txtEnriquecNetoEstimado", "250000");
+         Type(vInput, "dtpEjercicioDesde", new DateTime(2009, 1, 1));
+         Type(vInput, "dtpEjercicioHasta", new DateTime(2009, 12, 31));
+         TabPage vSeccionD = Find<TabPage>(vInput, "tbpSeccionD");
+         ((TabControl)vSeccionD.Parent).SelectedTab = vSeccionD;
+         Click(vInput, "btnCalculoManualEnriqEstim");
+         Assert.False(Find<TextBox>(vInput, "txtEnriquecNetoEstimado").ReadOnly);
+         Type(vInput, "txtEnriquecNetoEstimado", "250000");
          Click(vInput, "btnStore");
          Assert.True(1 == Count(vTable), string.Join("\n", mMessages));
          decimal vImpuesto = Valor(vTable, valTotal);
@@ -212,14 +226,14 @@ namespace Tests.Estimada {
 
       [Fact]
       public void ALegalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
-         // Tariff 2 on 250,000: 52,500, of which 75 % is estimated, in six instalments.
-         Assert.Equal(39375m, Estimada<frmEpj28Input, frmEPJ28Imprimir>("J000000011", "ImpuestoAPagarLuegoCompensacionC31"));
+         // Tariff 2 on 250,000 at 55 per tax unit (2009): 34 % less 500 units, 57,500, of which 75 % is estimated, in six instalments.
+         Assert.Equal(43125m, Estimada<frmEpj28Input, frmEPJ28Imprimir>("J000000011", "ImpuestoAPagarLuegoCompensacionC31"));
       }
 
       [Fact]
       public void ANaturalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
-         // The tariff on 250,000 (52,500) less the personal rebate of 10 tax units of 65 (650); 75 % of 51,850 is estimated.
-         Assert.Equal(38888m, Estimada<frmEPN29Input, frmEPN29Imprimir>("V000000022", "ImpuestoPorPagar"));
+         // The tariff on 250,000 (57,500) less the personal rebate of 10 tax units of 55 (550); 75 % of 56,950 is estimated.
+         Assert.Equal(42713m, Estimada<frmEPN29Input, frmEPN29Imprimir>("V000000022", "ImpuestoPorPagar"));
       }
 
       /// <summary>Issue 6: the system parameters report (its layout, data and fields) holds the stored parameters record.</summary>

@@ -1075,6 +1075,33 @@ namespace Der
 			this.lneDatosContribuyente.TabIndex = 97;
 			this.lneDatosContribuyente.Text = "lneDatosContribuyente";
 			// 
+			// Events of the form's own handlers
+			// 
+			this.btnBuscarEnriqNetoAnterior.Click += new System.EventHandler(this.btnBuscarEnriqNetoAnterior_Click);
+			this.btnCalculoManualEnriqEstim.Click += new System.EventHandler(this.btnCalculoManualEnriqEstim_Click);
+			this.btnCalculoManualPerInvMinas.Click += new System.EventHandler(this.btnCalculoManualPerInvMinas_Click);
+			this.btnCalculoManualPerInv.Click += new System.EventHandler(this.btnCalculoManualPerInv_Click);
+			this.btnCambiarTipoDeTraslado.Click += new System.EventHandler(this.btnCambiarTipoDeTraslado_Click);
+			this.btnMostrarImpuesto.Click += new System.EventHandler(this.btnMostrarImpuesto_Click);
+			this.btnRecalcularPorciones.Click += new System.EventHandler(this.btnRecalcularPorciones_Click);
+			this.chkEsDeclModificativa.Click += new System.EventHandler(this.chkEsDeclModificativa_Click);
+			this.chkOptaDesgravamen.Click += new System.EventHandler(this.chkOptaDesgravamen_Click);
+			this.chkProrrogaParaDeclarar.Click += new System.EventHandler(this.chkProrrogaParaDeclarar_Click);
+			this.dtpEjercicioDesde.Validating += new System.ComponentModel.CancelEventHandler(this.dtpEjercicioDesde_Validating);
+			this.dtpEjercicioHasta.Validating += new System.ComponentModel.CancelEventHandler(this.dtpEjercicioHasta_Validating);
+			this.txtEnriquecGlobalNeto.Validating += new System.ComponentModel.CancelEventHandler(this.txtEnriquecGlobalNeto_Validating);
+			this.txtEnriquecGlobalNetoAjustado.Validating += new System.ComponentModel.CancelEventHandler(this.txtEnriquecGlobalNetoAjustado_Validating);
+			this.txtEnriquecNetoEstimado.Validating += new System.ComponentModel.CancelEventHandler(this.txtEnriquecNetoEstimado_Validating);
+			this.txtPorciones.Validating += new System.ComponentModel.CancelEventHandler(this.txtPorciones_Validating);
+			this.gcuSeccionC.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionC_KeyDown);
+			this.gcuSeccionE.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionE_KeyDown);
+			this.gcuSeccionF.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionF_KeyDown);
+			this.gcuSeccionG.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionG_KeyDown);
+			this.gcuSeccionH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionH_KeyDown);
+			this.gcuSeccionI.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionI_KeyDown);
+			this.txtMontoUnidadTributaria.Leave += new System.EventHandler(this.txtMontoUnidadTributaria_Leave);
+			this.txtPorciones.Enter += new System.EventHandler(this.txtPorciones_Enter);
+			// 
 			// frmEPN29Input
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
