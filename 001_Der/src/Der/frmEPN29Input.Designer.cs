@@ -1093,11 +1093,17 @@ namespace Der
 			this.txtEnriquecGlobalNetoAjustado.Validating += new System.ComponentModel.CancelEventHandler(this.txtEnriquecGlobalNetoAjustado_Validating);
 			this.txtEnriquecNetoEstimado.Validating += new System.ComponentModel.CancelEventHandler(this.txtEnriquecNetoEstimado_Validating);
 			this.txtPorciones.Validating += new System.ComponentModel.CancelEventHandler(this.txtPorciones_Validating);
+			this.gcuSeccionC.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
 			this.gcuSeccionC.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionC_KeyDown);
+			this.gcuSeccionE.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
 			this.gcuSeccionE.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionE_KeyDown);
+			this.gcuSeccionF.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
 			this.gcuSeccionF.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionF_KeyDown);
+			this.gcuSeccionG.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
 			this.gcuSeccionG.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionG_KeyDown);
+			this.gcuSeccionH.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
 			this.gcuSeccionH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionH_KeyDown);
+			this.gcuSeccionI.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
 			this.gcuSeccionI.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionI_KeyDown);
 			this.txtMontoUnidadTributaria.Leave += new System.EventHandler(this.txtMontoUnidadTributaria_Leave);
 			this.txtPorciones.Enter += new System.EventHandler(this.txtPorciones_Enter);
