@@ -162,6 +162,7 @@ namespace Der
             this.dtpFecha.Name = "dtpFecha";
             this.dtpFecha.Size = new System.Drawing.Size(112, 20);
             this.dtpFecha.TabIndex = 0;
+            this.dtpFecha.Validating += new System.ComponentModel.CancelEventHandler(this.dtpFecha_Validating);
             // 
             // cmbModeloDeForma02
             // 
@@ -268,6 +269,7 @@ namespace Der
             this.cmbTipoDePago.Name = "cmbTipoDePago";
             this.cmbTipoDePago.Size = new System.Drawing.Size(184, 21);
             this.cmbTipoDePago.TabIndex = 1;
+            this.cmbTipoDePago.Validating += new System.ComponentModel.CancelEventHandler(this.cmbTipoDePago_Validating);
             // 
             // dtpFechaDeclaracion
             // 
@@ -569,6 +571,7 @@ namespace Der
             this.txtCiudadLugar.Name = "txtCiudadLugar";
             this.txtCiudadLugar.Size = new System.Drawing.Size(144, 20);
             this.txtCiudadLugar.TabIndex = 6;
+            this.txtCiudadLugar.Validating += new System.ComponentModel.CancelEventHandler(this.txtCiudadLugar_Validating);
             // 
             // txtMontoEnCertificados
             // 

@@ -289,6 +289,7 @@ namespace Der {
             this.txtPorcionHasta.TabIndex = 0x1;
             this.txtPorcionHasta.Text = "0";
             this.txtPorcionHasta.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtPorcionHasta.Validating += new System.ComponentModel.CancelEventHandler(this.txtPorcionHasta_Validating);
             // 
             // lblPorcionHasta
             // 
@@ -310,6 +311,7 @@ namespace Der {
             this.txtPorcionDesde.TabIndex = 0x0;
             this.txtPorcionDesde.Text = "0";
             this.txtPorcionDesde.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtPorcionDesde.Validating += new System.ComponentModel.CancelEventHandler(this.txtPorcionDesde_Validating);
             // 
             // lblPorcionDesde
             // 
