@@ -143,6 +143,18 @@ namespace Tests.Forms {
          Assert.Equal(1, Count("IGDer_Tarifa1", vWhere + " AND Sustraendo = 140"));
       }
       [Fact]
+      public void ALawRefusesARateOf150Percent() {
+         new clsLeyNav().CreateTable(false);
+         clsLeyMenu.Execute(LibEAccionSR.ToString(eAccionSR.Insert));
+         IGGridDataBound vTarifa2 = Find<IGGridDataBound>(OpenForms<frmLeyInput>()[0], "gdbTarifa2");
+         vTarifa2.CurrentCell.MoveTo(1, 3);
+         vTarifa2.CurrentCell.BeginEdit();
+         vTarifa2.CurrentCell.Renderer.ControlText = "150";
+         vTarifa2.CurrentCell.MoveTo(1, 4);
+         Assert.Contains("El porcentaje no puede ser mayor que 100", LastMessage);
+         Assert.Null(vTarifa2[1, 3].CellValue);
+      }
+      [Fact]
       public void ATaxUnitPublishedAfterTheTaxCodeStarts183DaysLaterAndItsGazetteDateGoesOnce() {
          new clsValorUTNav().CreateTable(false);
          clsValorUTMenu.Execute(LibEAccionSR.ToString(eAccionSR.Insert));

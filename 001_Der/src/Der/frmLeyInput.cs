@@ -307,6 +307,7 @@ namespace Der
             this.dtpFechaDeInicioDeVigencia.Name = "dtpFechaDeInicioDeVigencia";
             this.dtpFechaDeInicioDeVigencia.Size = new System.Drawing.Size(96, 20);
             this.dtpFechaDeInicioDeVigencia.TabIndex = 1;
+            this.dtpFechaDeInicioDeVigencia.Validating += new System.ComponentModel.CancelEventHandler(this.dtpFechaDeInicioDeVigencia_Validating);
             // 
             // lblNoGaceta
             // 
@@ -332,7 +333,7 @@ namespace Der
             // 
             this.lblFechaDeLaGaceta.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblFechaDeLaGaceta.ForeColor = System.Drawing.Color.Navy;
-            this.lblFechaDeLaGaceta.Location = new System.Drawing.Point(24, 8);
+            this.lblFechaDeLaGaceta.Location = new System.Drawing.Point(344, 34);
             this.lblFechaDeLaGaceta.Name = "lblFechaDeLaGaceta";
             this.lblFechaDeLaGaceta.Size = new System.Drawing.Size(112, 16);
             this.lblFechaDeLaGaceta.TabIndex = 4;
@@ -365,6 +366,7 @@ namespace Der
             this.cmbTipoDeGaceta.Name = "cmbTipoDeGaceta";
             this.cmbTipoDeGaceta.Size = new System.Drawing.Size(96, 21);
             this.cmbTipoDeGaceta.TabIndex = 7;
+            this.cmbTipoDeGaceta.Leave += new System.EventHandler(this.cmbTipoDeGaceta_Leave);
             // 
             // lblComentarios
             // 
@@ -524,6 +526,7 @@ namespace Der
             this.txtT3PorcImpuestoLiquidableEst.Size = new System.Drawing.Size(64, 20);
             this.txtT3PorcImpuestoLiquidableEst.TabIndex = 12;
             this.txtT3PorcImpuestoLiquidableEst.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT3PorcImpuestoLiquidableEst.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT2PorcImpuestoLiquidableEst
             // 
@@ -534,6 +537,7 @@ namespace Der
             this.txtT2PorcImpuestoLiquidableEst.Size = new System.Drawing.Size(64, 20);
             this.txtT2PorcImpuestoLiquidableEst.TabIndex = 11;
             this.txtT2PorcImpuestoLiquidableEst.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT2PorcImpuestoLiquidableEst.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT3PorcRentaGravableEstimada
             // 
@@ -544,6 +548,7 @@ namespace Der
             this.txtT3PorcRentaGravableEstimada.Size = new System.Drawing.Size(64, 20);
             this.txtT3PorcRentaGravableEstimada.TabIndex = 9;
             this.txtT3PorcRentaGravableEstimada.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT3PorcRentaGravableEstimada.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT2PorcRentaGravableEstimada
             // 
@@ -554,6 +559,7 @@ namespace Der
             this.txtT2PorcRentaGravableEstimada.Size = new System.Drawing.Size(64, 20);
             this.txtT2PorcRentaGravableEstimada.TabIndex = 8;
             this.txtT2PorcRentaGravableEstimada.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT2PorcRentaGravableEstimada.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // lblTipoDeLimiteEstimada
             // 
@@ -618,6 +624,7 @@ namespace Der
             this.txtT2RebajaInversionEstArt57Natural.Size = new System.Drawing.Size(64, 20);
             this.txtT2RebajaInversionEstArt57Natural.TabIndex = 89;
             this.txtT2RebajaInversionEstArt57Natural.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT2RebajaInversionEstArt57Natural.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // label1
             // 
@@ -637,6 +644,7 @@ namespace Der
             this.txtPorcentajeNoResidente.Size = new System.Drawing.Size(64, 20);
             this.txtPorcentajeNoResidente.TabIndex = 87;
             this.txtPorcentajeNoResidente.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtPorcentajeNoResidente.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtNoUTRebajaActAgricola
             // 
@@ -775,6 +783,9 @@ namespace Der
             this.gdbTarifa2.TabIndex = 11;
             this.gdbTarifa2.Text = "gdbTarifa2";
             this.gdbTarifa2.UseListChangedEvent = true;
+            this.gdbTarifa2.CurrentCellValidating += new System.ComponentModel.CancelEventHandler(this.gdbTarifa2_CurrentCellValidating);
+            this.gdbTarifa2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gdbTarifa2_KeyDown);
+            this.gdbTarifa2.RowSaved += new Syncfusion.Windows.Forms.Grid.GridRowEventHandler(this.gdbTarifa2_RowSaved);
             // 
             // tbpTarifa1
             // 
@@ -799,6 +810,9 @@ namespace Der
             this.gdbTarifa1.TabIndex = 11;
             this.gdbTarifa1.Text = "igGridDataBound1";
             this.gdbTarifa1.UseListChangedEvent = true;
+            this.gdbTarifa1.CurrentCellValidating += new System.ComponentModel.CancelEventHandler(this.gdbTarifa1_CurrentCellValidating);
+            this.gdbTarifa1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gdbTarifa1_KeyDown);
+            this.gdbTarifa1.RowSaved += new Syncfusion.Windows.Forms.Grid.GridRowEventHandler(this.gdbTarifa1_RowSaved);
             // 
             // tbpPersonaJuridicas
             // 
@@ -842,6 +856,7 @@ namespace Der
             this.txtT3RebajaAdicionalEstArt56.Size = new System.Drawing.Size(64, 20);
             this.txtT3RebajaAdicionalEstArt56.TabIndex = 82;
             this.txtT3RebajaAdicionalEstArt56.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT3RebajaAdicionalEstArt56.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT2RebajaAdicionalEstArt56
             // 
@@ -852,6 +867,7 @@ namespace Der
             this.txtT2RebajaAdicionalEstArt56.Size = new System.Drawing.Size(64, 20);
             this.txtT2RebajaAdicionalEstArt56.TabIndex = 81;
             this.txtT2RebajaAdicionalEstArt56.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT2RebajaAdicionalEstArt56.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // lblTarifa3c
             // 
@@ -917,6 +933,7 @@ namespace Der
             this.txtT3RebajaInversionEstArt58.Size = new System.Drawing.Size(64, 20);
             this.txtT3RebajaInversionEstArt58.TabIndex = 98;
             this.txtT3RebajaInversionEstArt58.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT3RebajaInversionEstArt58.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT2RebajaInversionEstArt58
             // 
@@ -927,6 +944,7 @@ namespace Der
             this.txtT2RebajaInversionEstArt58.Size = new System.Drawing.Size(64, 20);
             this.txtT2RebajaInversionEstArt58.TabIndex = 97;
             this.txtT2RebajaInversionEstArt58.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT2RebajaInversionEstArt58.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT3RebajaInversionEstArt57
             // 
@@ -937,6 +955,7 @@ namespace Der
             this.txtT3RebajaInversionEstArt57.Size = new System.Drawing.Size(64, 20);
             this.txtT3RebajaInversionEstArt57.TabIndex = 85;
             this.txtT3RebajaInversionEstArt57.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT3RebajaInversionEstArt57.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT2RebajaInversionEstArt57
             // 
@@ -947,6 +966,7 @@ namespace Der
             this.txtT2RebajaInversionEstArt57.Size = new System.Drawing.Size(64, 20);
             this.txtT2RebajaInversionEstArt57.TabIndex = 84;
             this.txtT2RebajaInversionEstArt57.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT2RebajaInversionEstArt57.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT3RebajaMAmbienteEstArt57
             // 
@@ -957,6 +977,7 @@ namespace Der
             this.txtT3RebajaMAmbienteEstArt57.Size = new System.Drawing.Size(64, 20);
             this.txtT3RebajaMAmbienteEstArt57.TabIndex = 96;
             this.txtT3RebajaMAmbienteEstArt57.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT3RebajaMAmbienteEstArt57.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT2RebajaMAmbienteEstArt57
             // 
@@ -967,6 +988,7 @@ namespace Der
             this.txtT2RebajaMAmbienteEstArt57.Size = new System.Drawing.Size(64, 20);
             this.txtT2RebajaMAmbienteEstArt57.TabIndex = 95;
             this.txtT2RebajaMAmbienteEstArt57.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT2RebajaMAmbienteEstArt57.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT3RebajaAgricolasEstArt57
             // 
@@ -977,6 +999,7 @@ namespace Der
             this.txtT3RebajaAgricolasEstArt57.Size = new System.Drawing.Size(64, 20);
             this.txtT3RebajaAgricolasEstArt57.TabIndex = 93;
             this.txtT3RebajaAgricolasEstArt57.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT3RebajaAgricolasEstArt57.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT2RebajaAgricolasEstArt57
             // 
@@ -987,6 +1010,7 @@ namespace Der
             this.txtT2RebajaAgricolasEstArt57.Size = new System.Drawing.Size(64, 20);
             this.txtT2RebajaAgricolasEstArt57.TabIndex = 92;
             this.txtT2RebajaAgricolasEstArt57.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT2RebajaAgricolasEstArt57.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT3RebajaServiciosEstArt57
             // 
@@ -997,6 +1021,7 @@ namespace Der
             this.txtT3RebajaServiciosEstArt57.Size = new System.Drawing.Size(64, 20);
             this.txtT3RebajaServiciosEstArt57.TabIndex = 90;
             this.txtT3RebajaServiciosEstArt57.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT3RebajaServiciosEstArt57.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT2RebajaServiciosEstArt57
             // 
@@ -1007,6 +1032,7 @@ namespace Der
             this.txtT2RebajaServiciosEstArt57.Size = new System.Drawing.Size(64, 20);
             this.txtT2RebajaServiciosEstArt57.TabIndex = 89;
             this.txtT2RebajaServiciosEstArt57.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT2RebajaServiciosEstArt57.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT3RebajaInversionEstArt56
             // 
@@ -1017,6 +1043,7 @@ namespace Der
             this.txtT3RebajaInversionEstArt56.Size = new System.Drawing.Size(64, 20);
             this.txtT3RebajaInversionEstArt56.TabIndex = 79;
             this.txtT3RebajaInversionEstArt56.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT3RebajaInversionEstArt56.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // txtT2RebajaInversionEstArt56
             // 
@@ -1027,6 +1054,7 @@ namespace Der
             this.txtT2RebajaInversionEstArt56.Size = new System.Drawing.Size(64, 20);
             this.txtT2RebajaInversionEstArt56.TabIndex = 78;
             this.txtT2RebajaInversionEstArt56.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtT2RebajaInversionEstArt56.Validating += new System.ComponentModel.CancelEventHandler(this.ValidaPorcentaje);
             // 
             // lblAdicionalPorMedioAmbiente
             // 
@@ -1102,6 +1130,8 @@ namespace Der
             this.Controls.Add(this.lblTipoDeGaceta);
             this.Controls.Add(this.lblFechaDeLaGaceta);
             this.Controls.Add(this.lblNoGaceta);
+            this.Controls.Add(this.dtpFechaDeLaGaceta);
+            this.Controls.Add(this.lblFechaDeInicioDeVigencia);
             this.Name = "frmLeyInput";
             this.Controls.SetChildIndex(this.lblLastModified, 0);
             this.Controls.SetChildIndex(this.txtLastModified, 0);
@@ -1119,6 +1149,8 @@ namespace Der
             this.Controls.SetChildIndex(this.txtComentarios, 0);
             this.Controls.SetChildIndex(this.tbcLey, 0);
             this.Controls.SetChildIndex(this.lblBackColorTab, 0);
+            this.Controls.SetChildIndex(this.dtpFechaDeLaGaceta, 0);
+            this.Controls.SetChildIndex(this.lblFechaDeInicioDeVigencia, 0);
             this.tbcLey.ResumeLayout(false);
             this.tbpGeneral.ResumeLayout(false);
             this.tbpPersonaNatural.ResumeLayout(false);
