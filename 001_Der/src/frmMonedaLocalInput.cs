@@ -139,6 +139,7 @@ public partial class frmMonedaLocalInput : LibFrmBaseInput
             this.txtCodigoPais.Name = "txtCodigoPais";
             this.txtCodigoPais.Size = new System.Drawing.Size(42, 20);
             this.txtCodigoPais.TabIndex = 1;
+            this.txtCodigoPais.Validating += new System.ComponentModel.CancelEventHandler(this.txtCodigoPais_Validating);
             // 
             // lblCodigoMoneda
             // 
@@ -158,6 +159,7 @@ public partial class frmMonedaLocalInput : LibFrmBaseInput
             this.txtCodigoMoneda.Name = "txtCodigoMoneda";
             this.txtCodigoMoneda.Size = new System.Drawing.Size(42, 20);
             this.txtCodigoMoneda.TabIndex = 4;
+            this.txtCodigoMoneda.Validating += new System.ComponentModel.CancelEventHandler(this.txtCodigoMoneda_Validating);
             // 
             // lblFactorDeConversion
             // 
@@ -179,6 +181,8 @@ public partial class frmMonedaLocalInput : LibFrmBaseInput
             this.txtFactorDeConversion.TabIndex = 10;
             this.txtFactorDeConversion.Text = "0.00";
             this.txtFactorDeConversion.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtFactorDeConversion.Leave += new System.EventHandler(this.txtFactorDeConversion_Leave);
+            this.txtFactorDeConversion.Validating += new System.ComponentModel.CancelEventHandler(this.txtFactorDeConversion_Validating);
             // 
             // lblNumeroDecimales
             // 
@@ -219,6 +223,7 @@ public partial class frmMonedaLocalInput : LibFrmBaseInput
             this.txtCodigoMonedaAnt.Name = "txtCodigoMonedaAnt";
             this.txtCodigoMonedaAnt.Size = new System.Drawing.Size(42, 20);
             this.txtCodigoMonedaAnt.TabIndex = 7;
+            this.txtCodigoMonedaAnt.Validating += new System.ComponentModel.CancelEventHandler(this.txtCodigoMonedaAnt_Validating);
             // 
             // lblVigenteDesde
             // 
@@ -240,6 +245,7 @@ public partial class frmMonedaLocalInput : LibFrmBaseInput
             this.dtpVigenteDesde.Name = "dtpVigenteDesde";
             this.dtpVigenteDesde.Size = new System.Drawing.Size(83, 20);
             this.dtpVigenteDesde.TabIndex = 2;
+            this.dtpVigenteDesde.Validating += new System.ComponentModel.CancelEventHandler(this.dtpVigenteDesde_Validating);
             // 
             // lblVigenteHasta
             // 
@@ -261,6 +267,7 @@ public partial class frmMonedaLocalInput : LibFrmBaseInput
             this.dtpVigenteHasta.Name = "dtpVigenteHasta";
             this.dtpVigenteHasta.Size = new System.Drawing.Size(83, 20);
             this.dtpVigenteHasta.TabIndex = 4;
+            this.dtpVigenteHasta.Validating += new System.ComponentModel.CancelEventHandler(this.dtpVigenteHasta_Validating);
             // 
             // chkMostrarEtiquetaMoneda
             // 

@@ -115,6 +115,7 @@ namespace Der
 			this.txtAno.Name = "txtAno";
 			this.txtAno.TabIndex = 1;
 			this.txtAno.Text = "txtAno";
+			this.txtAno.Validating += new System.ComponentModel.CancelEventHandler(this.txtAno_Validating);
 			// 
 			// lblMes
 			// 
@@ -154,6 +155,8 @@ namespace Der
 			this.txtIndice.TabIndex = 5;
 			this.txtIndice.Text = "txtIndice";
 			this.txtIndice.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.txtIndice.Leave += new System.EventHandler(this.txtIndice_Leave);
+			this.txtIndice.Validating += new System.ComponentModel.CancelEventHandler(this.txtIndice_Validating);
 			// 
 			// frmIpcInput
 			// 

@@ -58,8 +58,6 @@ namespace Der
             try
             {
                 InitializeComponent();
-                // Event handlers are attached here rather than in InitializeComponent. The
-                // Validating and Enter handlers below depend on this call.
                 this.WriteFieldEvents();
                 // These two combos are filled once, here. The other combos are refilled in
                 // InitDefaultValues each time the form is set up.
@@ -278,6 +276,7 @@ namespace Der
             this.chkEscogerUltimaCompaniaUsada.TabIndex = 2;
             this.chkEscogerUltimaCompaniaUsada.Text = "Escoger Ultimo Contribuyente Usado";
             this.chkEscogerUltimaCompaniaUsada.UseVisualStyleBackColor = false;
+            this.chkEscogerUltimaCompaniaUsada.CheckedChanged += new System.EventHandler(this.chkEscogerUltimaCompaniaUsada_CheckedChanged);
             // 
             // chkEscogerCompaniaAlEntrar
             // 
@@ -291,6 +290,7 @@ namespace Der
             this.chkEscogerCompaniaAlEntrar.TabIndex = 1;
             this.chkEscogerCompaniaAlEntrar.Text = "Escoger Contribuyente al Entrar";
             this.chkEscogerCompaniaAlEntrar.UseVisualStyleBackColor = false;
+            this.chkEscogerCompaniaAlEntrar.CheckedChanged += new System.EventHandler(this.chkEscogerCompaniaAlEntrar_CheckedChanged);
             // 
             // lblFormaDeEscogerCompania
             // 
@@ -312,6 +312,8 @@ namespace Der
             this.txtNumeroDeLineasPapelesDeTrabajo.Size = new System.Drawing.Size(32, 20);
             this.txtNumeroDeLineasPapelesDeTrabajo.TabIndex = 5;
             this.txtNumeroDeLineasPapelesDeTrabajo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtNumeroDeLineasPapelesDeTrabajo.Enter += new System.EventHandler(this.txtNumeroDeLineasPapelesDeTrabajo_Enter);
+            this.txtNumeroDeLineasPapelesDeTrabajo.Validating += new System.ComponentModel.CancelEventHandler(this.txtNumeroDeLineasPapelesDeTrabajo_Validating);
             // 
             // pnlDatosPlanilla
             // 
@@ -351,6 +353,7 @@ namespace Der
             this.cmbCargaEpj28EnBaseA.Name = "cmbCargaEpj28EnBaseA";
             this.cmbCargaEpj28EnBaseA.Size = new System.Drawing.Size(160, 21);
             this.cmbCargaEpj28EnBaseA.TabIndex = 1;
+            this.cmbCargaEpj28EnBaseA.Validating += new System.ComponentModel.CancelEventHandler(this.cmbCargaEpj28EnBaseA_Validating);
             // 
             // txtAnchoColumnaMontos
             // 
@@ -362,6 +365,8 @@ namespace Der
             this.txtAnchoColumnaMontos.TabIndex = 14;
             this.txtAnchoColumnaMontos.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtAnchoColumnaMontos.Visible = false;
+            this.txtAnchoColumnaMontos.Enter += new System.EventHandler(this.txtAnchoColumnaMontos_Enter);
+            this.txtAnchoColumnaMontos.Validating += new System.ComponentModel.CancelEventHandler(this.txtAnchoColumnaMontos_Validating);
             // 
             // lblCargaEpj28EnBaseA
             // 
@@ -413,6 +418,7 @@ namespace Der
             this.cmbCargaDeDpj26EnBaseA.Name = "cmbCargaDeDpj26EnBaseA";
             this.cmbCargaDeDpj26EnBaseA.Size = new System.Drawing.Size(160, 21);
             this.cmbCargaDeDpj26EnBaseA.TabIndex = 0;
+            this.cmbCargaDeDpj26EnBaseA.Validating += new System.ComponentModel.CancelEventHandler(this.cmbCargaDeDpj26EnBaseA_Validating);
             // 
             // lneDatosPlanilla
             // 
