@@ -1587,6 +1587,26 @@ namespace Der
             this.lblParaOcultar.Size = new System.Drawing.Size(472, 20);
             this.lblParaOcultar.TabIndex = 105;
             // 
+            // Events of the form's own handlers
+            // 
+            this.chkEsVariacion.Click += new System.EventHandler(this.chkEsVariacion_Click);
+            this.chkEsVariacion.Validating += new System.ComponentModel.CancelEventHandler(this.chkEsVariacion_Validating);
+            this.chkOptaPorDesgravamenUnico.Click += new System.EventHandler(this.chkOptaPorDesgravamenUnico_Click);
+            this.cmbMesdelavariacion.Validating += new System.ComponentModel.CancelEventHandler(this.cmbMesdelavariacion_Validating);
+            this.dtpFechaIndice.Validating += new System.ComponentModel.CancelEventHandler(this.dtpFechaIndice_Validating);
+            this.txtAlquilerViviendaPcpal.Validating += new System.ComponentModel.CancelEventHandler(this.txtAlquilerViviendaPcpal_Validating);
+            this.txtCantidadEmpresaA.Validating += new System.ComponentModel.CancelEventHandler(this.txtCantidadEmpresaA_Validating);
+            this.txtCantidadEmpresaB.Validating += new System.ComponentModel.CancelEventHandler(this.txtCantidadEmpresaB_Validating);
+            this.txtCantidadEmpresaC.Validating += new System.ComponentModel.CancelEventHandler(this.txtCantidadEmpresaC_Validating);
+            this.txtCantidadEmpresaD.Validating += new System.ComponentModel.CancelEventHandler(this.txtCantidadEmpresaD_Validating);
+            this.txtImpuestosRetenidosdemas.Validating += new System.ComponentModel.CancelEventHandler(this.txtImpuestosRetenidosdemas_Validating);
+            this.txtInstitutosDocentes.Validating += new System.ComponentModel.CancelEventHandler(this.txtInstitutosDocentes_Validating);
+            this.txtNumerodeCargas.Validating += new System.ComponentModel.CancelEventHandler(this.txtNumerodeCargas_Validating);
+            this.txtSegurosdeVida.Validating += new System.ComponentModel.CancelEventHandler(this.txtSegurosdeVida_Validating);
+            this.txtServiciosMedicos.Validating += new System.ComponentModel.CancelEventHandler(this.txtServiciosMedicos_Validating);
+            this.txtTotalImpuestoRetenido.Validating += new System.ComponentModel.CancelEventHandler(this.txtTotalImpuestoRetenido_Validating);
+            this.txtTotalRemuneracionesPercibidas.Validating += new System.ComponentModel.CancelEventHandler(this.txtTotalRemuneracionesPercibidas_Validating);
+            // 
             // frmARIInput
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
@@ -2538,8 +2558,8 @@ namespace Der
 
 
 		/// <summary>
-		/// The dependant count goes through the money validator, although LibConvert.ToInt reads it
-		/// on save.
+		/// The dependant count goes through the money validator; LibConvert.ToInt reads its "2.00"
+		/// as 2 on save.
 		/// </summary>
 		private void txtNumerodeCargas_Validating( object sender, System.ComponentModel.CancelEventArgs e)
 		{

@@ -199,7 +199,7 @@ namespace LibCyretra.Base
             {
                 // IsNumeric accepts decimals and separators, so values such as "3.7" round, and
                 // values out of range can still throw OverflowException here.
-                result = Convert.ToInt32(valValue);
+                result = Convert.ToInt32(valValue is string ? decimal.Parse((string)valValue, NumberStyles.Any) : valValue);
             }
             else
             {
