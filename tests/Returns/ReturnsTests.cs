@@ -60,6 +60,14 @@ namespace Tests.Returns {
          return (T)refParent.Controls.Find(valName, true)[0];
       }
 
+      /// <summary>Goes to the field as the user does (its tab chosen, the field left behind validated) and types the text.</summary>
+      private static void Teclea(Form refForm, string valName, string valText) {
+         Control vField = Find<Control>(refForm, valName);
+         if (vField.Parent.Parent is TabPage) ((TabControl)vField.Parent.Parent.Parent).SelectedTab = (TabPage)vField.Parent.Parent;
+         refForm.ActiveControl = vField;
+         vField.Text = valText;
+      }
+
       /// <summary>A taxpayer of its own for a menu test, closing on 31 December, with the law and an index in memory.</summary>
       private static void Contribuyente(int valConsecutivo, eTipoDePersonaFiscal valTipo) {
          clsCompaniaNav vCompania = new clsCompaniaNav();
@@ -118,6 +126,23 @@ namespace Tests.Returns {
          Assert.Equal(800000m.ToString("N2"), vPlanilla["PROMEDIOANUALNETO"]);
          Assert.Equal(3000m.ToString("N2"), vPlanilla["IMPUESTOPORPAGAR"]);
          Assert.Equal(3000m.ToString("N2"), vPlanilla["MONTOENEFECTIVO"]);
+      }
+
+      [Fact]
+      public void TheForma31ProrationButtonOpensItsMenuAndTheChosenBoxIsShown() {
+         Contribuyente(33, eTipoDePersonaFiscal.PersonaJuridica);
+         Menu(clsActivoEmpresarialMenu.Execute, eAccionSR.Insertar);
+         Form vInput = Open<frmActivoEmpresarialInput>();
+         Find<DateTimePicker>(vInput, "dtpFechaDesde").Value = new DateTime(2004, 1, 1);
+         Find<DateTimePicker>(vInput, "dtpFechaHasta").Value = new DateTime(2004, 12, 31);
+         // Mono's menu would hold the test until a real click: its items are taken as it opens, and the first is clicked.
+         ContextMenu vMenu = Find<Button>(vInput, "btnProrrateo").ContextMenu;
+         List<MenuItem> vItems = new List<MenuItem>();
+         vMenu.Popup += delegate { vItems.AddRange(vMenu.MenuItems.Cast<MenuItem>()); vMenu.MenuItems.Clear(); };
+         Find<Button>(vInput, "btnProrrateo").PerformClick();
+         Assert.Equal(3, vItems.Count);
+         vItems[0].PerformClick();
+         Assert.Contains("Prorrateo", Find<Label>(vInput, "lneCasillaDeProrrateoIAE").Text);
       }
 
       /// <summary>A 2003 return: tangible assets 600,000 at the start and 1,000,000 at the end, 5,000 of income tax.</summary>
@@ -282,6 +307,30 @@ namespace Tests.Returns {
          // 12,000 units less 774 = 11,226 units; 10 % = 1,122.6 units = 61,743, less 10 units (550) = 61,193 of 660,000.
          Assert.Equal(61193m.ToString("N2"), vPlanilla["IMPUESTOESTIMADOAPAGAR"]);
          Assert.Equal(660000m.ToString("N2"), vPlanilla["TOTALREMUNERACIONES"]);
+      }
+
+      [Fact]
+      public void AnARIDatedBeforeTheTaxUnitRoseTakesTheUnitOfItsDate() {
+         Contribuyente(28, eTipoDePersonaFiscal.PersonaNatural);
+         clsLeyActual.LasLeyes[0].Tarifa1[0].Porcentaje = 6;
+         clsValorUTActual.LasUT = new clsCollUT();
+         clsValorUTActual.LasUT.Add(new clsItemUT { FechaDeInicioDeVigencia = new DateTime(2010, 1, 1), MontoUnidadTributaria = 65, CodigoMoneda = "VEF" });
+         clsValorUTActual.LasUT.Add(new clsItemUT { FechaDeInicioDeVigencia = new DateTime(2009, 1, 1), MontoUnidadTributaria = 55, CodigoMoneda = "VEF" });
+         Menu(clsARIMenu.Execute, eAccionSR.Insertar);
+         Form vInput = Open<frmARIInput>();
+         Find<DateTimePicker>(vInput, "dtpFechaIndice").Value = new DateTime(2009, 12, 13);
+         Teclea(vInput, "txtCantidadEmpresaA", "60000");
+         Teclea(vInput, "txtCantidadEmpresaB", "6000");
+         Teclea(vInput, "txtInstitutosDocentes", "5000");
+         Teclea(vInput, "txtAlquilerViviendaPcpal", "10000");
+         Teclea(vInput, "txtNumerodeCargas", "2");
+         vInput.ActiveControl = Find<Button>(vInput, "btnStore");
+         Find<Button>(vInput, "btnStore").PerformClick();
+         System.Data.DataRow vARI = Db.OpenResulsetAsTable("SELECT * FROM " + new clsARINav().GetTableName() + " WHERE ConsecutivoCompania = 28").Rows[0];
+         // 66,000 less 15,000 = 51,000 at 6 % = 3,060, less 30 units of 55 (1,650) = 1,410: 2.14 % of 66,000.
+         Assert.Equal(55m, LibConvert.ToDec(vARI["MontoUnidadTributaria"]));
+         Assert.Equal(1410m, LibConvert.ToDec(vARI["ImpuestoEstimadoaPagar"]));
+         Assert.Equal(2.14m, LibConvert.ToDec(vARI["Porcentaje"]));
       }
 
       [Fact]

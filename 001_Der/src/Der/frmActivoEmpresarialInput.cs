@@ -626,6 +626,27 @@ namespace Der {
             this.lneCasillaDeProrrateoIAE.Text = "CasillaDeProrrateoIAE";
             this.lneCasillaDeProrrateoIAE.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
+            // Events of the form's own handlers
+            // 
+            this.btnConexiones.Click += new System.EventHandler(this.btnConexiones_Click);
+            this.btnDevalorizacionMonetaria.Click += new System.EventHandler(this.btnDevalorizacionMonetaria_Click);
+            this.btnProrrateo.Click += new System.EventHandler(this.btnProrrateo_Click);
+            this.chkEsDeclSustitutiva.Click += new System.EventHandler(this.chkEsDeclSustitutiva_Click);
+            this.dtpFechaDesde.Validating += new System.ComponentModel.CancelEventHandler(this.dtpFechaDesde_Validating);
+            this.dtpFechaHasta.Validating += new System.ComponentModel.CancelEventHandler(this.dtpFechaHasta_Validating);
+            this.dtpFechaHastaEnPlanilla.Validating += new System.ComponentModel.CancelEventHandler(this.dtpFechaHastaEnPlanilla_Validating);
+            this.txtCapitalInicioEjercicio.Validated += new System.EventHandler(this.txtCapitalInicioEjercicio_Validated);
+            this.txtNumeroResolucion.Validating += new System.ComponentModel.CancelEventHandler(this.txtNumeroResolucion_Validating);
+            this.txtPorcVariacion.Validating += new System.ComponentModel.CancelEventHandler(this.txtPorcVariacion_Validating);
+            this.gcuSeccionC.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionC.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionC_KeyDown);
+            this.gcuSeccionD.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionD_KeyDown);
+            this.gcuSeccionE.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionE.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionE_KeyDown);
+            this.gcuSeccionF.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+            this.gcuSeccionF.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionF_KeyDown);
+            // 
             // frmActivoEmpresarialInput
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);

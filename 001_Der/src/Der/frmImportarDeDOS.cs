@@ -314,6 +314,11 @@ namespace Der
 			btnImportar.Click += new EventHandler(btnImportar_Click);
 			rdbDPJ.CheckedChanged += new EventHandler(rdbDPJ_CheckedChanged);
 			rdbDPN.CheckedChanged += new EventHandler(rdbDPN_CheckedChanged);
+			rdbDPJ.KeyDown += new KeyEventHandler(CheckForSpecialKeys);
+			rdbDPN.KeyDown += new KeyEventHandler(CheckForSpecialKeys);
+			btnSearchExe.KeyDown += new KeyEventHandler(CheckForSpecialKeys);
+			btnImportar.KeyDown += new KeyEventHandler(CheckForSpecialKeys);
+			btnCancelar.KeyDown += new KeyEventHandler(CheckForSpecialKeys);
 		}
 
 		private void InitializeVariable()

@@ -1474,6 +1474,23 @@ namespace Der {
          this.lneDatosContribuyente.Text = "lneDatosContribuyente";
          this.lneDatosContribuyente.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
          //
+         // Events of the form's own handlers
+         //
+         this.cmbTipoDeclaracion.Validating += new System.ComponentModel.CancelEventHandler(this.cmbTipoDeclaracion_Validating);
+         this.dtpFechaHasta.Validating += new System.ComponentModel.CancelEventHandler(this.dtpFechaHasta_Validating);
+         this.cmbPJTipoDeSociedad.Validating += new System.ComponentModel.CancelEventHandler(this.ComboBoxTextValidating);
+         this.cmbTipoDeActividad.Validating += new System.ComponentModel.CancelEventHandler(this.ComboBoxTextValidating);
+         this.cmbRealizaActComercialComo.Validating += new System.ComponentModel.CancelEventHandler(this.ComboBoxTextValidating);
+         this.cmbEfectuaOperacionesComo.Validating += new System.ComponentModel.CancelEventHandler(this.ComboBoxTextValidating);
+         this.gcuSeccionC.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+         this.gcuSeccionD.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+         this.gcuSeccionE.CurrentCellAcceptedChanges += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellAcceptedChanges);
+         this.gcuSeccionC.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionC_KeyDown);
+         this.gcuSeccionD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionD_KeyDown);
+         this.gcuSeccionE.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionE_KeyDown);
+         this.gcuSeccionICG.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionICG_KeyDown);
+         this.gcuSeccionICH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gcuSeccionICH_KeyDown);
+         //
          // frmRar23Input
          //
          this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
