@@ -10,7 +10,10 @@ namespace LibCyretra.Base {
                   StartPosition = FormStartPosition.CenterScreen, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink }) {
             FlowLayoutPanel vBody = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
             FlowLayoutPanel vButtons = new FlowLayoutPanel { AutoSize = true };
-            vBody.Controls.Add(new Label { Text = valMessage, AutoSize = true, MaximumSize = new System.Drawing.Size(480, 0) });
+            Label vMessage = new Label { Text = valMessage, AutoSize = true, MaximumSize = new System.Drawing.Size(480, 0) };
+            // Mono sizes a wrapping label (and so the window) as one line, leaving the buttons outside: it keeps its wrapped height.
+            vMessage.MinimumSize = vMessage.GetPreferredSize(vMessage.MaximumSize);
+            vBody.Controls.Add(vMessage);
             foreach (string vOption in valOptions) {
                Button vButton = new Button { Text = vOption, AutoSize = true };
                vButton.Click += delegate { vChosen = vButton.Text; vForm.Close(); };
