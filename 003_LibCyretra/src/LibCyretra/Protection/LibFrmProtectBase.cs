@@ -37,6 +37,8 @@ namespace LibCyretra.Protection
         {
             mBody.Controls.Add(valControl);
             mBody.Controls.SetChildIndex(mButtons, mBody.Controls.Count - 1);
+            // The buttons come last in the tab order too, so that the window opens in its first input.
+            mButtons.TabIndex = mBody.Controls.Count;
             return valControl;
         }
 
