@@ -63,6 +63,8 @@ namespace LibCyretra.Base {
          FillComboBox(ref refComboBox);
          if (valAddAll) {
             refComboBox.Items.Insert(0, "Todos");
+            // The insert leaves index 0 chosen with the first value's text shown: choosing afresh shows "Todos".
+            refComboBox.SelectedIndex = -1;
             refComboBox.SelectedIndex = 0;
          }
       }
