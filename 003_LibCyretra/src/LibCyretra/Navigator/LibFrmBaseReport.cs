@@ -17,7 +17,7 @@ namespace LibCyretra.Navigator {
       public LibFrmBaseReport() {
          gbxInformes = new Panel { Name = "gbxInformes", Location = new Point(8, 16), Size = new Size(176, 96) };
          lblTituloDelInforme = new Label { Name = "lblTituloDelInforme", Location = new Point(192, 16), Size = new Size(300, 16), Font = new Font(Font, FontStyle.Bold) };
-         pnlPrintingDevice = new Panel { Name = "pnlPrintingDevice", Location = new Point(8, 120), Size = new Size(176, 68) };
+         pnlPrintingDevice = new Panel { Name = "pnlPrintingDevice", Size = new Size(176, 68) };
          RadioButton vPantalla = new RadioButton { Text = "Pantalla", Location = new Point(4, 4), Checked = true };
          RadioButton vImpresora = new RadioButton { Text = "Impresora", Location = new Point(4, 24) };
          RadioButton vDisco = new RadioButton { Name = "rdbDisco", Text = "Disco", Location = new Point(4, 44) };
@@ -27,6 +27,17 @@ namespace LibCyretra.Navigator {
          vDisco.CheckedChanged += vCambia;
          pnlPrintingDevice.Controls.AddRange(new Control[] { vPantalla, vImpresora, vDisco });
          Controls.AddRange(new Control[] { gbxInformes, lblTituloDelInforme, pnlPrintingDevice });
+      }
+
+      /// <summary>
+      /// The derived designers place their own panels and size the window: the device choice goes to its top right
+      /// corner and Ejecutar and Salir side by side to its bottom right, clear of those panels.
+      /// </summary>
+      protected override void OnLoad(System.EventArgs e) {
+         pnlPrintingDevice.Location = new Point(ClientSize.Width - pnlPrintingDevice.Width - 8, 16);
+         btnExit.Location = new Point(ClientSize.Width - btnExit.Width - 8, ClientSize.Height - btnExit.Height - 8);
+         btnStore.Location = new Point(btnExit.Left - btnStore.Width - 8, btnExit.Top);
+         base.OnLoad(e);
       }
 
       protected virtual void InitLookAndFeel() {
