@@ -211,7 +211,15 @@ namespace LibCyretra.Navigator {
                DialogResult = DialogResult.OK;
                return;
             }
+            List<Form> vOpenBefore = new List<Form>();
+            foreach (Form vForm in Application.OpenForms) vOpenBefore.Add(vForm);
             mNavigator.GL_DoActionOnSelectedRecord(this, valAction, mSqlOfList, Math.Max(vRow, 0));
+            // The list shows the change made in the window the action opened once it closes (Mono raises no Activated for an MDI child).
+            foreach (Form vForm in Application.OpenForms) {
+               if (!vOpenBefore.Contains(vForm)) {
+                  vForm.FormClosed += delegate { if (!IsDisposed) FillList(); };
+               }
+            }
          } catch (Exception vEx) {
             LibError.Show(vEx);
          }
