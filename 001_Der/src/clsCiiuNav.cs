@@ -141,6 +141,11 @@ public class clsCiiuNav: LibBaseNavigator
       }
    }
 
+   public override ILibImpExp ImpExp()
+   {
+      return new clsCiiuImpExp();
+   }
+
    public override string GL_FieldsForList()
    {
       string rFields;

@@ -77,6 +77,39 @@ namespace Tests.Forms {
          return Db.OpenResulsetAsTable("SELECT * FROM " + valTable + Sql.WhereSql(valWhere)).Rows.Count;
       }
 
+      /// <summary>Answers the next file window (Mono's own) with valPath typed in its name box, as a user does.</summary>
+      private static Timer ChooseFile(string valPath) {
+         Timer vUser = new Timer { Interval = 200 };
+         vUser.Tick += delegate {
+            foreach (Form vDialog in OpenForms<Form>()) {
+               if (vDialog.GetType().Name != "DialogForm") continue;
+               vUser.Stop();
+               Stack<Control> vControls = new Stack<Control>(new Control[] { vDialog });
+               while (vControls.Count > 0) {
+                  Control vControl = vControls.Pop();
+                  if (vControl.GetType() == typeof(ComboBox) && ((ComboBox)vControl).DropDownStyle == ComboBoxStyle.DropDown) vControl.Text = valPath;
+                  foreach (Control vChild in vControl.Controls) vControls.Push(vChild);
+               }
+               ((Button)vDialog.AcceptButton).PerformClick();
+            }
+         };
+         vUser.Start();
+         return vUser;
+      }
+
+      [Fact]
+      public void CiiuImportAddsTheRowsOfAFile() {
+         new clsCiiuNav().CreateTable(false);
+         string vFile = Path.Combine(Harness.NewFolder("ciiu"), "ciiu.txt");
+         File.WriteAllLines(vFile, new[] { "Codigo,Descripcion,EsTitulo", "9901,Actividad importada,N", "9902,\"Otra actividad, importada\",N" });
+         clsCiiuMenu.Execute(LibEAccionSR.ToString(eAccionSR.Import), null);
+         LibFrmSearch vSearch = OpenForms<LibFrmSearch>()[0];
+         int vListed = List(vSearch).Rows.Count;
+         using (ChooseFile(vFile)) Find<Button>(vSearch, "btnImportar").PerformClick();
+         Assert.Equal(1, Count("IGDer_Ciiu", "Codigo = '9902' AND Descripcion = 'Otra actividad, importada' AND EsTitulo = 'N'"));
+         Assert.Equal(vListed + 2, Find<DataGridView>(vSearch, "dgvList").Rows.Count);
+      }
+
       [Fact]
       public void CountriesAreListedChangedRefusedWithoutNameAndDeleted() {
          clsPaisNav vNav = new clsPaisNav();

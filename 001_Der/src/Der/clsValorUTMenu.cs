@@ -22,6 +22,8 @@ namespace Der {
 			// The menu caption text is mapped back to its action, so captions must match
 			// LibEAccionSR.ToString output.
 			eAccionSR vActualAction = (eAccionSR)new LibEAccionSR().ToInt(valTextActualMenu);
+			// Print opens the list to print: its Imprimir prints the tax units listed.
+			if (vActualAction == eAccionSR.Print) vActualAction = eAccionSR.Printing;
 			// If a window for this record and action is already open it is brought to front and
 			// nothing new is created.
 			if (LibApi.IfWindowOfRecordIsOpenedBrintToFront(new clsValorUTNav().MessageName(), vActualAction)) return;

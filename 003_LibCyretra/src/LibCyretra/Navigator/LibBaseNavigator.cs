@@ -82,6 +82,8 @@ namespace LibCyretra.Navigator {
       public virtual void GL_CreateControls(LibFrmSearch refForm) { }
       public virtual void GL_DoActionOnSelectedRecord(LibFrmSearch refForm, eAccionSR valAction, string valSqlSearchForInput, int valCurrentRowPosition) { }
       public virtual string GL_FieldsForList() { return GetTableName() + ".*"; }
+      /// <summary>The table's import class (its list's Importar adds a file's rows through it); null when the table imports nothing.</summary>
+      public virtual LibCyretra.DataTransfering.ILibImpExp ImpExp() { return null; }
       public virtual void GL_GridFieldsFormat(ref LibCollFieldFormatForGrid refFieldFormat) { }
 
       public virtual string GL_SqlSearchForFillGrid(eAccionSR valAction, string valWhereSql, string valOrderBySql) {

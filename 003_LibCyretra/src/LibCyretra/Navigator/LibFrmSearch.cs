@@ -3,8 +3,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
+using System.Text;
 using LibCyretra.Base;
 using LibCyretra.DefGen;
+using LibCyretra.Reportes;
 using LibDb;
 
 namespace LibCyretra.Navigator {
@@ -70,6 +73,12 @@ namespace LibCyretra.Navigator {
                eAccionSR vThisAction = vAction;
                AddButton("btn" + LibEAccionSR.ToString(vAction), LibEAccionSR.ToString(vAction), delegate { DoAction(vThisAction); });
             }
+            // The list of the menu's print or import: its rows are printed, or a file's rows are added to the table.
+            if (valAction == eAccionSR.Printing) {
+               AddButton("btnImprimir", LibEAccionSR.ToString(eAccionSR.Imprimir), delegate { PrintList(); });
+            } else if (valAction == eAccionSR.Importar) {
+               AddButton("btnImportar", LibEAccionSR.ToString(eAccionSR.Importar), delegate { ImportFile(); });
+            }
          }
          FillList();
       }
@@ -88,7 +97,7 @@ namespace LibCyretra.Navigator {
       }
 
       private void AddButton(string valName, string valText, EventHandler valClick) {
-         Button vButton = new Button { Name = valName, Text = valText, Size = new Size(90, 25) };
+         Button vButton = new Button { Name = valName, Text = valText, Size = new Size(80, 25) };
          vButton.Click += valClick;
          pnlButtons.Controls.Add(vButton);
       }
@@ -218,6 +227,50 @@ namespace LibCyretra.Navigator {
             foreach (Form vForm in Application.OpenForms) {
                if (!vOpenBefore.Contains(vForm)) {
                   vForm.FormClosed += delegate { if (!IsDisposed) FillList(); };
+               }
+            }
+         } catch (Exception vEx) {
+            LibError.Show(vEx);
+         }
+      }
+
+      /// <summary>Prints the listed rows, as the list shows them, through the generic text report.</summary>
+      private void PrintList() {
+         try {
+            List<DataGridViewColumn> vColumns = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn vColumn in dgvList.Columns) if (vColumn.Visible) vColumns.Add(vColumn);
+            vColumns.Sort(delegate (DataGridViewColumn a, DataGridViewColumn b) { return a.DisplayIndex.CompareTo(b.DisplayIndex); });
+            List<string[]> vCells = new List<string[]>();
+            int[] vWidths = new int[vColumns.Count];
+            for (int r = -1; r < dgvList.Rows.Count; r++) {
+               string[] vLine = new string[vColumns.Count];
+               for (int c = 0; c < vColumns.Count; c++) {
+                  vLine[c] = r < 0 ? vColumns[c].HeaderText : Convert.ToString(dgvList.Rows[r].Cells[vColumns[c].Index].FormattedValue);
+                  vWidths[c] = Math.Max(vWidths[c], vLine[c].Length);
+               }
+               vCells.Add(vLine);
+            }
+            List<string> vLines = new List<string>();
+            foreach (string[] vLine in vCells) {
+               string vText = vLines.Count == 0 ? LibARGenericReport.MarkOfTitle : "";
+               for (int c = 0; c < vLine.Length; c++) vText += vLine[c].PadRight(vWidths[c] + 2);
+               vLines.Add(vText.TrimEnd());
+            }
+            string vFile = Path.GetTempFileName();
+            File.WriteAllLines(vFile, vLines.ToArray(), Encoding.Default);
+            LibLibraryRpt.PrintGenericTextFile(ePrintingDevice.Printer, Text, vFile, false, true);
+         } catch (Exception vEx) {
+            LibError.Show(vEx);
+         }
+      }
+
+      /// <summary>Adds the rows of a file the user chooses through the table's import class, as reinstalling the table does.</summary>
+      private void ImportFile() {
+         try {
+            using (OpenFileDialog vDialog = new OpenFileDialog { Filter = "Archivos de Texto (*.txt)|*.txt|Todos los Archivos (*.*)|*.*" }) {
+               if (vDialog.ShowDialog(this) == DialogResult.OK) {
+                  new LibFrmInstallTable(false, vDialog.FileName, mMessageName, mNavigator.GetTableName(), mNavigator.ImpExp()).StartInstallProcess();
+                  FillList();
                }
             }
          } catch (Exception vEx) {
