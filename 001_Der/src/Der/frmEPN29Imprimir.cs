@@ -165,6 +165,9 @@ namespace Der {
             this.gcuDetalle.TabIndex = 106;
             this.gcuDetalle.Text = "Detalle";
             this.gcuDetalle.Visible = false;
+            this.gcuDetalle.QueryNextCurrentCellPosition += new Syncfusion.Windows.Forms.Grid.GridQueryNextCurrentCellPositionEventHandler(this.GridQueryNextCurrentCellPosition);
+            this.gcuDetalle.CurrentCellKeyDown += new System.Windows.Forms.KeyEventHandler(this.GridCurrentCellKeyDown);
+            this.gcuDetalle.CurrentCellValidating += new System.ComponentModel.CancelEventHandler(this.GridCurrentCellValidating);
             // 
             // btnRecalcular
             // 
