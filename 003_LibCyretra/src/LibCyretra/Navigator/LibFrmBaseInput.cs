@@ -29,6 +29,8 @@ namespace LibCyretra.Navigator {
          btnPrevious = NewButton("btnPrevious", "Anterior");
          btnNext = NewButton("btnNext", "Siguiente");
          btnExit = NewButton("btnExit", "Salir");
+         // Salir leaves the window without checking the field being left.
+         btnExit.CausesValidation = false;
          lblLastModified = new Label { Name = "lblLastModified", Text = "Última Modificación", Size = new Size(170, 16), ForeColor = Color.Navy };
          txtLastModified = new TextBox { Name = "txtLastModified", ReadOnly = true, TabStop = false, BorderStyle = BorderStyle.None, Size = new Size(170, 16) };
          ttpInfo = new ToolTip();
@@ -67,14 +69,29 @@ namespace LibCyretra.Navigator {
          }
       }
 
+      /// <summary>Actualizar is a modify action too (ARI's window stores under it).</summary>
       protected void SetButtonsForAction() {
-         bool vEdits = mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar;
+         bool vEdits = mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar || mAction == eAccionSR.Actualizar;
          btnStore.Text = mAction == eAccionSR.Eliminar ? LibEAccionSR.ToString(eAccionSR.Eliminar) : "Grabar";
          btnStore.Visible = vEdits || mAction == eAccionSR.Eliminar || mAction == eAccionSR.UpdateEspecial || mAction == eAccionSR.BrowsingWithEnable;
          btnPrevious.Visible = mAction != eAccionSR.Insertar;
          btnNext.Visible = mAction != eAccionSR.Insertar;
          txtLastModified.Visible = mAction != eAccionSR.Insertar;
          lblLastModified.Visible = mAction != eAccionSR.Insertar;
+      }
+
+      /// <summary>
+      /// Insertar, Consultar and Eliminar set the buttons, and Consultar and Eliminar leave no field
+      /// editable, in every window: also where the window's own InitLookAndFeel doesn't call the base's.
+      /// </summary>
+      protected override void OnLoad(EventArgs e) {
+         if (mAction == eAccionSR.Insertar || mAction == eAccionSR.Consultar || mAction == eAccionSR.Eliminar) {
+            SetButtonsForAction();
+            if (mAction != eAccionSR.Insertar) {
+               DisableAllFields();
+            }
+         }
+         base.OnLoad(e);
       }
 
       /// <summary>Empties the text fields and unchecks the check boxes.</summary>
@@ -178,10 +195,13 @@ namespace LibCyretra.Navigator {
          }
       }
 
-      /// <summary>In Eliminar the user confirms first.</summary>
+      /// <summary>In Eliminar the user confirms first; any other action stores only when every field passes its check, also a field the user never entered (a suggested date past the demo's limit).</summary>
       protected virtual void btnStore_Click(object sender, EventArgs e) {
          try {
             if (mAction == eAccionSR.Eliminar && !LibMsg.YesNoMsg(this, "¿Desea eliminar este registro?", Text)) {
+               return;
+            }
+            if (mAction != eAccionSR.Eliminar && !ValidateChildren()) {
                return;
             }
             StoreRecord(true);
@@ -214,9 +234,10 @@ namespace LibCyretra.Navigator {
       }
 
       /// <summary>
-      /// Closing validates no field: Mono's Form validates every field on WM_CLOSE, where .NET validates
-      /// at most the one being left, and the forms' field checks (lookups, required values) would run
-      /// or keep the window open. The fields validate again if the window stays open.
+      /// Opening and closing validate no field: Mono's Form validates the fields when an MDI window is
+      /// activated and on WM_CLOSE, where .NET validates at most the one being left, and the forms' field
+      /// checks (lookups, required values, the demo's date limit) would run or keep the window open.
+      /// The fields validate again if the window stays open.
       /// </summary>
       protected override void WndProc(ref Message m) {
          const int WM_CLOSE = 0x0010;
@@ -230,6 +251,13 @@ namespace LibCyretra.Navigator {
          if (!IsDisposed) {
             vValidating.ForEach(delegate (Control valControl) { valControl.CausesValidation = true; });
          }
+      }
+
+      protected override void SetVisibleCore(bool value) {
+         System.Collections.Generic.List<Control> vValidating = new System.Collections.Generic.List<Control>();
+         StopValidating(Controls, vValidating);
+         base.SetVisibleCore(value);
+         vValidating.ForEach(delegate (Control valControl) { valControl.CausesValidation = true; });
       }
 
       private static void StopValidating(Control.ControlCollection refControls, System.Collections.Generic.List<Control> refStopped) {
