@@ -25,6 +25,7 @@ namespace Tests.Compania {
             new LibCyretra.CommonModules.LibGUserNavigator().CreateTable(false);
             LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
             new clsPaisNav().CreateTable(false);
+            new clsCiudadNav().CreateTable(false);
             new clsMonedaNav().CreateTable(false);
             new clsMonedaLocalNav().CreateTable(false);
             Db.Execute("CREATE TABLE IGDer_Forma02 (ConsecutivoCompania NUMERIC(10,0))");
@@ -79,6 +80,7 @@ namespace Tests.Compania {
             vForm.Controls.Find("txtCodigo", true)[0].Text = new clsCompaniaNav().GeneraElProximoCodigo();
             vForm.Controls.Find("txtNombre", true)[0].Text = "Kappa, C.A.";
             vForm.Controls.Find("txtNumeroDeRIF", true)[0].Text = "J000000100";
+            vForm.Controls.Find("txtCiudad", true)[0].Text = "Caracas";
             ((Button)vForm.Controls.Find("btnStore", true)[0]).PerformClick();
          }
          Assert.Equal("Kappa, C.A.", clsCompaniaActual.Nombre);

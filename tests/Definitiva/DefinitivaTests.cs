@@ -282,6 +282,10 @@ namespace Tests.Definitiva {
          Inserta(valJuridica).Dispose();
          Menu("Insertar Sustitutiva");
          Form vInput = valJuridica ? (Form)Form<frmDPJ26Input>() : Form<frmDPN25Input>();
+         // Of the first return's period: the window suggests the next one.
+         DateTime vHasta = valJuridica ? DPJ26().EjercicioHasta : DPN25().EjercicioHasta;
+         ((DateTimePicker)vInput.Controls.Find("dtpEjercicioDesde", true)[0]).Value = vHasta.AddYears(-1).AddDays(1);
+         ((DateTimePicker)vInput.Controls.Find("dtpEjercicioHasta", true)[0]).Value = vHasta;
          Grid(vInput, "gcuSeccionE")[46, 2].CellValue = 100000m;
          Click(vInput, "btnStore");
          System.Data.DataTable vRows = LibDb.Db.OpenResulsetAsTable("SELECT ConsecutivoSustitutiva, EsDeclSustitutiva FROM " + (valJuridica ? "IGDer_DPJ26" : "IGDer_DPN25") + " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " ORDER BY ConsecutivoSustitutiva");

@@ -23,6 +23,7 @@ namespace LibCyretra.Navigator {
       protected TextBox txtLastModified;
       protected Label lblLastModified;
       protected ToolTip ttpInfo;
+      private readonly System.Collections.Generic.List<Control> mFieldsChecked = new System.Collections.Generic.List<Control>();
 
       public LibFrmBaseInput() {
          btnStore = NewButton("btnStore", "Grabar");
@@ -91,6 +92,7 @@ namespace LibCyretra.Navigator {
                DisableAllFields();
             }
          }
+         WatchFieldChecks(Controls);
          base.OnLoad(e);
       }
 
@@ -119,6 +121,67 @@ namespace LibCyretra.Navigator {
                ClearControls(vControl.Controls);
             }
          }
+      }
+
+      /// <summary>A field that passed its check is not checked again by the store until its value changes.</summary>
+      private void WatchFieldChecks(Control.ControlCollection refControls) {
+         foreach (Control vControl in refControls) {
+            Control vField = vControl;
+            vField.Validated += delegate { if (!mFieldsChecked.Contains(vField)) mFieldsChecked.Add(vField); };
+            if (vField is DateTimePicker) {
+               ((DateTimePicker)vField).ValueChanged += delegate { mFieldsChecked.Remove(vField); };
+            } else {
+               vField.TextChanged += delegate { mFieldsChecked.Remove(vField); };
+            }
+            WatchFieldChecks(vField.Controls);
+         }
+      }
+
+      /// <summary>
+      /// The fields the user can enter and has not left through their check since their value was set (a suggested
+      /// date, a field never entered) pass it now, as leaving each of them would; false when one refuses. A field
+      /// already checked is not checked again, and the fields keep what the user sees: a check may also fill others.
+      /// </summary>
+      private bool FieldsPassTheirChecks() {
+         System.Collections.Generic.List<Control> vChecked = mFieldsChecked.FindAll(delegate (Control valControl) { return valControl.CausesValidation; });
+         System.Collections.Generic.List<Control> vFields = new System.Collections.Generic.List<Control>();
+         FindFields(Controls, vFields);
+         System.Collections.Generic.List<object> vValues = vFields.ConvertAll(ValueOf);
+         vChecked.ForEach(delegate (Control valControl) { valControl.CausesValidation = false; });
+         try {
+            return ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Selectable);
+         } finally {
+            vChecked.ForEach(delegate (Control valControl) { valControl.CausesValidation = true; });
+            for (int i = 0; i < vFields.Count; i++) {
+               if (Equals(ValueOf(vFields[i]), vValues[i])) {
+                  continue;
+               }
+               if (vFields[i] is DateTimePicker) {
+                  ((DateTimePicker)vFields[i]).Value = (DateTime)vValues[i];
+               } else if (vFields[i] is CheckBox) {
+                  ((CheckBox)vFields[i]).Checked = (bool)vValues[i];
+               } else {
+                  vFields[i].Text = (string)vValues[i];
+               }
+            }
+         }
+      }
+
+      private void FindFields(Control.ControlCollection refControls, System.Collections.Generic.List<Control> refFields) {
+         foreach (Control vControl in refControls) {
+            if ((vControl is TextBoxBase || vControl is ComboBox || vControl is DateTimePicker || vControl is CheckBox) && !IsOwnControl(vControl)) {
+               refFields.Add(vControl);
+            } else {
+               FindFields(vControl.Controls, refFields);
+            }
+         }
+      }
+
+      private static object ValueOf(Control valField) {
+         if (valField is DateTimePicker) {
+            return ((DateTimePicker)valField).Value;
+         }
+         return valField is CheckBox ? (object)((CheckBox)valField).Checked : valField.Text;
       }
 
       protected void DisableAllFields() {
@@ -195,13 +258,13 @@ namespace LibCyretra.Navigator {
          }
       }
 
-      /// <summary>In Eliminar the user confirms first; any other action stores only when every field passes its check, also a field the user never entered (a suggested date past the demo's limit).</summary>
+      /// <summary>In Eliminar the user confirms first; any other action stores only when the fields pass their checks, also a field the user never entered (a suggested date past the demo's limit).</summary>
       protected virtual void btnStore_Click(object sender, EventArgs e) {
          try {
             if (mAction == eAccionSR.Eliminar && !LibMsg.YesNoMsg(this, "¿Desea eliminar este registro?", Text)) {
                return;
             }
-            if (mAction != eAccionSR.Eliminar && !ValidateChildren()) {
+            if (mAction != eAccionSR.Eliminar && !FieldsPassTheirChecks()) {
                return;
             }
             StoreRecord(true);
