@@ -24,6 +24,7 @@ namespace LibCyretra.Navigator {
       protected Label lblLastModified;
       protected ToolTip ttpInfo;
       private readonly System.Collections.Generic.List<Control> mFieldsChecked = new System.Collections.Generic.List<Control>();
+      private Control mFieldRefused;
 
       public LibFrmBaseInput() {
          btnStore = NewButton("btnStore", "Grabar");
@@ -128,6 +129,7 @@ namespace LibCyretra.Navigator {
          foreach (Control vControl in refControls) {
             Control vField = vControl;
             vField.Validated += delegate { if (!mFieldsChecked.Contains(vField)) mFieldsChecked.Add(vField); };
+            vField.Validating += delegate (object sender, CancelEventArgs e) { if (e.Cancel) mFieldRefused = vField; };
             if (vField is DateTimePicker) {
                ((DateTimePicker)vField).ValueChanged += delegate { mFieldsChecked.Remove(vField); };
             } else {
@@ -139,8 +141,9 @@ namespace LibCyretra.Navigator {
 
       /// <summary>
       /// The fields the user can enter and has not left through their check since their value was set (a suggested
-      /// date, a field never entered) pass it now, as leaving each of them would; false when one refuses. A field
-      /// already checked is not checked again, and the fields keep what the user sees: a check may also fill others.
+      /// date, a field never entered) pass it now, as leaving each of them would; false, with the focus in the field
+      /// that refuses, as leaving it would leave it. A field already checked is not checked again, and the fields
+      /// keep what the user sees: a check may also fill others.
       /// </summary>
       private bool FieldsPassTheirChecks() {
          System.Collections.Generic.List<Control> vChecked = mFieldsChecked.FindAll(delegate (Control valControl) { return valControl.CausesValidation; });
@@ -149,7 +152,14 @@ namespace LibCyretra.Navigator {
          System.Collections.Generic.List<object> vValues = vFields.ConvertAll(ValueOf);
          vChecked.ForEach(delegate (Control valControl) { valControl.CausesValidation = false; });
          try {
-            return ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Selectable);
+            mFieldRefused = null;
+            if (ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Selectable)) {
+               return true;
+            }
+            if (mFieldRefused != null) {
+               mFieldRefused.Focus();
+            }
+            return false;
          } finally {
             vChecked.ForEach(delegate (Control valControl) { valControl.CausesValidation = true; });
             for (int i = 0; i < vFields.Count; i++) {
