@@ -23,12 +23,16 @@ namespace LibCyretra.Navigator {
       protected TextBox txtLastModified;
       protected Label lblLastModified;
       protected ToolTip ttpInfo;
+      private readonly System.Collections.Generic.List<Control> mFieldsChecked = new System.Collections.Generic.List<Control>();
+      private Control mFieldRefused;
 
       public LibFrmBaseInput() {
          btnStore = NewButton("btnStore", "Grabar");
          btnPrevious = NewButton("btnPrevious", "Anterior");
          btnNext = NewButton("btnNext", "Siguiente");
          btnExit = NewButton("btnExit", "Salir");
+         // Salir leaves the window without checking the field being left.
+         btnExit.CausesValidation = false;
          lblLastModified = new Label { Name = "lblLastModified", Text = "Última Modificación", Size = new Size(170, 16), ForeColor = Color.Navy };
          txtLastModified = new TextBox { Name = "txtLastModified", ReadOnly = true, TabStop = false, BorderStyle = BorderStyle.None, Size = new Size(170, 16) };
          ttpInfo = new ToolTip();
@@ -67,14 +71,30 @@ namespace LibCyretra.Navigator {
          }
       }
 
+      /// <summary>Actualizar is a modify action too (ARI's window stores under it).</summary>
       protected void SetButtonsForAction() {
-         bool vEdits = mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar;
+         bool vEdits = mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar || mAction == eAccionSR.Actualizar;
          btnStore.Text = mAction == eAccionSR.Eliminar ? LibEAccionSR.ToString(eAccionSR.Eliminar) : "Grabar";
          btnStore.Visible = vEdits || mAction == eAccionSR.Eliminar || mAction == eAccionSR.UpdateEspecial || mAction == eAccionSR.BrowsingWithEnable;
          btnPrevious.Visible = mAction != eAccionSR.Insertar;
          btnNext.Visible = mAction != eAccionSR.Insertar;
          txtLastModified.Visible = mAction != eAccionSR.Insertar;
          lblLastModified.Visible = mAction != eAccionSR.Insertar;
+      }
+
+      /// <summary>
+      /// Insertar, Consultar and Eliminar set the buttons, and Consultar and Eliminar leave no field
+      /// editable, in every window: also where the window's own InitLookAndFeel doesn't call the base's.
+      /// </summary>
+      protected override void OnLoad(EventArgs e) {
+         if (mAction == eAccionSR.Insertar || mAction == eAccionSR.Consultar || mAction == eAccionSR.Eliminar) {
+            SetButtonsForAction();
+            if (mAction != eAccionSR.Insertar) {
+               DisableAllFields();
+            }
+         }
+         WatchFieldChecks(Controls);
+         base.OnLoad(e);
       }
 
       /// <summary>Empties the text fields and unchecks the check boxes.</summary>
@@ -102,6 +122,76 @@ namespace LibCyretra.Navigator {
                ClearControls(vControl.Controls);
             }
          }
+      }
+
+      /// <summary>A field that passed its check is not checked again by the store until its value changes.</summary>
+      private void WatchFieldChecks(Control.ControlCollection refControls) {
+         foreach (Control vControl in refControls) {
+            Control vField = vControl;
+            vField.Validated += delegate { if (!mFieldsChecked.Contains(vField)) mFieldsChecked.Add(vField); };
+            vField.Validating += delegate (object sender, CancelEventArgs e) { if (e.Cancel) mFieldRefused = vField; };
+            if (vField is DateTimePicker) {
+               ((DateTimePicker)vField).ValueChanged += delegate { mFieldsChecked.Remove(vField); };
+            } else {
+               vField.TextChanged += delegate { mFieldsChecked.Remove(vField); };
+            }
+            WatchFieldChecks(vField.Controls);
+         }
+      }
+
+      /// <summary>
+      /// The fields the user can enter and has not left through their check since their value was set (a suggested
+      /// date, a field never entered) pass it now, as leaving each of them would; false, with the focus in the field
+      /// that refuses, as leaving it would leave it. A field already checked is not checked again, and the fields
+      /// keep what the user sees: a check may also fill others.
+      /// </summary>
+      private bool FieldsPassTheirChecks() {
+         System.Collections.Generic.List<Control> vChecked = mFieldsChecked.FindAll(delegate (Control valControl) { return valControl.CausesValidation; });
+         System.Collections.Generic.List<Control> vFields = new System.Collections.Generic.List<Control>();
+         FindFields(Controls, vFields);
+         System.Collections.Generic.List<object> vValues = vFields.ConvertAll(ValueOf);
+         vChecked.ForEach(delegate (Control valControl) { valControl.CausesValidation = false; });
+         try {
+            mFieldRefused = null;
+            if (ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Selectable)) {
+               return true;
+            }
+            if (mFieldRefused != null) {
+               mFieldRefused.Focus();
+            }
+            return false;
+         } finally {
+            vChecked.ForEach(delegate (Control valControl) { valControl.CausesValidation = true; });
+            for (int i = 0; i < vFields.Count; i++) {
+               if (Equals(ValueOf(vFields[i]), vValues[i])) {
+                  continue;
+               }
+               if (vFields[i] is DateTimePicker) {
+                  ((DateTimePicker)vFields[i]).Value = (DateTime)vValues[i];
+               } else if (vFields[i] is CheckBox) {
+                  ((CheckBox)vFields[i]).Checked = (bool)vValues[i];
+               } else {
+                  vFields[i].Text = (string)vValues[i];
+               }
+            }
+         }
+      }
+
+      private void FindFields(Control.ControlCollection refControls, System.Collections.Generic.List<Control> refFields) {
+         foreach (Control vControl in refControls) {
+            if ((vControl is TextBoxBase || vControl is ComboBox || vControl is DateTimePicker || vControl is CheckBox) && !IsOwnControl(vControl)) {
+               refFields.Add(vControl);
+            } else {
+               FindFields(vControl.Controls, refFields);
+            }
+         }
+      }
+
+      private static object ValueOf(Control valField) {
+         if (valField is DateTimePicker) {
+            return ((DateTimePicker)valField).Value;
+         }
+         return valField is CheckBox ? (object)((CheckBox)valField).Checked : valField.Text;
       }
 
       protected void DisableAllFields() {
@@ -178,10 +268,13 @@ namespace LibCyretra.Navigator {
          }
       }
 
-      /// <summary>In Eliminar the user confirms first.</summary>
+      /// <summary>In Eliminar the user confirms first; any other action stores only when the fields pass their checks, also a field the user never entered (a suggested date past the demo's limit).</summary>
       protected virtual void btnStore_Click(object sender, EventArgs e) {
          try {
             if (mAction == eAccionSR.Eliminar && !LibMsg.YesNoMsg(this, "¿Desea eliminar este registro?", Text)) {
+               return;
+            }
+            if (mAction != eAccionSR.Eliminar && !FieldsPassTheirChecks()) {
                return;
             }
             StoreRecord(true);
@@ -214,9 +307,10 @@ namespace LibCyretra.Navigator {
       }
 
       /// <summary>
-      /// Closing validates no field: Mono's Form validates every field on WM_CLOSE, where .NET validates
-      /// at most the one being left, and the forms' field checks (lookups, required values) would run
-      /// or keep the window open. The fields validate again if the window stays open.
+      /// Opening and closing validate no field: Mono's Form validates the fields when an MDI window is
+      /// activated and on WM_CLOSE, where .NET validates at most the one being left, and the forms' field
+      /// checks (lookups, required values, the demo's date limit) would run or keep the window open.
+      /// The fields validate again if the window stays open.
       /// </summary>
       protected override void WndProc(ref Message m) {
          const int WM_CLOSE = 0x0010;
@@ -230,6 +324,13 @@ namespace LibCyretra.Navigator {
          if (!IsDisposed) {
             vValidating.ForEach(delegate (Control valControl) { valControl.CausesValidation = true; });
          }
+      }
+
+      protected override void SetVisibleCore(bool value) {
+         System.Collections.Generic.List<Control> vValidating = new System.Collections.Generic.List<Control>();
+         StopValidating(Controls, vValidating);
+         base.SetVisibleCore(value);
+         vValidating.ForEach(delegate (Control valControl) { valControl.CausesValidation = true; });
       }
 
       private static void StopValidating(Control.ControlCollection refControls, System.Collections.Generic.List<Control> refStopped) {
