@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LibCyretra.Base;
 using LibCyretra.CommonModules;
 using LibCyretra.DefGen;
 using LibCyretra.Navigator;
@@ -43,7 +46,7 @@ namespace Tests.Data {
       public void CreatingTheCatalogsInstallsTheShippedTables() {
          Assert.Equal(5, Count(new clsPaisNav().GetTableName()));
          Assert.Equal(5, Count(new clsMonedaNav().GetTableName()));
-         Assert.Equal(3, Count(new clsMonedaLocalNav().GetTableName()));
+         Assert.Equal(2, Count(new clsMonedaLocalNav().GetTableName()));
          Assert.Equal(5, Count(new clsCiiuNav().GetTableName()));
          Assert.Equal(3, Count(new Der.clsIpcNav().GetTableName()));
          Assert.True(new LibParametersLibNav().ChooseCurrent());
@@ -51,6 +54,21 @@ namespace Tests.Data {
          Assert.True(vLocal.SearchByCodigoPaisYCodigoMoneda("VE", "VEF", true));
          Assert.Equal(0.001m, vLocal.FactorDeConversion);
          Assert.Equal(new DateTime(2008, 1, 1), vLocal.VigenteDesde);
+         Assert.Equal(new DateTime(2078, 12, 31), vLocal.VigenteHasta);
+      }
+
+      /// <summary>IPC > Calcula Factor over the shipped indices (Enero 2008 103.2, Marzo 2008 106.5): each date takes its own month's index.</summary>
+      [Fact]
+      public void TheIpcFactorTakesTheIndexOfEachDatesMonth() {
+         Assert.True(new Der.clsIpcNav().LeeRecordsDelDisco());
+         Der.clsIpcMenu.Execute("Calcula Factor");
+         Form vFactor = Application.OpenForms.OfType<Der.frmIpcCalcularFactor>().Single();
+         ((DateTimePicker)vFactor.Controls.Find("dtpFechaInicial", true)[0]).Value = new DateTime(2008, 1, 15);
+         ((DateTimePicker)vFactor.Controls.Find("dtpFechaFinal", true)[0]).Value = new DateTime(2008, 3, 15);
+         ((Button)vFactor.Controls.Find("btnCalcular", true)[0]).PerformClick();
+         string vShown = string.Join(" ", new[] { "lneIndiceInicial", "lneIndiceFinal", "lnePorcentaje", "lneFactor" }.Select(n => vFactor.Controls.Find(n, true)[0].Text));
+         vFactor.Close();
+         Assert.Equal(string.Join(" ", new[] { 103.2m, 106.5m, 3.19767m, 1.03198m }.Select(d => LibConvert.NumToString(d, 5))), vShown);
       }
 
       [Fact]

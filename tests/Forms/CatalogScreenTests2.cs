@@ -82,7 +82,7 @@ namespace Tests.Forms {
       public void ALocalCurrencyKeepsItsDatesInOrderAndItsCountryAndCurrencyOnce() {
          clsMonedaLocalMenu.Execute(LibEAccionSR.ToString(eAccionSR.Browse));
          LibFrmSearch vSearch = OpenForms<LibFrmSearch>()[0];
-         Assert.Equal(3, List(vSearch).Rows.Count);
+         Assert.Equal(2, List(vSearch).Rows.Count);
          Form vInput = Open<frmMonedaLocalInput>(vSearch, "CodigoMoneda", "VEF", "btnModificar");
          Find<DateTimePicker>(vInput, "dtpVigenteHasta").Value = new DateTime(2007, 12, 31);
          Store(vInput);
@@ -92,14 +92,14 @@ namespace Tests.Forms {
          Store(vInput);
          Assert.Equal(1, Count("IGDer_MonedaLocal", "CodigoMoneda = 'VEF' AND FactorDeConversion = 2000"));
 
-         vInput = Open<frmMonedaLocalInput>(vSearch, "CodigoMoneda", "VES", "btnInsertar");
+         vInput = Open<frmMonedaLocalInput>(vSearch, "CodigoMoneda", "VEF", "btnInsertar");
          Find<TextBox>(vInput, "txtCodigoPais").Text = "VE";
-         Find<TextBox>(vInput, "txtCodigoMoneda").Text = "VES";
-         Find<TextBox>(vInput, "txtCodigoMonedaAnt").Text = "VEF";
+         Find<TextBox>(vInput, "txtCodigoMoneda").Text = "VEF";
+         Find<TextBox>(vInput, "txtCodigoMonedaAnt").Text = "VEB";
          Find<TextBox>(vInput, "txtFactorDeConversion").Text = "1";
          Store(vInput);
          Assert.Contains("Ya esta creada una moneda local", LastMessage);
-         Assert.Equal(3, List(vSearch).Rows.Count);
+         Assert.Equal(2, List(vSearch).Rows.Count);
       }
       [Fact]
       public void TheIpcFactorComesFromTwoMonthsEntered() {

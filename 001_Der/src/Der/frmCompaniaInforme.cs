@@ -745,9 +745,9 @@ namespace Der
             }
 
 
-            // The month filter uses the month number from LibEMes (Enero is its 0, so plus one),
-            // compared with the MesDeCierre column (1 to 12).
-            int mesDeCierre = (new LibEMes()).ToInt(cmbMesInforme.SelectedElementInComboToStr()) + 1;
+            // The month filter uses the month number from LibEMes, compared with the MesDeCierre
+            // column.
+            int mesDeCierre = (new LibEMes()).ToInt(cmbMesInforme.SelectedElementInComboToStr());
 
             sqlBuilder.Append("SELECT " + insCompania.GetFN_Codigo() + ", " + insCompania.GetFN_NumeroDeRIF());
             sqlBuilder.Append(", " + insCompania.GetFN_Nombre() + ", " + insCompania.GetFN_DiaDeCierre());
@@ -769,7 +769,7 @@ namespace Der
         /// </summary>
         private string SqlInformeDeEstimadas()
         {
-            int mesDeCierreNoEstimado = (new LibEMes()).ToInt(cmbMesInforme.SelectedElementInComboToStr()) + 1;
+            int mesDeCierreNoEstimado = (new LibEMes()).ToInt(cmbMesInforme.SelectedElementInComboToStr());
 
             // Months 1 to 6 move forward by six and every other value moves back by six. 6 maps to
             // 12, 7 maps to 1, and 12 maps to 6.

@@ -2,12 +2,12 @@ using LibCyretra.Base;
 
 namespace LibCyretra.CommonModules {
    public enum eMes {
-      Enero, Febrero, Marzo, Abril, Mayo, Junio, Julio, Agosto, Septiembre, Octubre, Noviembre, Diciembre
+      Enero = 1, Febrero, Marzo, Abril, Mayo, Junio, Julio, Agosto, Septiembre, Octubre, Noviembre, Diciembre
    }
 
    /// <summary>Names of the months.</summary>
    public class LibEMes : LibEnum {
-      private static readonly string[] mNames = { "Enero", "Febrero", "Marzo", "Abril", "Mayo", "Junio", "Julio", "Agosto", "Septiembre", "Octubre", "Noviembre", "Diciembre" };
+      private static readonly string[] mNames = { "", "Enero", "Febrero", "Marzo", "Abril", "Mayo", "Junio", "Julio", "Agosto", "Septiembre", "Octubre", "Noviembre", "Diciembre" };
 
       public override string Name() {
          return "Mes";
