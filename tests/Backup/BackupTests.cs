@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Der;
 using LibCyretra.Backup;
+using LibCyretra.Base;
 using LibCyretra.CommonModules;
 using LibCyretra.DefGen;
 using LibCyretra.Navigator;
@@ -86,6 +89,54 @@ namespace Tests.Backup {
          Assert.False(LibRestore.Execute(vProgram, vZip, true, true));
          Assert.False(vProgram.Restored);
          Assert.Contains("1.50", File.ReadAllText(LibRestore.LogPathAndFileName));
+      }
+
+      /// <summary>A legal person's DPJ-26 backed up, deleted, and the backup restored over the same taxpayer (renamed BORRAME).</summary>
+      [Fact]
+      public void ARestoreOverTheSameTaxpayerBringsBackTheReturnWithItsStatementUnderTheRestoredOne() {
+         List<string> vErrors = new List<string>();
+         System.Windows.Forms.Timer vErrorWatch = new System.Windows.Forms.Timer { Interval = 200 };
+         vErrorWatch.Tick += delegate { Harness.CloseErrorWindows(vErrors); };
+         vErrorWatch.Start();
+         LibMsg.TestAnswer = (m, t, b) => b == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+         LibCurrentUser.IsSuperviser = true;
+         try {
+            LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
+            ((LibCyretra.DB.ILibRestructureDb)new clsControlVersion()).CreateTables(new Form());
+            new LibGUserSecurityNavigator().CreateTableIfNotExist(false);
+            new clsMenuBar(new MenuStrip()).LoadGlobalValues();
+            string vMessage;
+            clsCompaniaNav vCompania = new clsCompaniaNav();
+            vCompania.ClrRecord();
+            vCompania.Codigo = vCompania.GeneraElProximoCodigo();
+            vCompania.Nombre = "Alfa, C.A.";
+            vCompania.NumeroDeRIF = "J000000011";
+            vCompania.TipoDePersona = eTipoDePersonaFiscal.PersonaJuridica;
+            Assert.True(vCompania.InsertRecord(out vMessage), vMessage);
+            clsCompaniaActual.FillValues(vCompania);
+            clsDPJ26Nav vPlanilla = new clsDPJ26Nav();
+            vPlanilla.InitDetailDataSetForInsert();
+            vPlanilla.ClrRecord();
+            vPlanilla.EjercicioDesde = new DateTime(2008, 1, 1);
+            vPlanilla.EjercicioHasta = new DateTime(2008, 12, 31);
+            vPlanilla.RealizaLosCalculos();
+            Assert.True(vPlanilla.InsertMasterDetailRecord(true, out vMessage), vMessage);
+            string vStatement = "SELECT * FROM " + new clsDPJEstadoDemostrativoFETNav().GetTableName() + " WHERE ConsecutivoCompania = ";
+            int vLines = Db.OpenResulsetAsTable(vStatement + vCompania.ConsecutivoCompania).Rows.Count;
+            Assert.NotEqual(0, vLines);
+            string vZip = Path.Combine(mFolder, "respaldo.zip");
+            LibBackUp.Execute(vZip, "Der", "1.43");
+            vPlanilla.DeleteRecord();
+            Assert.True(LibRestore.Execute(new clsRespaldarRestaurarDatos(), vZip, false, false));
+            Assert.True(vErrors.Count == 0, string.Join("\n", vErrors));
+            Assert.NotEqual(vCompania.ConsecutivoCompania, clsCompaniaActual.ConsecutivoCompania);
+            Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DPJ26 WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows.Count);
+            Assert.Equal(vLines, Db.OpenResulsetAsTable(vStatement + clsCompaniaActual.ConsecutivoCompania).Rows.Count);
+         } finally {
+            LibMsg.TestAnswer = null;
+            LibCurrentUser.IsSuperviser = false;
+            vErrorWatch.Dispose();
+         }
       }
 
       [Fact]

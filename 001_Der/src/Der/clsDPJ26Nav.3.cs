@@ -283,6 +283,15 @@ namespace Der
 			return rvCanBeInserted;
 		}
 
+		/// <summary>A restored return goes to the current (restored) company, as its statements do.</summary>
+		public override bool InsertFromExternalDataRow(System.Data.DataRow valRow, out string outErrorMsg)
+		{
+			ClrRecord();
+			SetValuesWithDataRow(valRow);
+			ConsecutivoCompania = clsCompaniaActual.ConsecutivoCompania;
+			return InsertRecord(out outErrorMsg);
+		}
+
 		public override bool ExecuteProcessBeforeInsert()
 		{
 			// A zero number is never kept, and the loop runs until the generated number is not

@@ -415,6 +415,14 @@ namespace Der {
 			return result;
 		}
 
+		/// <summary>A restored return goes to the current (restored) company, as its statements do.</summary>
+		public override bool InsertFromExternalDataRow(System.Data.DataRow valRow, out string outErrorMsg) {
+			this.ClrRecord();
+			this.SetValuesWithDataRow(valRow);
+			this.ConsecutivoCompania = clsCompaniaActual.ConsecutivoCompania;
+			return this.InsertRecord(out outErrorMsg);
+		}
+
 		public override bool ExecuteProcessBeforeInsert() {
 			// The loop runs until the number is nonzero and not already taken, so a zero or
 			// duplicate number from a stale form is replaced before insert. Each pass asks for the
