@@ -61,6 +61,11 @@ namespace LibCyretra.Base {
          return NumToString(ToDec(valValue), valDecimals);
       }
 
+      /// <summary>The date as dd/MM/yyyy.</summary>
+      public static string ToStr(DateTime valValue) {
+         return valValue.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+      }
+
       public static string ToStr(decimal valValue, int valDecimals) {
          return NumToString(valValue, valDecimals);
       }
