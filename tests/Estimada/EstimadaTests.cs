@@ -134,6 +134,7 @@ namespace Tests.Estimada {
          Form vInput = Menu<frmForma02Input>(clsForma02Menu.Execute, eAccionSR.Nuevo);
          Set(vInput, "txtMontoAPagar", "1000");
          Set(vInput, "txtMontoEnEfectivo", "900");
+         Set(vInput, "txtCiudadLugar", "Caracas");
          mAnswer = DialogResult.No;
          Click(vInput, "btnStore");
          Assert.Contains("no coincide con el total a pagar", mMessages.Last());

@@ -20,8 +20,9 @@ namespace Tests.Returns {
       private readonly Timer mErrorWatch = new Timer { Interval = 200 };
 
       public ReturnsTests() {
-         // Questions are answered Yes, except the offer to print on storing; an error window fails the test.
-         LibMsg.TestAnswer = (m, t, b) => m.StartsWith("¿Desea imprimir") ? DialogResult.No : b == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+         // Questions are answered Yes, except the offer to print on storing and Forma 31's connections to the returns this
+         // database lacks; an error window fails the test.
+         LibMsg.TestAnswer = (m, t, b) => m.StartsWith("¿Desea imprimir") || m.StartsWith("¿Desea realizar las conexiones") ? DialogResult.No : b == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
          if (mConnection == null) {
             LibDefGen.InitializeProgramInfo("Der", "3.79", "1.43", new DateTime(2030, 1, 1), "12:00 A.M.", "", "VE", 0);
             mConnection = "Data Source=" + Path.Combine(Harness.NewFolder("returns"), "Der.db");
@@ -116,6 +117,7 @@ namespace Tests.Returns {
          Form vInput = Open<frmActivoEmpresarialInput>();
          Find<DateTimePicker>(vInput, "dtpFechaDesde").Value = new DateTime(2003, 1, 1);
          Find<DateTimePicker>(vInput, "dtpFechaHasta").Value = new DateTime(2003, 12, 31);
+         Find<DateTimePicker>(vInput, "dtpFechaHastaEnPlanilla").Value = new DateTime(2003, 12, 31);
          Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, "gcuSeccionD")[2, 2].CellValue = 600000;
          Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, "gcuSeccionD")[2, 3].CellValue = 1000000;
          Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, "gcuSeccionC")[10, 4].CellValue = 5000;

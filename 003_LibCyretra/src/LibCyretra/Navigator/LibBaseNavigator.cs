@@ -64,12 +64,12 @@ namespace LibCyretra.Navigator {
          return InsertRecord(out outErrorMsg);
       }
 
-      /// <summary>Looks the typed value up in the field; "*" (any row) lets the user pick one from the list. True with the record loaded.</summary>
+      /// <summary>Looks the typed value up in the field; a value that names no row (or "*", any row) lets the user pick one from the list, seeded with the typed text. True with the record loaded.</summary>
       public virtual bool ShowListSelect(string valFieldName, string valFieldValue) {
-         if (valFieldValue == "*") {
-            return new LibFrmSearch().InitLookAndFeelForSelect(MessageName(), GetTableName(), this, valFieldName, "");
+         if (valFieldValue != "*" && SearchByFieldString(valFieldName, valFieldValue, true)) {
+            return true;
          }
-         return SearchByFieldString(valFieldName, valFieldValue, true);
+         return new LibFrmSearch().InitLookAndFeelForSelect(MessageName(), GetTableName(), this, valFieldName, valFieldValue == "*" ? "" : valFieldValue);
       }
 
       /// <summary>As ShowListSelect, among the rows that valWhere allows.</summary>
