@@ -80,10 +80,20 @@ namespace Tests.Compania {
             vForm.Controls.Find("txtCodigo", true)[0].Text = new clsCompaniaNav().GeneraElProximoCodigo();
             vForm.Controls.Find("txtNombre", true)[0].Text = "Kappa, C.A.";
             vForm.Controls.Find("txtNumeroDeRIF", true)[0].Text = "J000000100";
-            vForm.Controls.Find("txtCiudad", true)[0].Text = "Caracas";
+            // The city is left empty: Grabar opens the city list, where Caracas is chosen.
+            EventHandler vChooseCity = delegate {
+               foreach (Form vList in Application.OpenForms.OfType<LibCyretra.Navigator.LibFrmSearch>().ToList()) {
+                  DataGridView vRows = (DataGridView)vList.Controls.Find("dgvList", true)[0];
+                  vRows.CurrentCell = vRows.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => "Caracas".Equals(c.Value));
+                  ((Button)vList.Controls.Find("btnChoose", true)[0]).PerformClick();
+               }
+            };
+            Application.Idle += vChooseCity;
             ((Button)vForm.Controls.Find("btnStore", true)[0]).PerformClick();
+            Application.Idle -= vChooseCity;
          }
          Assert.Equal("Kappa, C.A.", clsCompaniaActual.Nombre);
+         Assert.Equal("Caracas", Db.OpenResulsetAsTable("SELECT Ciudad FROM " + new clsCompaniaNav().GetTableName() + " WHERE NumeroDeRIF = 'J000000100'").Rows[0][0]);
          Assert.True(new LibCompanySecurityNav(new clsCompaniaNav().GetTableName(), "Codigo", "").SearchByCompanyCode(clsCompaniaActual.Codigo, false));
       }
 

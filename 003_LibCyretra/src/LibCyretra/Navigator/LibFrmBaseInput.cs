@@ -25,6 +25,9 @@ namespace LibCyretra.Navigator {
       protected ToolTip ttpInfo;
       private readonly System.Collections.Generic.List<Control> mFieldsChecked = new System.Collections.Generic.List<Control>();
       private Control mFieldRefused;
+      private System.Collections.Generic.List<Control> mFieldsNow;
+      private System.Collections.Generic.List<object> mValuesNow;
+      private System.Collections.Generic.Dictionary<Control, object> mValuesOfOwnChecks;
 
       public LibFrmBaseInput() {
          btnStore = NewButton("btnStore", "Grabar");
@@ -129,7 +132,14 @@ namespace LibCyretra.Navigator {
          foreach (Control vControl in refControls) {
             Control vField = vControl;
             vField.Validated += delegate { if (!mFieldsChecked.Contains(vField)) mFieldsChecked.Add(vField); };
-            vField.Validating += delegate (object sender, CancelEventArgs e) { if (e.Cancel) mFieldRefused = vField; };
+            vField.Validating += delegate (object sender, CancelEventArgs e) {
+               if (e.Cancel) mFieldRefused = vField;
+               // While the store checks the fields: what a field's own check gave it (a chosen city).
+               if (mFieldsNow != null && mFieldsNow.Contains(vField)) {
+                  if (!Equals(mValuesNow[mFieldsNow.IndexOf(vField)], ValueOf(vField))) mValuesOfOwnChecks[vField] = ValueOf(vField);
+                  mValuesNow = mFieldsNow.ConvertAll(ValueOf);
+               }
+            };
             if (vField is DateTimePicker) {
                ((DateTimePicker)vField).ValueChanged += delegate { mFieldsChecked.Remove(vField); };
             } else {
@@ -142,8 +152,8 @@ namespace LibCyretra.Navigator {
       /// <summary>
       /// The fields the user can enter and has not left through their check since their value was set (a suggested
       /// date, a field never entered) pass it now, as leaving each of them would; false, with the focus in the field
-      /// that refuses, as leaving it would leave it. A field already checked is not checked again, and the fields
-      /// keep what the user sees: a check may also fill others.
+      /// that refuses, as leaving it would leave it. A field already checked is not checked again and keeps what the
+      /// user sees (a check may also fill others); a field checked now keeps what its own check gives it (a chosen city).
       /// </summary>
       private bool FieldsPassTheirChecks() {
          System.Collections.Generic.List<Control> vChecked = mFieldsChecked.FindAll(delegate (Control valControl) { return valControl.CausesValidation; });
@@ -153,6 +163,9 @@ namespace LibCyretra.Navigator {
          vChecked.ForEach(delegate (Control valControl) { valControl.CausesValidation = false; });
          try {
             mFieldRefused = null;
+            mFieldsNow = vFields;
+            mValuesNow = vValues;
+            mValuesOfOwnChecks = new System.Collections.Generic.Dictionary<Control, object>();
             if (ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Selectable)) {
                return true;
             }
@@ -162,7 +175,11 @@ namespace LibCyretra.Navigator {
             return false;
          } finally {
             vChecked.ForEach(delegate (Control valControl) { valControl.CausesValidation = true; });
+            mFieldsNow = null;
             for (int i = 0; i < vFields.Count; i++) {
+               if (mValuesOfOwnChecks.ContainsKey(vFields[i])) {
+                  vValues[i] = mValuesOfOwnChecks[vFields[i]];
+               }
                if (Equals(ValueOf(vFields[i]), vValues[i])) {
                   continue;
                }
