@@ -53,6 +53,10 @@ namespace LibCyretra.Reportes {
             }
             switch (valDevice) {
                case ePrintingDevice.Printer:
+                  // With no printer installed the report is shown instead, as the tax forms' printing does.
+                  if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0) {
+                     goto default;
+                  }
                   refRpt.Document.Print(valReportName, valCopies, LibGraphPrnSettings.DisplayPrinterDialog);
                   break;
                case ePrintingDevice.DiskDevice:
