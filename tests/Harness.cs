@@ -41,6 +41,24 @@ namespace Tests
             }
         }
 
+        /// <summary>The control of that name anywhere in the window.</summary>
+        public static T Find<T>(Control refParent, string valName) where T : Control
+        {
+            return (T)refParent.Controls.Find(valName, true)[0];
+        }
+
+        /// <summary>Clicks the button of that name in the window.</summary>
+        public static void Click(Control refForm, string valButton)
+        {
+            Find<Button>(refForm, valButton).PerformClick();
+        }
+
+        /// <summary>The window of that type opened last.</summary>
+        public static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
         public static string NewFolder(string name)
         {
             string folder = Path.Combine(Root, name + "-" + Guid.NewGuid().ToString("N").Substring(0, 8));

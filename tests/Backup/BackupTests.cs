@@ -14,6 +14,7 @@ using LibCyretra.Navigator;
 using LibCyretra.Reportes;
 using LibDb;
 using Xunit;
+using static Tests.Harness;
 
 namespace Tests.Backup {
    /// <summary>The backups (automatic, backup-only run, refused restore) and the backup and printer settings, on a database of their own.</summary>
@@ -34,10 +35,6 @@ namespace Tests.Backup {
          LibParametersLibNav vNav = new LibParametersLibNav();
          Assert.True(vNav.ChooseCurrent());
          return vNav;
-      }
-
-      private static T Find<T>(Form valForm, string valName) where T : Control {
-         return (T)valForm.Controls.Find(valName, true)[0];
       }
 
       private static void Store(LibFrmBaseInput valForm) {

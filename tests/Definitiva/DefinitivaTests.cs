@@ -10,6 +10,7 @@ using LibCyretra.DB;
 using LibCyretra.DefGen;
 using Syncfusion.Windows.Forms.Grid;
 using Xunit;
+using static Tests.Harness;
 
 namespace Tests.Definitiva {
    /// <summary>The definitive returns (DPJ-26, DPN-25) reached through Der's menu bar, on a database of their own; messages are answered OK/No and kept, an error window fails the test.</summary>
@@ -84,10 +85,6 @@ namespace Tests.Definitiva {
 
       private static GridControl Grid(Form refForm, string valName) {
          return (GridControl)refForm.Controls.Find(valName, true)[0];
-      }
-
-      private static void Click(Form refForm, string valButton) {
-         ((Button)refForm.Controls.Find(valButton, true)[0]).PerformClick();
       }
 
       /// <summary>The statement of section E: sales 1,000,000, purchases 400,000, wages 300,000 and 50,000 of reserves added back.</summary>

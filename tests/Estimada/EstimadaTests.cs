@@ -10,6 +10,7 @@ using LibCyretra.Navigator;
 using LibCyretra.Reportes;
 using LibDb;
 using Xunit;
+using static Tests.Harness;
 
 namespace Tests.Estimada {
    /// <summary>
@@ -80,16 +81,8 @@ namespace Tests.Estimada {
          return Application.OpenForms.OfType<T>().ToList();
       }
 
-      private static T Find<T>(Control refParent, string valName) where T : Control {
-         return (T)refParent.Controls.Find(valName, true)[0];
-      }
-
       private static void Set(Control refForm, string valName, string valText) {
          Find<Control>(refForm, valName).Text = valText;
-      }
-
-      private static void Click(Control refForm, string valButton) {
-         Find<Button>(refForm, valButton).PerformClick();
       }
 
       /// <summary>Enters valValue in the field as the user does: the field gets the focus, takes the value, and leaving it validates it.</summary>

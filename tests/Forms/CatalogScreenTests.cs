@@ -9,6 +9,7 @@ using LibCyretra.DefGen;
 using LibCyretra.Navigator;
 using LibDb;
 using Xunit;
+using static Tests.Harness;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -47,10 +48,6 @@ namespace Tests.Forms {
          List<T> vForms = new List<T>();
          foreach (Form vForm in Application.OpenForms) if (vForm is T) vForms.Add((T)vForm);
          return vForms;
-      }
-
-      private static T Find<T>(Control refParent, string valName) where T : Control {
-         return (T)refParent.Controls.Find(valName, true)[0];
       }
 
       private static DataGridView List(LibFrmSearch refSearch) {

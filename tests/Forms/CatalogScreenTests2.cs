@@ -7,6 +7,7 @@ using LibCyretra.IGCtrls;
 using LibCyretra.Navigator;
 using LibDb;
 using Xunit;
+using static Tests.Harness;
 
 namespace Tests.Forms {
    /// <summary>What each catalog adds to País's path: its own rules, run from its menu.</summary>

@@ -10,6 +10,7 @@ using LibCyretra.DB;
 using LibCyretra.DefGen;
 using LibCyretra.Navigator;
 using Xunit;
+using static Tests.Harness;
 
 namespace Tests.Forms {
    /// <summary>
@@ -59,18 +60,6 @@ namespace Tests.Forms {
          if (mProgramInfo != null) LibDefGen.InitializeProgramInfo(mProgramInfo.ProgramInitials, mProgramInfo.ProgramVersion, mProgramInfo.DataBaseVersion,
             mProgramInfo.DateOfVersion, mProgramInfo.HourOfVersion, mProgramInfo.ProgramType, mProgramInfo.Country, mProgramInfo.CMTO);
          Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
-      }
-
-      private static T Find<T>(Control refParent, string valName) where T : Control {
-         return (T)refParent.Controls.Find(valName, true)[0];
-      }
-
-      private static T Open<T>() where T : Form {
-         return Application.OpenForms.OfType<T>().Last();
-      }
-
-      private static void Click(Form refForm, string valButton) {
-         Find<Button>(refForm, valButton).PerformClick();
       }
 
       /// <summary>A taxpayer of its own, closing on 31 December, as the current one.</summary>

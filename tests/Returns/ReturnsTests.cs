@@ -10,6 +10,7 @@ using LibCyretra.Navigator;
 using LibCyretra.Reportes;
 using LibDb;
 using Xunit;
+using static Tests.Harness;
 
 namespace Tests.Returns {
    /// <summary>The jobs of Forma 31, RAR 23 and ARI through their menus and navigators, on a database of their own.</summary>
@@ -51,14 +52,6 @@ namespace Tests.Returns {
          foreach (Form vForm in Application.OpenForms.OfType<Form>().ToList()) vForm.Dispose();
          LibMsg.TestAnswer = null;
          Assert.True(mErrors.Count == 0, string.Join("\n", mErrors));
-      }
-
-      private static T Open<T>() where T : Form {
-         return Application.OpenForms.OfType<T>().Last();
-      }
-
-      private static T Find<T>(Control refParent, string valName) where T : Control {
-         return (T)refParent.Controls.Find(valName, true)[0];
       }
 
       /// <summary>Goes to the field as the user does (its tab chosen, the field left behind validated) and types the text.</summary>
