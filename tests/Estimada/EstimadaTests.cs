@@ -170,11 +170,11 @@ namespace Tests.Estimada {
 
       /// <summary>
       /// An estimated return through the Estimada menu: inserted for 2009 (within the demo's dates) with an estimated net
-      /// income of 250,000 typed by hand after choosing Cálculo Manual, consulted, modified to 100,000, printed, its
-      /// instalments printed on Forma 02, and voided. valTotal is the column the instalments add up to; returns the tax of
-      /// the inserted return.
+      /// income of 250,000 typed by hand after choosing Cálculo Manual, consulted, modified to 100,000 with a previous
+      /// industrial investment (row valFila of the grid valSeccion), printed, its instalments printed on Forma 02, and voided.
+      /// valTotal is the column the instalments add up to; returns the tax of the inserted return.
       /// </summary>
-      private decimal Estimada<TInput, TPrint>(string valRif, string valTotal) where TInput : Form where TPrint : Form {
+      private decimal Estimada<TInput, TPrint>(string valRif, string valTotal, string valSeccion, int valFila) where TInput : Form where TPrint : Form {
          Escoge(valRif);
          string vTable = typeof(TInput) == typeof(frmEpj28Input) ? new clsEpj28Nav().GetTableName() : new clsEpn29Nav().GetTableName();
          mAnswer = DialogResult.No;
@@ -198,7 +198,9 @@ namespace Tests.Estimada {
 
          vInput = Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Modificar);
          Set(vInput, "txtEnriquecNetoEstimado", "100000");
+         Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, valSeccion)[valFila, 2].CellValue = 100000m;
          Click(vInput, "btnStore");
+         Assert.Equal(100000m, Valor(vTable, "InvAntActividadIndus"));
          Assert.InRange(Valor(vTable, valTotal), 1m, vImpuesto - 1);
          Assert.Equal(Valor(vTable, valTotal), Valor(vTable, "Suma"));
 
@@ -213,7 +215,9 @@ namespace Tests.Estimada {
          Assert.Equal(LibConvert.ToStr(vUltima, 2), Contenido(mPrinted.Last(), "MONTOAPAGAR"));
 
          mAnswer = DialogResult.Yes;
-         Click(Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Anular), "btnStore");
+         vInput = Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Anular);
+         Assert.False(Find<DateTimePicker>(vInput, "dtpEjercicioDesde").Enabled);
+         Click(vInput, "btnStore");
          Assert.Equal(0, Count(vTable));
          return vImpuesto;
       }
@@ -221,13 +225,13 @@ namespace Tests.Estimada {
       [Fact]
       public void ALegalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
          // Tariff 2 on 250,000 at 55 per tax unit (2009): 34 % less 500 units, 57,500, of which 75 % is estimated, in six instalments.
-         Assert.Equal(43125m, Estimada<frmEpj28Input, frmEPJ28Imprimir>("J000000011", "ImpuestoAPagarLuegoCompensacionC31"));
+         Assert.Equal(43125m, Estimada<frmEpj28Input, frmEPJ28Imprimir>("J000000011", "ImpuestoAPagarLuegoCompensacionC31", "gcuSeccionF", 4));
       }
 
       [Fact]
       public void ANaturalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
          // The tariff on 250,000 (57,500) less the personal rebate of 10 tax units of 55 (550); 75 % of 56,950 is estimated.
-         Assert.Equal(42713m, Estimada<frmEPN29Input, frmEPN29Imprimir>("V000000022", "ImpuestoPorPagar"));
+         Assert.Equal(42713m, Estimada<frmEPN29Input, frmEPN29Imprimir>("V000000022", "ImpuestoPorPagar", "gcuSeccionG", 3));
       }
 
       /// <summary>Issue 6: the system parameters report (its layout, data and fields) holds the stored parameters record.</summary>

@@ -89,9 +89,9 @@ namespace Tests.Forms {
          Store(vInput);
          Assert.Contains("La fecha vigente hasta debe ser mayor", LastMessage);
          Find<DateTimePicker>(vInput, "dtpVigenteHasta").Value = new DateTime(2018, 8, 19);
-         Find<TextBox>(vInput, "txtFactorDeConversion").Text = "2000";
+         Find<TextBox>(vInput, "txtFactorDeConversion").Text = "0.001";
          Store(vInput);
-         Assert.Equal(1, Count("IGDer_MonedaLocal", "CodigoMoneda = 'VEF' AND FactorDeConversion = 2000"));
+         Assert.Equal(1, Count("IGDer_MonedaLocal", "CodigoMoneda = 'VEF' AND FactorDeConversion = 0.001"));
 
          vInput = Open<frmMonedaLocalInput>(vSearch, "CodigoMoneda", "VEF", "btnInsertar");
          Find<TextBox>(vInput, "txtCodigoPais").Text = "VE";
@@ -185,7 +185,8 @@ namespace Tests.Forms {
          Form vInput = OpenForms<frmParametrosGeneralesInput>()[0];
          Find<CheckBox>(vInput, "chkUsaPapelesDeTrabajo").Checked = true;
          Store(vInput);
-         Assert.Equal(1, Count("IGDer_ParametrosGenerales", "UsaPapelesDeTrabajo = 'S'"));
+         Assert.Equal(1, Count("IGDer_ParametrosGenerales", "UsaPapelesDeTrabajo = 'S' AND AnchoColumnaMontos = 13"));
+         Assert.DoesNotContain(mMessages, m => m.Contains("ancho de las columnas"));
          Assert.True(clsParametrosGeneralesActual.UsaPapelesDeTrabajo);
       }
       [Fact]

@@ -78,7 +78,7 @@ namespace LibCyretra.Navigator {
       protected void SetButtonsForAction() {
          bool vEdits = mAction == eAccionSR.Insertar || mAction == eAccionSR.Modificar || mAction == eAccionSR.Actualizar;
          btnStore.Text = mAction == eAccionSR.Eliminar ? LibEAccionSR.ToString(eAccionSR.Eliminar) : "Grabar";
-         btnStore.Visible = vEdits || mAction == eAccionSR.Eliminar || mAction == eAccionSR.UpdateEspecial || mAction == eAccionSR.BrowsingWithEnable;
+         btnStore.Visible = vEdits || mAction == eAccionSR.Eliminar || mAction == eAccionSR.Anular || mAction == eAccionSR.UpdateEspecial || mAction == eAccionSR.BrowsingWithEnable;
          btnPrevious.Visible = mAction != eAccionSR.Insertar;
          btnNext.Visible = mAction != eAccionSR.Insertar;
          txtLastModified.Visible = mAction != eAccionSR.Insertar;
@@ -86,11 +86,12 @@ namespace LibCyretra.Navigator {
       }
 
       /// <summary>
-      /// Insertar, Consultar and Eliminar set the buttons, and Consultar and Eliminar leave no field
-      /// editable, in every window: also where the window's own InitLookAndFeel doesn't call the base's.
+      /// Insertar, Consultar, Eliminar and Anular set the buttons, and Consultar, Eliminar and Anular leave no
+      /// field editable, in every window: also where the window's own InitLookAndFeel doesn't call the base's.
+      /// The fields of a record loaded to be changed need no check at the store until they change.
       /// </summary>
       protected override void OnLoad(EventArgs e) {
-         if (mAction == eAccionSR.Insertar || mAction == eAccionSR.Consultar || mAction == eAccionSR.Eliminar) {
+         if (mAction == eAccionSR.Insertar || mAction == eAccionSR.Consultar || mAction == eAccionSR.Eliminar || mAction == eAccionSR.Anular) {
             SetButtonsForAction();
             if (mAction != eAccionSR.Insertar) {
                DisableAllFields();
@@ -98,6 +99,7 @@ namespace LibCyretra.Navigator {
          }
          WatchFieldChecks(Controls);
          base.OnLoad(e);
+         FieldsHoldTheRecord();
       }
 
       /// <summary>Empties the text fields and unchecks the check boxes.</summary>
@@ -154,14 +156,19 @@ namespace LibCyretra.Navigator {
       /// date, a field never entered) pass it now, as leaving each of them would; false, with the focus in the field
       /// that refuses, as leaving it would leave it. A field already checked is not checked again and keeps what the
       /// user sees (a check may also fill others); a field checked now keeps what its own check gives it (a chosen city).
+      /// A field the window hides is not checked; one checked now is entered first, so its check compares with what it held.
       /// </summary>
       private bool FieldsPassTheirChecks() {
-         System.Collections.Generic.List<Control> vChecked = mFieldsChecked.FindAll(delegate (Control valControl) { return valControl.CausesValidation; });
          System.Collections.Generic.List<Control> vFields = new System.Collections.Generic.List<Control>();
          FindFields(Controls, vFields);
+         System.Collections.Generic.List<Control> vChecked = mFieldsChecked.FindAll(delegate (Control valControl) { return valControl.CausesValidation; });
+         vChecked.AddRange(vFields.FindAll(delegate (Control valField) { return valField.CausesValidation && IsHiddenByItself(valField) && !vChecked.Contains(valField); }));
          System.Collections.Generic.List<object> vValues = vFields.ConvertAll(ValueOf);
          vChecked.ForEach(delegate (Control valControl) { valControl.CausesValidation = false; });
          try {
+            foreach (Control vField in vFields.FindAll(delegate (Control valField) { return valField.CausesValidation && valField.Enabled; })) {
+               typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(vField, new object[] { EventArgs.Empty });
+            }
             mFieldRefused = null;
             mFieldsNow = vFields;
             mValuesNow = vValues;
@@ -192,6 +199,23 @@ namespace LibCyretra.Navigator {
                }
             }
          }
+      }
+
+      /// <summary>Out of Insertar the fields hold the record as it was loaded, which passed its checks when stored.</summary>
+      private void FieldsHoldTheRecord() {
+         if (mAction != eAccionSR.Insertar) {
+            mFieldsChecked.Clear();
+            FindFields(Controls, mFieldsChecked);
+         }
+      }
+
+      /// <summary>Hidden by its own Visible = false: a field on a tab page not shown is not (the page hides it).</summary>
+      private static bool IsHiddenByItself(Control valField) {
+         Control vPage = valField.Parent;
+         while (vPage != null && !(vPage is TabPage)) {
+            vPage = vPage.Parent;
+         }
+         return !valField.Visible && (vPage == null || vPage.Visible);
       }
 
       private void FindFields(Control.ControlCollection refControls, System.Collections.Generic.List<Control> refFields) {
@@ -251,14 +275,14 @@ namespace LibCyretra.Navigator {
          }
       }
 
-      /// <summary>A money field must hold a number; it is shown back with two decimals.</summary>
+      /// <summary>A money field must hold a number; it is shown back with two decimals, or the more it has.</summary>
       protected virtual void ValidateMoneyField(object sender, CancelEventArgs e) {
          Control vField = (Control)sender;
          decimal vValue;
          if (LibString.Len(vField.Text, true) == 0) {
             vField.Text = LibBaseApi.PromptZero();
          } else if (decimal.TryParse(vField.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out vValue)) {
-            vField.Text = LibConvert.NumToString(vValue, 2);
+            vField.Text = LibConvert.NumToString(vValue, Math.Max(2, (decimal.GetBits(vValue)[3] >> 16) & 0xFF));
          } else {
             LibMsg.Warning(this, "El valor " + vField.Text + " no es un monto válido.");
             e.Cancel = true;
@@ -280,18 +304,19 @@ namespace LibCyretra.Navigator {
       private void MoveToRecord(bool valPrevious) {
          try {
             PreviousOrNextRecord(valPrevious);
+            FieldsHoldTheRecord();
          } catch (Exception vEx) {
             LibError.Show(vEx);
          }
       }
 
-      /// <summary>In Eliminar the user confirms first; any other action stores only when the fields pass their checks, also a field the user never entered (a suggested date past the demo's limit).</summary>
+      /// <summary>In Eliminar the user confirms first; Anular checks no field; any other action stores only when the fields pass their checks, also a field the user never entered (a suggested date past the demo's limit).</summary>
       protected virtual void btnStore_Click(object sender, EventArgs e) {
          try {
             if (mAction == eAccionSR.Eliminar && !LibMsg.YesNoMsg(this, "¿Desea eliminar este registro?", Text)) {
                return;
             }
-            if (mAction != eAccionSR.Eliminar && !FieldsPassTheirChecks()) {
+            if (mAction != eAccionSR.Eliminar && mAction != eAccionSR.Anular && !FieldsPassTheirChecks()) {
                return;
             }
             StoreRecord(true);
@@ -313,13 +338,16 @@ namespace LibCyretra.Navigator {
          CheckForSpecialKeysForGrid(sender, e);
       }
 
-      /// <summary>The keys of a grid, where Enter stays with the grid: F6 stores, Escape exits.</summary>
+      /// <summary>The keys of a grid, where Enter stays with the grid: F6 stores (unless the field left refuses), Escape exits.</summary>
       protected void CheckForSpecialKeysForGrid(object sender, KeyEventArgs e) {
          if (e.KeyCode == Keys.Escape) {
             btnExit_Click(sender, e);
          } else if (e.KeyCode == Keys.F6 && btnStore.Visible && btnStore.Enabled) {
+            mFieldRefused = null;
             btnStore.Focus();
-            btnStore_Click(sender, e);
+            if (mFieldRefused == null) {
+               btnStore_Click(sender, e);
+            }
          }
       }
 
