@@ -347,6 +347,8 @@ namespace LibCyretra.Navigator {
             btnStore.Focus();
             if (mFieldRefused == null) {
                btnStore_Click(sender, e);
+            } else {
+               mFieldRefused.Focus();
             }
          }
       }
