@@ -88,7 +88,7 @@ namespace Tests.Backup {
          Assert.Contains("1.50", File.ReadAllText(LibRestore.LogPathAndFileName));
       }
 
-      /// <summary>A legal person's DPJ-26 backed up, deleted, and the backup restored over the same taxpayer (renamed BORRAME).</summary>
+      /// <summary>A legal person's DPJ-26 and EPJ-28 backed up and the backup restored over the same taxpayer (renamed BORRAME), which keeps its own returns.</summary>
       [Fact]
       public void ARestoreOverTheSameTaxpayerBringsBackTheReturnWithItsStatementUnderTheRestoredOne() {
          List<string> vErrors = new List<string>();
@@ -118,17 +118,26 @@ namespace Tests.Backup {
             vPlanilla.EjercicioHasta = new DateTime(2008, 12, 31);
             vPlanilla.RealizaLosCalculos();
             Assert.True(vPlanilla.InsertMasterDetailRecord(true, out vMessage), vMessage);
+            clsEpj28Nav vEstimada = new clsEpj28Nav();
+            vEstimada.InitDetailDataSetForInsert();
+            vEstimada.ClrRecord();
+            vEstimada.EjercicioDesde = new DateTime(2009, 1, 1);
+            vEstimada.EjercicioHasta = new DateTime(2009, 12, 31);
+            Assert.True(vEstimada.InsertMasterDetailRecord(true, out vMessage), vMessage);
             string vStatement = "SELECT * FROM " + new clsDPJEstadoDemostrativoFETNav().GetTableName() + " WHERE ConsecutivoCompania = ";
             int vLines = Db.OpenResulsetAsTable(vStatement + vCompania.ConsecutivoCompania).Rows.Count;
             Assert.NotEqual(0, vLines);
+            string vInstalments = "SELECT * FROM " + new clsPorcionesNav(eTipoDePersonaFiscal.PersonaJuridica).GetTableName() + " WHERE ConsecutivoCompania = ";
+            int vPorciones = Db.OpenResulsetAsTable(vInstalments + vCompania.ConsecutivoCompania).Rows.Count;
+            Assert.NotEqual(0, vPorciones);
             string vZip = Path.Combine(mFolder, "respaldo.zip");
             LibBackUp.Execute(vZip, "Der", "1.43");
-            vPlanilla.DeleteRecord();
             Assert.True(LibRestore.Execute(new clsRespaldarRestaurarDatos(), vZip, false, false));
             Assert.True(vErrors.Count == 0, string.Join("\n", vErrors));
             Assert.NotEqual(vCompania.ConsecutivoCompania, clsCompaniaActual.ConsecutivoCompania);
-            Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DPJ26 WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows.Count);
+            Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DPJ26 WHERE ConsecutivoPlanilla = " + vPlanilla.ConsecutivoPlanilla + " AND ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows.Count);
             Assert.Equal(vLines, Db.OpenResulsetAsTable(vStatement + clsCompaniaActual.ConsecutivoCompania).Rows.Count);
+            Assert.Equal(vPorciones, Db.OpenResulsetAsTable(vInstalments + clsCompaniaActual.ConsecutivoCompania).Rows.Count);
          } finally {
             LibMsg.TestAnswer = null;
             LibCurrentUser.IsSuperviser = false;

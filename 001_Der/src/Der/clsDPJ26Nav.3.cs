@@ -292,11 +292,19 @@ namespace Der
 			return InsertRecord(out outErrorMsg);
 		}
 
+		/// <summary>Looks up a return of the current company by its number.</summary>
+		public bool SearchByConsecutivoPlanilla(int valConsecutivoPlanilla, bool valSetValues)
+		{
+			string vWhere = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoPlanilla(), valConsecutivoPlanilla);
+			vWhere = LibDb.Sql.SqlIntValueWithAnd(vWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+			return SearchBySqlWhereClause(vWhere, valSetValues);
+		}
+
 		public override bool ExecuteProcessBeforeInsert()
 		{
 			// A zero number is never kept, and the loop runs until the generated number is not
-			// already in the table, so a collision with a concurrently saved row just draws again;
-			// it always returns true.
+			// already used by the company, so a collision with a concurrently saved row just draws
+			// again; it always returns true.
 			while (ConsecutivoPlanilla == 0 || SearchByConsecutivoPlanilla(mConsecutivoPlanilla, false))
 			{
 				ConsecutivoPlanilla = LibBaseNavigator.GenerateNextIntConsecutive(GetFN_ConsecutivoPlanilla(), GetTableName(), "");

@@ -423,11 +423,18 @@ namespace Der {
 			return this.InsertRecord(out outErrorMsg);
 		}
 
+		/// <summary>Looks up a return of the current company by its number.</summary>
+		public bool SearchByConsecutivoPlanilla(int valConsecutivoPlanilla, bool valSetValues) {
+			string vWhere = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoPlanilla(), valConsecutivoPlanilla);
+			vWhere = LibDb.Sql.SqlIntValueWithAnd(vWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+			return SearchBySqlWhereClause(vWhere, valSetValues);
+		}
+
 		public override bool ExecuteProcessBeforeInsert() {
-			// The loop runs until the number is nonzero and not already taken, so a zero or
-			// duplicate number from a stale form is replaced before insert. Each pass asks for the
-			// next consecutive of the table again, so if another session takes the generated
-			// number first, the search finds it and the loop draws another.
+			// The loop runs until the number is nonzero and not already taken by the company, so a
+			// zero or duplicate number from a stale form is replaced before insert. Each pass asks
+			// for the next consecutive of the table again, so if another session takes the
+			// generated number first, the search finds it and the loop draws another.
 			while ((this.ConsecutivoPlanilla == 0) || (this.SearchByConsecutivoPlanilla(mConsecutivoPlanilla, false))) {
 				this.ConsecutivoPlanilla = LibBaseNavigator.GenerateNextIntConsecutive(this.GetFN_ConsecutivoPlanilla(), GetTableName(), "");
 			}

@@ -1127,10 +1127,18 @@ namespace Der
             return true;
         }
 
+        /// <summary>Looks up a return of the current company by its number.</summary>
+        public bool SearchByConsecutivoPlanilla(int valConsecutivoPlanilla, bool valSetValues)
+        {
+            string vWhere = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoPlanilla(), valConsecutivoPlanilla);
+            vWhere = LibDb.Sql.SqlIntValueWithAnd(vWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+            return SearchBySqlWhereClause(vWhere, valSetValues);
+        }
+
         /// <summary>
         /// Runs before a new return is saved. The loop keeps asking for a number until it gets one
-        /// that is non-zero and not already used by a stored return, so the saved key never
-        /// collides even if the number was left at zero or another user took it first.
+        /// that is non-zero and not already used by a stored return of the company, so the saved key
+        /// never collides even if the number was left at zero or another user took it first.
         /// </summary>
         public override bool ExecuteProcessBeforeInsert()
         {

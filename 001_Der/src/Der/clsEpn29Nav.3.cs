@@ -20,7 +20,14 @@ namespace Der {
             return true;
         }
 
-        /// <summary>Draws a return number that is not zero and not used yet, as the EPJ-28 does.</summary>
+        /// <summary>Looks up a return of the current company by its number.</summary>
+        public bool SearchByConsecutivoPlanilla(int valConsecutivoPlanilla, bool valSetValues) {
+            string vWhere = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoPlanilla(), valConsecutivoPlanilla);
+            vWhere = LibDb.Sql.SqlIntValueWithAnd(vWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+            return SearchBySqlWhereClause(vWhere, valSetValues);
+        }
+
+        /// <summary>Draws a return number that is not zero and not used yet by the company, as the EPJ-28 does.</summary>
         public override bool ExecuteProcessBeforeInsert() {
             while (ConsecutivoPlanilla == 0 || SearchByConsecutivoPlanilla(mConsecutivoPlanilla, false)) {
                 ConsecutivoPlanilla = GenerateNextIntConsecutive(GetFN_ConsecutivoPlanilla(), GetTableName(), "");

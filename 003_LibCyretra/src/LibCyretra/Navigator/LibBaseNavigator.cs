@@ -251,10 +251,6 @@ namespace LibCyretra.Navigator {
          return SearchBySqlWhereClause(Sql.SqlDateValueWithAnd("", valFieldName, valValue), valSetValues);
       }
 
-      public bool SearchByConsecutivoPlanilla(int valConsecutivoPlanilla, bool valSetValues) {
-         return SearchBySqlWhereClause(Sql.SqlIntValueWithAnd("", "ConsecutivoPlanilla", valConsecutivoPlanilla), valSetValues);
-      }
-
       /// <summary>
       /// Loads the rows of the list's search and stands on the one chosen in the list. A list that
       /// shows only some columns has its rows read again whole, by their key, in the list's order.
