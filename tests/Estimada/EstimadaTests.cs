@@ -9,6 +9,7 @@ using LibCyretra.DefGen;
 using LibCyretra.Navigator;
 using LibCyretra.Reportes;
 using LibDb;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 using static Tests.Harness;
 
@@ -228,6 +229,24 @@ namespace Tests.Estimada {
       public void ANaturalPersonsEstimatedReturnIsInsertedConsultedModifiedPrintedAndVoidedFromItsMenu() {
          // The tariff on 250,000 (57,500) less the personal rebate of 10 tax units of 55 (550); 75 % of 56,950 is estimated.
          Assert.Equal(42713m, Estimada<frmEPN29Input, frmEPN29Imprimir>("V000000022", "ImpuestoPorPagar"));
+      }
+
+      /// <summary>An EPJ-28's section F totals while the user types: the previous investment accepted in its cell gives the estimated 80 % and the rebate before Grabar.</summary>
+      [Fact]
+      public void ALegalPersonsEstimatedReturnTotalsItsSectionsWhileTyping() {
+         Escoge("J000000011");
+         mAnswer = DialogResult.No;
+         Form vInput = Menu<frmEpj28Input>(clsEstimadaMenu.Execute, eAccionSR.Insertar);
+         Type(vInput, "dtpEjercicioDesde", new DateTime(2009, 1, 1));
+         Type(vInput, "dtpEjercicioHasta", new DateTime(2009, 12, 31));
+         GridControl vF = Find<GridControl>(vInput, "gcuSeccionF");
+         vF.CurrentCell.MoveTo(4, 2);
+         vF.CurrentCell.BeginEdit();
+         vF.CurrentCell.Renderer.ControlText = "100000";
+         vF.CurrentCell.MoveTo(5, 2);
+         Assert.Equal(80000m, LibConvert.ToDec(vF[5, 2].CellValue));
+         Assert.Equal(8000m, LibConvert.ToDec(vF[19, 3].CellValue));
+         vInput.Dispose();
       }
 
       /// <summary>Issue 6: the system parameters report (its layout, data and fields) holds the stored parameters record.</summary>

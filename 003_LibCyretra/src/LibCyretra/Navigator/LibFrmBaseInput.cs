@@ -272,7 +272,11 @@ namespace LibCyretra.Navigator {
       }
 
       protected virtual void GridCurrentCellAcceptedChanges(object sender, CancelEventArgs e) {
-         RealizaLosCalculos();
+         try {
+            RealizaLosCalculos();
+         } catch (Exception vEx) {
+            LibError.Show(vEx);
+         }
       }
       #endregion
 
