@@ -199,7 +199,7 @@ namespace Tests.Estimada {
 
          vInput = Menu<TInput>(clsEstimadaMenu.Execute, eAccionSR.Modificar);
          Set(vInput, "txtEnriquecNetoEstimado", "100000");
-         Find<Syncfusion.Windows.Forms.Grid.GridControl>(vInput, valSeccion)[valFila, 2].CellValue = 100000m;
+         Find<GridControl>(vInput, valSeccion)[valFila, 2].CellValue = 100000m;
          Click(vInput, "btnStore");
          Assert.Equal(100000m, Valor(vTable, "InvAntActividadIndus"));
          Assert.InRange(Valor(vTable, valTotal), 1m, vImpuesto - 1);

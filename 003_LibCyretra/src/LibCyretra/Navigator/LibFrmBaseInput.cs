@@ -166,8 +166,9 @@ namespace LibCyretra.Navigator {
          System.Collections.Generic.List<object> vValues = vFields.ConvertAll(ValueOf);
          vChecked.ForEach(delegate (Control valControl) { valControl.CausesValidation = false; });
          try {
+            System.Reflection.MethodInfo vOnEnter = typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             foreach (Control vField in vFields.FindAll(delegate (Control valField) { return valField.CausesValidation && valField.Enabled; })) {
-               typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(vField, new object[] { EventArgs.Empty });
+               vOnEnter.Invoke(vField, new object[] { EventArgs.Empty });
             }
             mFieldRefused = null;
             mFieldsNow = vFields;
