@@ -255,6 +255,24 @@ namespace Tests.Returns {
          Assert.False(vLeida.SearchByConsecutivoPlanilla(vNav.ConsecutivoPlanilla, false));
       }
 
+      /// <summary>The signer lines of a company's second RAR 23 restored from a backup, as the restore inserts them, then the return edited.</summary>
+      [Fact]
+      public void RestoredSignerLinesOfASecondRar23KeepTheirNumbers() {
+         clsCompaniaActual.ConsecutivoCompania = 25;
+         InsertaRar23(2004);
+         int vPlanilla = InsertaRar23(2005).ConsecutivoPlanilla;
+         string vWhere = " FROM IGDer_RarFirmaAutorizada WHERE ConsecutivoCompania = 25 AND ConsecutivoPlanilla = " + vPlanilla;
+         System.Data.DataTable vLines = Db.OpenResulsetAsTable("SELECT *" + vWhere);
+         Db.Execute("DELETE" + vWhere);
+         string vMessage;
+         foreach (System.Data.DataRow vLine in vLines.Rows) Assert.True(new clsRarFirmaAutorizadaNav().InsertFromExternalDataRow(vLine, out vMessage), vMessage);
+         clsRar23Nav vNav = new clsRar23Nav();
+         Assert.True(vNav.BuscaLaPlanillaParaActualizarCamposEImprimir(vPlanilla));
+         vNav.ArrayRarFirmaAutorizada[0].ApellidosYNombres = "Ruiz, Eva";
+         Assert.True(vNav.UpdateMasterDetailRecord(eAccionSR.Modificar, true, out vMessage), vMessage);
+         Assert.Equal(vLines.Rows.Count, Db.OpenResulsetAsTable("SELECT *" + vWhere).Rows.Count);
+      }
+
       /// <summary>A law whose tariff 1 is a flat 10 %, with the single deduction of 774 units and 10 units of personal rebate.</summary>
       private static void CargaLey() {
          clsItemTarifa1 vTramo = new clsItemTarifa1();

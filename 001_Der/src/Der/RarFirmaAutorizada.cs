@@ -247,9 +247,8 @@ namespace Der {
 
       public override bool ExecuteProcessBeforeInsert() {
          // Loops until the line number is nonzero and not yet taken. A zero number, or one that
-         // already exists for the current company, is replaced by a newly generated consecutive.
-         // The existence check looks only at company and line number, not at the form, so line
-         // numbers end up unique across all forms of the company.
+         // already exists for this company and form, is replaced by a newly generated consecutive.
+         // The existence check looks at company, form and line number, matching the primary key.
          while (ConsecutivoRenglon == 0 || SearchByConsecutivoRenglon(mConsecutivoRenglon, false)) {
             ConsecutivoRenglon = GenerateNextIntConsecutive(GetFN_ConsecutivoRenglon(), GetTableName(), "");
          }
@@ -357,6 +356,7 @@ namespace Der {
          tsql = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
          // The search always uses the current company, not this record's ConsecutivoCompania.
          tsql = LibDb.Sql.SqlIntValueWithAnd(tsql, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+         tsql = LibDb.Sql.SqlIntValueWithAnd(tsql, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
          return SearchBySqlWhereClause(tsql, valSetValues);
       }
 
