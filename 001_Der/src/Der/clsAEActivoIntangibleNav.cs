@@ -357,12 +357,11 @@ namespace Der
 				// NumeroDeFila is 1-based and used directly as the array slot; a row whose number
 				// is past the end is skipped here, so saved rows beyond the grid's length never
 				// reach the form.
-				if (NumeroDeFila - 1 > refArray.GetLength(0))
+				if (NumeroDeFila < 1 || NumeroDeFila > refArray.GetLength(0))
 				{
 					continue;
 				}
-				// A row numbered 0 gives index -1 here, because the guard above only checks the
-				// upper bound.
+				// A row numbered 0 or less is also skipped by the guard above.
 				refArray[NumeroDeFila - 1].ConsecutivoCompania = ConsecutivoCompania;
 				refArray[NumeroDeFila - 1].ConsecutivoPlanilla = ConsecutivoPlanilla;
 				refArray[NumeroDeFila - 1].ConsecutivoRenglon = ConsecutivoRenglon;
