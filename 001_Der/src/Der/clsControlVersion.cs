@@ -501,12 +501,12 @@ namespace Der
 					"FechaHastaEjercicio2", "");
 				LibDb.Db.AddColumnCurrency(tmpDPJ26Nav.GetTableName(),
 					"MontoBonosDPN", "");
-				// The value before compensation is copied into the after-compensation field. It
-				// must run after ImpuestoAPagarAntesCompensacion is added above.
+				// The existing after-compensation value is copied into the before-compensation
+				// field. It must run after ImpuestoAPagarAntesCompensacion is added above.
 				tmpSqlCmd = "UPDATE " + tmpDPJ26Nav.GetTableName()
-					+ " SET " + tmpDPJ26Nav.GetFN_ImpuestoAPagarLuegoCompensacion() + " = "
+					+ " SET ImpuestoAPagarAntesCompensacion = "
 					+ tmpDPJ26Nav.GetTableName() 
-					+ ".ImpuestoAPagarAntesCompensacion";
+					+ "." + tmpDPJ26Nav.GetFN_ImpuestoAPagarLuegoCompensacion();
 				LibDb.Db.Execute(tmpSqlCmd);
 				// Stores the days from EjercicioHasta to 2025-12-31. For example, a fiscal year
 				// that ends on 2025-12-01 gets 30. Rows whose EjercicioHasta is null get null.
