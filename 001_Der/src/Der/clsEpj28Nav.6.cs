@@ -280,9 +280,10 @@ namespace Der {
 
             // When the current unit value is still in the old currency but every instalment is in
             // the revalued one, the unit value is converted first. This keeps both factors of the
-            // later multiplication in the same currency.
+            // later multiplication in the same currency. It is converted from the period end's
+            // value in the table, so a value converted by an earlier search is not converted again.
             if (CodigoMonedaUT(EjercicioHasta) == "VEB" && TodasLasPorcionesEstanEnBsF()) {
-                MontoUnidadTributaria = ConvertirUnidadTributariaDeBsABsF(MontoUnidadTributaria, fechaBsF);
+                MontoUnidadTributaria = ConvertirUnidadTributariaDeBsABsF(clsValorUTActual.UnidadTributariaDeFecha(EjercicioHasta), fechaBsF);
             }
 
             // When valPreguntar is false the search runs without asking. Once it goes ahead, all
