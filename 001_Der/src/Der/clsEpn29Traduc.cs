@@ -347,35 +347,35 @@ namespace Der {
                 } else if (refVarEspecial.FieldName == LibString.UCase(valInsEpn29.GetFN_EnriquecNetoEstimado())) {
                     refVarEspecial.SetContentNumeric(clsLibDer.ValorRedondeadoOTruncado(valInsEpn29.EnriquecNetoEstimado), clsParametrosGeneralesActual.MostrarNegativoEntreParentesis);
                 } else if (refVarEspecial.FieldName == LibString.UCase(valInsEpn29.GetFN_InstitutosDocentes())) {
-                    // The itemised deductions print for residents, or for anyone not opting for
-                    // the single deduction. The single-deduction total, by contrast, needs both a
-                    // resident and the option. For a non-resident who opted, neither the itemised
+                    // The itemised deductions print for residents not opting for the single
+                    // deduction. The single-deduction total, by contrast, needs both a
+                    // resident and the option. For a non-resident, neither the itemised
                     // amounts nor the total is printed.
-                    if (clsCompaniaActual.ResidenteSN || !valInsEpn29.OptaDesgravamenUnico) {
+                    if (clsCompaniaActual.ResidenteSN && !valInsEpn29.OptaDesgravamenUnico) {
                         refVarEspecial.SetContentNumeric(clsLibDer.ValorRedondeadoOTruncado(valInsEpn29.InstitutosDocentes), clsParametrosGeneralesActual.MostrarNegativoEntreParentesis);
                     } else {
                         refVarEspecial.SetContentString(LibText.NSpaces(19));
                     }
                 } else if (refVarEspecial.FieldName == LibString.UCase(valInsEpn29.GetFN_PrimasDeSeguro())) {
-                    if (clsCompaniaActual.ResidenteSN || !valInsEpn29.OptaDesgravamenUnico) {
+                    if (clsCompaniaActual.ResidenteSN && !valInsEpn29.OptaDesgravamenUnico) {
                         refVarEspecial.SetContentNumeric(clsLibDer.ValorRedondeadoOTruncado(valInsEpn29.PrimasDeSeguro), clsParametrosGeneralesActual.MostrarNegativoEntreParentesis);
                     } else {
                         refVarEspecial.SetContentString(LibText.NSpaces(19));
                     }
                 } else if (refVarEspecial.FieldName == LibString.UCase(valInsEpn29.GetFN_InteresePorPrestamo())) {
-                    if (clsCompaniaActual.ResidenteSN || !valInsEpn29.OptaDesgravamenUnico) {
+                    if (clsCompaniaActual.ResidenteSN && !valInsEpn29.OptaDesgravamenUnico) {
                         refVarEspecial.SetContentNumeric(clsLibDer.ValorRedondeadoOTruncado(valInsEpn29.InteresePorPrestamo), clsParametrosGeneralesActual.MostrarNegativoEntreParentesis);
                     } else {
                         refVarEspecial.SetContentString(LibText.NSpaces(19));
                     }
                 } else if (refVarEspecial.FieldName == LibString.UCase(valInsEpn29.GetFN_GastosMedicos())) {
-                    if (clsCompaniaActual.ResidenteSN || !valInsEpn29.OptaDesgravamenUnico) {
+                    if (clsCompaniaActual.ResidenteSN && !valInsEpn29.OptaDesgravamenUnico) {
                         refVarEspecial.SetContentNumeric(clsLibDer.ValorRedondeadoOTruncado(valInsEpn29.GastosMedicos), clsParametrosGeneralesActual.MostrarNegativoEntreParentesis);
                     } else {
                         refVarEspecial.SetContentString(LibText.NSpaces(19));
                     }
                 } else if (refVarEspecial.FieldName == LibString.UCase(valInsEpn29.GetFN_TotalDesgravamenesEnBs())) {
-                    if (clsCompaniaActual.ResidenteSN || !valInsEpn29.OptaDesgravamenUnico) {
+                    if (clsCompaniaActual.ResidenteSN && !valInsEpn29.OptaDesgravamenUnico) {
                         refVarEspecial.SetContentNumeric(clsLibDer.ValorRedondeadoOTruncado(valInsEpn29.TotalDesgravamenesEnBs), clsParametrosGeneralesActual.MostrarNegativoEntreParentesis);
                     } else {
                         refVarEspecial.SetContentString(LibText.NSpaces(19));
