@@ -191,6 +191,39 @@ namespace Tests.Backup {
          Assert.True(new clsContadorNav().SearchByFieldString("Cedula", "V11111111", false));
       }
    
+      /// <summary>A natural person refused for its tariff (Tarifa 2) is not stored, and its return goes under no other taxpayer.</summary>
+      [Fact]
+      public void AReturnOfATaxpayerRefusedForItsTariffIsNotImportedUnderTheOneBefore() {
+         Start("JEFE", true);
+         string vDir = Path.Combine(mFolder, "EXP");
+         string[] vLines = new string[2];
+         for (int i = 0; i < 2; i++) {
+            string[] vContribuyente = Enumerable.Repeat("", 73).ToArray();
+            vContribuyente[0] = "000" + (7 + i);
+            vContribuyente[2] = "V12345678" + i;
+            vContribuyente[5] = vContribuyente[25] = "9309";
+            vContribuyente[6] = "PÉREZ, JUAN " + i;
+            vContribuyente[32] = "TARIFA Nº " + (1 + i);
+            vContribuyente[34] = "31";
+            vContribuyente[35] = "12";
+            vContribuyente[36] = "JUAN" + i;
+            vLines[i] = string.Join("\t", vContribuyente);
+            Write(Path.Combine(vDir, "JUAN" + i, "dpn2001.exp"), "31/12/200" + (7 + i) + "\t01/01/200" + (7 + i) + "\t\tFALSE\t\t\t37632.00");
+         }
+         Write(Path.Combine(vDir, "CONTRIB.EXP"), vLines);
+         Write(Path.Combine(vDir, "contador.exp"), "GÓMEZ, ANA\tV11111111\t1234");
+         Step("frmImportarDeDOS", f => {
+            ((RadioButton)All(f).First(c => c.Name == "rdbDPN")).Checked = true;
+            Click(f, "btnSearchExe");
+         });
+         ChooseFile(Path.Combine(vDir, "CONTRIB.EXP"));
+         Step("frmImportarDeDOS", f => Click(f, "btnImportar"));
+         Menu("Conversión", "Importar Archivos .EXP");
+         Assert.Empty(mSteps);
+         Assert.False(new clsCompaniaNav().SearchByFieldString("NumeroDeRIF", "V123456781", false));
+         Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DPN25").Rows.Count);
+      }
+
       /// <summary>
       /// The file the accounting program exports for a return: the taxpayer's RIF, name and kind, the return's
       /// period and currency, then a line per box (section, box, amount in 18 places); the amounts go to the

@@ -557,9 +557,9 @@ namespace Der
         }
         /// <summary>
         /// Imports each line of the open file as one company. Rows with a duplicate RIF or a
-        /// disallowed tariff are logged and not inserted, but their return is still imported
-        /// against the existing company with that RIF. The method returns true even when rows are
-        /// rejected.
+        /// disallowed tariff are logged and not inserted; a row with a duplicate RIF still has its
+        /// return imported against the existing company with that RIF. The method returns true
+        /// even when rows are rejected.
         /// </summary>
         public bool SePuedeGrabarLaInformacionEnLaBaseDeDatos(ref System.Windows.Forms.ProgressBar refPgbProcess, ref Label refLblContador, RadioButton valRdbDPJ,
                                                               string vPathDelArchivo, bool valEsWinVista)
@@ -590,13 +590,14 @@ namespace Der
                 vRifParaZip = insCompaniaNav.NumeroDeRIF; 
                 // The || short-circuits: when the RIF already exists, the tariff is never checked
                 // and the message stays "ya existe".
-                if (ExisteElNumeroDeRifEnLaTablaCompania(ref mensajeError) || TipoDeTarifaEsIncorrecta(ref mensajeError, valRdbDPJ))
+                bool vExisteElRif = ExisteElNumeroDeRifEnLaTablaCompania(ref mensajeError);
+                if (vExisteElRif || TipoDeTarifaEsIncorrecta(ref mensajeError, valRdbDPJ))
                 {
                     EscribeDatosEnArchivoDeError(mensajeError, false);
-                    // The return form is imported even though the company was not inserted,
-                    // because the RIF lookup in InsertaLosDatosdePlanillaDPN finds the existing
-                    // company. Its boolean result is not used.
-                    if (!InsertaLosDatosdePlanillaDPN(vDirContribuyente, vPathDelArchivo,vRifParaZip, valEsWinVista))
+                    // When the RIF already exists, the return form is imported even though the
+                    // company was not inserted, because the RIF lookup in InsertaLosDatosdePlanillaDPN
+                    // finds the existing company. Its boolean result is not used.
+                    if (vExisteElRif && !InsertaLosDatosdePlanillaDPN(vDirContribuyente, vPathDelArchivo,vRifParaZip, valEsWinVista))
                     {
                     }
                 }
