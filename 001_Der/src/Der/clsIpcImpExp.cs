@@ -73,7 +73,9 @@ namespace Der
         {
             string retorno;
             StringBuilder mQryBld = new StringBuilder();
-            mQryBld.Append("SELECT Ano,MesNumero,EsTitulo");
+            // The month is stored as its one-character enum value; it is exported as its number
+            // under the header's name MesNumero.
+            mQryBld.Append("SELECT Ano," + LibDb.Sql.DbValueToEnum(insIpc.GetFN_Mes()) + " AS MesNumero,Indice");
             mQryBld.Append("\tFROM " + insIpc.GetTableName());
             retorno = mQryBld.ToString();
             return retorno;
