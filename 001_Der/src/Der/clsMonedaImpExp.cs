@@ -75,8 +75,8 @@ namespace Der {
 		public string SqlExport(string valTableName) {
 			string vSql;
 			StringBuilder vSb = new StringBuilder();
-			// Export omits Activa, so an exported file lacks a column listed in the import header.
-			vSb.Append("SELECT Codigo, Nombre, Simbolo");
+			// Export includes every column listed in the import header.
+			vSb.Append("SELECT Codigo, Nombre, Simbolo, Activa");
 			vSb.Append(" FROM " + insMoneda.GetTableName());
 			vSql = vSb.ToString();
 			return vSql;
