@@ -50,6 +50,22 @@ namespace Tests.Reports
             Assert.Contains("(Página 1) Tj", pdf);
         }
 
+        /// <summary>Issue 25: each detail row of the statement working papers shows its own fiscal balance; the group footer adds them.</summary>
+        [Fact]
+        public void StatementWorkingPapersShowEachRowsOwnFiscalBalance()
+        {
+            Db.Execute("CREATE TABLE Papeles (Seccion TEXT, NombreCasilla TEXT, SeccionYCasilla TEXT, Descripcion TEXT, SaldoContable NUMERIC, MontoDebe NUMERIC, MontoHaber NUMERIC, SaldoFiscal NUMERIC, CasillaAjusteConciliacion INTEGER)");
+            Db.Execute("INSERT INTO Papeles VALUES ('Ingresos', 'Ventas', '1_15', 'Caja', 100, 0, 0, 100, 0), ('Ingresos', 'Ventas', '1_15', 'Banco', 50, 0, 0, 50, 0)");
+            ActiveReport3 rpt = new ActiveReport3();
+
+            Assert.True(new clsPapelesDeTrabajoRpt().ConfiguraInformeEstadoDemostrativo(rpt, "SELECT * FROM Papeles", false, new System.DateTime(2023, 1, 1), new System.DateTime(2023, 12, 31)));
+            LibReport.SendReportToDevice(rpt, 1, ePrintingDevice.DiskDevice, "Papeles", true, eExportFileFormat.PDF, "", false);
+
+            // The second row: Banco, its saldo contable, ajustes, no gravable and saldo fiscal (50, not the 150 run up to it).
+            var banco = rpt.Document.Pages.SelectMany(p => p.Items).Select(i => i.Text).SkipWhile(t => t != "Banco").Take(5).ToList();
+            Assert.Equal(banco[1], banco[4]);
+        }
+
         [Fact]
         public void ClosingMonthReportPrintsTheQueriedTaxpayers()
         {

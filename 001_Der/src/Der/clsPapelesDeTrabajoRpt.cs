@@ -93,7 +93,7 @@ namespace Der
                 LibCyretra.Base.LibARReport.ConfigFieldInt(refRpt, "txtConciliacion", "", "CasillaAjusteConciliacion");
                 // Every subtotal resets at each GHSeccionYCasilla group, so the totals are per
                 // section-and-box, not grand totals.
-                LibCyretra.Base.LibARReport.ConfigSummaryField(refRpt, "txtSaldoFiscal", "SaldoFiscal", SummaryFunc.Sum, "GHSeccionYCasilla", SummaryRunning.Group, SummaryType.SubTotal);
+                LibCyretra.Base.LibARReport.ConfigSummaryField(refRpt, "txtSaldoFiscal", "SaldoFiscal", SummaryFunc.Sum, "GHSeccionYCasilla", SummaryRunning.None, SummaryType.None);
                 LibCyretra.Base.LibARReport.ConfigSummaryField(refRpt, "txtTotalSaldos", "SaldoContable", SummaryFunc.Sum, "GHSeccionYCasilla", SummaryRunning.Group, SummaryType.SubTotal);
                 LibCyretra.Base.LibARReport.ConfigSummaryField(refRpt, "txtTotalAjustes", "MontoDebe", SummaryFunc.Sum, "GHSeccionYCasilla", SummaryRunning.Group, SummaryType.SubTotal);
                 LibCyretra.Base.LibARReport.ConfigSummaryField(refRpt, "txtTotalGravable", "MontoHaber", SummaryFunc.Sum, "GHSeccionYCasilla", SummaryRunning.Group, SummaryType.SubTotal);
