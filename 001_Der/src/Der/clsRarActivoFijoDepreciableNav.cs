@@ -434,7 +434,7 @@ namespace Der {
 				// Stored rows are placed by their NumeroDeFila, so row 1 goes to slot 0. A row
 				// whose NumeroDeFila is larger than the array length is dropped without notice,
 				// and any slot with no matching row keeps the cleared values from InitializeArray.
-				if (NumeroDeFila - 1 < refArray.GetLength(0)) {
+				if (NumeroDeFila > 0 && NumeroDeFila - 1 < refArray.GetLength(0)) {
 					refArray[NumeroDeFila - 1].ConsecutivoCompania = ConsecutivoCompania;
 					refArray[NumeroDeFila - 1].ConsecutivoPlanilla = ConsecutivoPlanilla;
 					refArray[NumeroDeFila - 1].ConsecutivoRenglon = ConsecutivoRenglon;
