@@ -144,6 +144,17 @@ namespace Tests.Forms {
          Assert.Equal(1, Count("IGDer_Tarifa1", vWhere + " AND Sustraendo = 140"));
       }
       [Fact]
+      public void ARateRowDeletedFromAStoredLawIsDeletedOnStoring() {
+         ALawIsSavedOnlyWithRowsInBothRateTables();
+         OpenForms<frmLeyInput>()[0].Dispose();
+         clsLeyMenu.Execute(LibEAccionSR.ToString(eAccionSR.Browse));
+         Form vInput = Open<frmLeyInput>(OpenForms<LibFrmSearch>()[0], "NoGaceta", "6.210", "btnModificar");
+         // The user deletes the first rate row: the grid deletes its record through the view.
+         ((System.Data.DataTable)Find<IGGridDataBound>(vInput, "gdbTarifa2").DataSource).DefaultView.Delete(0);
+         Store(vInput);
+         Assert.Equal(1, Count("IGDer_Tarifa2", Sql.SqlDateValueWithAnd("", "FechaDeInicioDeVigencia", new DateTime(2024, 1, 1))));
+      }
+      [Fact]
       public void ALawRefusesARateOf150Percent() {
          new clsLeyNav().CreateTable(false);
          clsLeyMenu.Execute(LibEAccionSR.ToString(eAccionSR.Insert));

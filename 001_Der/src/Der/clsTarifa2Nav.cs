@@ -292,9 +292,12 @@ namespace Der {
       }
 
       private void FillRequiredFieldsInAllRows(DataTable refDataTable, DateTime valFechaDeInicioDeVigencia) {
-         // Every row, deleted or not, is stamped with the master date and numbered 1, 2, 3... by
+         // Every row not marked Deleted is stamped with the master date and numbered 1, 2, 3... by
          // position before the base navigator takes the table.
          for (int vRow = 0; vRow < refDataTable.Rows.Count; vRow++) {
+            if (refDataTable.Rows[vRow].RowState == DataRowState.Deleted) {
+               continue;
+            }
             if (this.ColumnInTable(refDataTable, this.GetFN_FechaDeInicioDeVigencia())) {
                refDataTable.Rows[vRow][this.GetFN_FechaDeInicioDeVigencia()] = valFechaDeInicioDeVigencia;
             }
