@@ -771,6 +771,7 @@ namespace Der {
             if (mAction != eAccionSR.Insertar && !insActivoEmpresarial.CanBeChoosen(mAction)) {
                 result = false;
                 this.Close();
+                return result;
             }
 
             if (mAction == eAccionSR.Modificar) {
