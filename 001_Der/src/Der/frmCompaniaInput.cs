@@ -2442,14 +2442,18 @@ namespace Der
             string msg = null;
             try
             {
-                // The security record takes the code of the company just inserted; any exception
-                // here is swallowed, so a failed insert of access rights leaves the company stored
-                // without them.
+                // The security record takes the code of the company just inserted; a failed insert
+                // of access rights is reported to the user, and the company stays stored.
                 insCompanySecurity.CompanyCode = insCompania.Codigo;
-                insCompanySecurity.InsertRecord(ref msg);
+                if (!insCompanySecurity.InsertRecord(ref msg))
+                {
+                    LibMsg.Warning(this, "No se pudo insertar el record de seguridad.");
+                }
             }
-            catch
-            { }
+            catch (System.Exception theException)
+            {
+                LibError.Show(theException);
+            }
         }
 
         private void SetNewCompanyAsCurrent()
@@ -2542,8 +2546,8 @@ namespace Der
 		{
 			try
 			{
-				// This handler is attached to the tariff combo yet checks the person-type combo.
-				LibBaseApi.ValidateTextInCombo( cmbTipoDePersona );
+				// This handler is attached to the tariff combo and checks the tariff combo.
+				LibBaseApi.ValidateTextInCombo( cmbTipoDeTarifa );
 			}
 			catch (System.Exception theException)
 			{       
@@ -2594,10 +2598,9 @@ namespace Der
 			chkDomiciliadaSN.Checked = false;
 			cmbTipoDeSociedad.Enabled = false;
 			LibBaseApi.SelectElementInComboBox( cmbTipoDeSociedad, clsETipoDeSociedad.ToString( eTipoDeSociedad.NoAplica ) );
-			// The tab control holds six pages when all are present, so a count of five means only
-			// the natural-person page is missing; re-adding it only then keeps it from being added
-			// twice when this runs repeatedly.
-			if (tbcCompania.TabCount == 5)
+			// The natural-person page is re-added only when it is missing, which keeps it from
+			// being added twice when this runs repeatedly.
+			if (!tbcCompania.TabPages.Contains( tbpOtrosDatosPersonaNatural ))
 			{
 				tbcCompania.Controls.Add( tbpOtrosDatosPersonaNatural );
 			}
