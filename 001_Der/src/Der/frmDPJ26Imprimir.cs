@@ -241,10 +241,12 @@ namespace Der {
                                 } else {
                                     insDPJ26.ImprimePlanilla(mModeloPlanilla, mTipoImpresion, mHojaDeLaPlanilla, this.dtpFechaRL.Value, this.dtpFechaContador.Value, chkImprimirDistribucion.Checked, mNombreBorrador);
                                 }
+                                // The dialog closes only after a successful update; otherwise the
+                                // error is shown and the dialog stays open.
+                                Close();
+                            } else {
+                                LibMsg.Error(mensaje);
                             }
-                            // The dialog closes once the sum matches, whether or not the update
-                            // succeeded.
-                            Close();
                         } else {
                             txtMontoEnEfectivo.Focus();
                         }
