@@ -290,10 +290,9 @@ namespace Tests.Definitiva {
          Assert.Equal("1", Convert.ToString(vRows.Rows[1][0]));
       }
 
-      [Theory, InlineData(true), InlineData(false)]
-      public void TheReconversionStoresABolivarReturnInBolivaresFuertes(bool valJuridica) {
-         Inserta(valJuridica).Dispose();
-         LibDb.Db.Execute("UPDATE " + (valJuridica ? "IGDer_DPJ26" : "IGDer_DPN25") + " SET CodigoMoneda = 'VEB' WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania);
+      /// <summary>Marks the stored return as one in old bolivars (valSet: more columns to set) and applies the reconversion from the menu.</summary>
+      private static void Reconvierte(bool valJuridica, string valSet = "") {
+         LibDb.Db.Execute("UPDATE " + (valJuridica ? "IGDer_DPJ26" : "IGDer_DPN25") + " SET CodigoMoneda = 'VEB'" + valSet + " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania);
          LibDefGen.ProgramIsInAdvancedWay = true;
          try {
             Menu("Aplicar Reconversión Monetaria");
@@ -302,9 +301,30 @@ namespace Tests.Definitiva {
          } finally {
             LibDefGen.ProgramIsInAdvancedWay = false;
          }
+      }
+
+      [Theory, InlineData(true), InlineData(false)]
+      public void TheReconversionStoresABolivarReturnInBolivaresFuertes(bool valJuridica) {
+         Inserta(valJuridica).Dispose();
+         Reconvierte(valJuridica);
          Assert.Equal("VEF", valJuridica ? DPJ26().CodigoMoneda : DPN25().CodigoMoneda);
          // 300,000 old bolivars are 300 bolivares fuertes.
          Assert.Equal(300m, Fila44(valJuridica));
+      }
+
+      [Fact]
+      public void TheReconversionKeepsTheYearsCreditOfALegalPerson() {
+         // The 20,000 withheld exceed the tax (none on these tables): 20,000 old bolivars of credit.
+         Inserta(true).Dispose();
+         Reconvierte(true);
+         Assert.Equal(20m, DPJ26().CreditoDelEjercicio);
+      }
+
+      [Fact]
+      public void TheReconversionConvertsTheLossesOfANaturalPerson() {
+         Inserta(false).Dispose();
+         Reconvierte(false, ", TotalPerdidas = 50000");
+         Assert.Equal(50m, DPN25().TotalPerdidas);
       }
    }
 }

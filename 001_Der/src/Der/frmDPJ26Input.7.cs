@@ -134,7 +134,7 @@ namespace Der
             this.insDPJ26.ImpuestoPagadoEnDecSustituida = LibConvert.ToDec(refGrid[26, 6].CellValue);
             this.insDPJ26.TotalAnticipos = LibConvert.ToDec(refGrid[27, 6].CellValue);
             this.insDPJ26.TotalImpuesto = LibConvert.ToDec(refGrid[28, 6].CellValue);
-            this.insDPJ26.CreditoDelEjercicio = LibConvert.ToDec(refGrid[39, 6].CellValue);
+            this.insDPJ26.CreditoDelEjercicio = LibConvert.ToDec(refGrid[29, 6].CellValue);
             this.insDPJ26.RebajasPorInversiones = LibConvert.ToDec(refGrid[31, 6].CellValue);
             this.insDPJ26.OtrasRebajas = LibConvert.ToDec(refGrid[32, 6].CellValue);
             this.insDPJ26.TotalRebajasAlImptoAutoliquidado = LibConvert.ToDec(refGrid[33, 6].CellValue);
@@ -235,11 +235,11 @@ namespace Der
             }
 
             // These subtotal rows are filled after the loop from the record's own totals, not from
-            // the grid, so they reflect the record as loaded.
-            refGrid[7, 3].CellValue = insDPJ26.SubTotalActivos();
-            refGrid[13, 3].CellValue = insDPJ26.SubTotalPasivos();
-            refGrid[18, 3].CellValue = insDPJ26.SubTotalPatrimonio();
-            refGrid[19, 3].CellValue = insDPJ26.TotalReajustePorInflacion();
+            // the grid, and converted like the rows they sum.
+            refGrid[7, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPJ26.SubTotalActivos());
+            refGrid[13, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPJ26.SubTotalPasivos());
+            refGrid[18, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPJ26.SubTotalPatrimonio());
+            refGrid[19, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPJ26.TotalReajustePorInflacion());
             // Rounding runs after every cell, including the subtotals, has been written, so the
             // computed rows are rounded the same way as the entered ones.
             RedondeaTodasLasCasillasSiAplica(refGrid);
@@ -252,7 +252,8 @@ namespace Der
         /// Reads the inflation adjustment grid back with the same rule as the write, position = row
         /// - 3. Positions 0–4 come from rows 3–7, positions 6–10 from rows 9–13, and positions
         /// 12–14 from rows 15–17. Positions 5, 11 and 15 onward are not read here, so they keep
-        /// whatever the record already holds.
+        /// whatever the record already holds. Rows 7 and 13 are the Sub-Total rows (positions 4
+        /// and 10, which no sum reads); rows 8 and 14 are title rows with no input.
         /// </summary>
         private void SetNavigatorWithPlanillaSeccionD(GridControl refGrid)
         {
