@@ -508,7 +508,7 @@ namespace Der
 
         /// <summary>
         /// Does nothing visible when the general setting disables working papers. When they are
-        /// active, a new or deleted declaration is recalculated from them and then passed through
+        /// active, a new or edited declaration is recalculated from them and then passed through
         /// RealizaLosCalculos, so the derived totals follow the new values.
         /// </summary>
         private void DespliegaLaEtiquetaDePapelesDeTrabajo(bool valMandaMensaje) {
@@ -522,7 +522,7 @@ namespace Der
                     if (valMandaMensaje) {
                         MansaMensajeDeConsistencia();
                     }
-                    if (mAction == eAccionSR.Insert || mAction == eAccionSR.Delete) {
+                    if (mAction == eAccionSR.Insert || mAction == eAccionSR.Update) {
                         RecalculaValorDelEstadoDemostrativoConPapelesDeTrabajo();
                         RealizaLosCalculos();
                     }
