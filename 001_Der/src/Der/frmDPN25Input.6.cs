@@ -303,18 +303,19 @@ namespace Der {
             }
             // Subtotals are written after the loop and only in column 3. They are computed from
             // the return itself, not read from the cells filled above.
-            refGrid[7, 3].CellValue = insDPN25.SubTotalActivos();
-            refGrid[13, 3].CellValue = insDPN25.SubTotalPasivos();
-            refGrid[18, 3].CellValue = insDPN25.SubTotalPatrimonio();
-            refGrid[19, 3].CellValue = insDPN25.TotalReajustePorInflacion();
+            refGrid[7, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPN25.SubTotalActivos());
+            refGrid[13, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPN25.SubTotalPasivos());
+            refGrid[18, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPN25.SubTotalPatrimonio());
+            refGrid[19, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPN25.TotalReajustePorInflacion());
             RedondeaTodasLasCasillasSiAplica(refGrid);
             insPlanillaGeneral.EndWrite(refGrid, mAction == eAccionSR.Consultar || mAction == eAccionSR.Imprimir || mAction == eAccionSR.Reimprimir);
         }
 
         /// <summary>
         /// Reads section D back in three blocks. Rows 3 to 7 go to entries 0 to 4, rows 9 to 13 go
-        /// to entries 6 to 10, and rows 15 to 17 go to entries 12 to 14. Rows 8 and 14 and entries
-        /// 5 and 11 are not read.
+        /// to entries 6 to 10, and rows 15 to 17 go to entries 12 to 14. Rows 8 and 14 are title
+        /// rows with no input, so entries 5 and 11 are not read; rows 7 and 13 are the Sub-Total
+        /// rows, and no sum reads entries 4 and 10.
         /// </summary>
         private void SetNavigatorWithPlanillaSeccionD(Syncfusion.Windows.Forms.Grid.GridControl refGrid) {
             int iCounter = 3;
