@@ -258,7 +258,7 @@ namespace Der
 		#region Planillas a Data
 		/// <summary>
 		/// Each of the three period rows holds from-date, to-date and amount in columns 1 to 3. Row
-		/// 6 holds the total loss, written directly from insDPN25.TotalPerdidas.
+		/// 6 holds the total loss from insDPN25.TotalPerdidas, converted like the period amounts.
 		/// </summary>
 		private void SetPlanillaSeccionHWithNavigator(GridControl refGrid)
 		{
@@ -272,7 +272,7 @@ namespace Der
 			refGrid[5, 1].CellValue = insDPN25.Periodo3Desde;
 			refGrid[5, 2].CellValue = insDPN25.Periodo3Hasta;
 			refGrid[5, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPN25.Perdida3);
-			refGrid[6, 3].CellValue = insDPN25.TotalPerdidas;
+			refGrid[6, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPN25.TotalPerdidas);
 			RedondeaTodasLasCasillasSiAplica(refGrid);
 			insPlanillaGeneral.EndWrite(refGrid, mAction == eAccionSR.Consult || mAction == eAccionSR.Import || mAction == eAccionSR.Print);
 		}
