@@ -235,6 +235,45 @@ namespace Tests.Estimada {
          Assert.Equal(42713m, Estimada<frmEPN29Input, frmEPN29Imprimir>("V000000022", "ImpuestoPorPagar", "gcuSeccionG", 3));
       }
 
+      /// <summary>Issue 25: the EPN-29 print form prints each instalment's period up to the return's end, not its start.</summary>
+      [Fact]
+      public void ANaturalPersonsEstimatedReturnPrintsItsInstalmentsPeriodEnd() {
+         Escoge("V000000022");
+         mAnswer = DialogResult.No;
+         Form vInput = Menu<frmEPN29Input>(clsEstimadaMenu.Execute, eAccionSR.Insertar);
+         Type(vInput, "dtpEjercicioDesde", new DateTime(2009, 1, 1));
+         Type(vInput, "dtpEjercicioHasta", new DateTime(2009, 12, 31));
+         Click(vInput, "btnStore");
+         vInput.Dispose();
+         Form vPrint = Menu<frmEPN29Imprimir>(clsEstimadaMenu.Execute, eAccionSR.Imprimir);
+         Find<ComboBox>(vPrint, "cmbTipoPruebaODefinitiva").SelectedIndex = (int)ePruebaODefinitiva.PreliminarODevolucion;
+         Click(vPrint, "btnStore");
+         Assert.Equal("31/12/2009", Contenido(mPrinted.Single(), "FECHAHASTA"));
+         string vTable = new clsEpn29Nav().GetTableName();
+         foreach (string vDelete in new[] { Porciones(vTable), vTable }) Db.Execute("DELETE FROM " + vDelete + " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania);
+      }
+
+      /// <summary>Issue 25: in advanced mode the tax unit typed on an EPN-29 is the one stored.</summary>
+      [Fact]
+      public void ANaturalPersonsEstimatedReturnStoresTheTaxUnitTypedInAdvancedMode() {
+         Escoge("V000000022");
+         mAnswer = DialogResult.No;
+         LibDefGen.ProgramIsInAdvancedWay = true;
+         try {
+            Form vInput = Menu<frmEPN29Input>(clsEstimadaMenu.Execute, eAccionSR.Insertar);
+            Type(vInput, "dtpEjercicioDesde", new DateTime(2009, 1, 1));
+            Type(vInput, "dtpEjercicioHasta", new DateTime(2009, 12, 31));
+            Type(vInput, "txtMontoUnidadTributaria", "60");
+            Click(vInput, "btnStore");
+            vInput.Dispose();
+         } finally {
+            LibDefGen.ProgramIsInAdvancedWay = false;
+         }
+         string vTable = new clsEpn29Nav().GetTableName();
+         Assert.Equal(60m, Valor(vTable, "MontoUnidadTributaria"));
+         foreach (string vDelete in new[] { Porciones(vTable), vTable }) Db.Execute("DELETE FROM " + vDelete + " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania);
+      }
+
       /// <summary>An EPJ-28's section F totals while the user types: the previous investment accepted in its cell gives the estimated 80 % and the rebate before Grabar.</summary>
       [Fact]
       public void ALegalPersonsEstimatedReturnTotalsItsSectionsWhileTyping() {

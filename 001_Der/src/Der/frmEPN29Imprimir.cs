@@ -278,7 +278,7 @@ namespace Der {
                 refGrid[x + 2, 7].CellValue = insEPN29.ArrayPorciones[x].FechaHasta;
             }
             // Runs after the loop, so the period columns 6 and 7 end up holding EjercicioDesde and
-            // the values just written are replaced.
+            // EjercicioHasta, and the values just written are replaced.
             ConfigurarValoresInicialesDelGridDePorciones();
             insPlanillaGeneral.EndWrite(refGrid, mAction == eAccionSR.Modificar || mAction == eAccionSR.Eliminar || mAction == eAccionSR.ReFacturar);
         }
@@ -491,7 +491,7 @@ namespace Der {
         private void LimpiaLasFechasDelGridDePorcionesEPN29(GridControl refGrid) {
             for (int x = 0; x < insEPN29.Porciones; x++) {
                 refGrid[x + 2, 6].CellValue = insEPN29.EjercicioDesde;
-                refGrid[x + 2, 7].CellValue = insEPN29.EjercicioDesde;
+                refGrid[x + 2, 7].CellValue = insEPN29.EjercicioHasta;
             }
         }
 
