@@ -214,6 +214,10 @@ namespace Der
         {
             insEPN29.EjercicioDesde = dtpEjercicioDesde.Value;
             insEPN29.EjercicioHasta = dtpEjercicioHasta.Value;
+            if (LibDefGen.ProgramIsInAdvancedWay && (mAction == eAccionSR.Insert || mAction == eAccionSR.Update))
+            {
+                mMontoUT = LibConvert.ToDec(txtMontoUnidadTributaria.Text);
+            }
             insEPN29.MontoUnidadTributaria = mMontoUT;
             insEPN29.CodigoMoneda = txtCodigoMoneda.Text;
 
@@ -1535,6 +1539,7 @@ namespace Der
         {
             clsLeyActual.BuscaYAsignaLeyActual(dtpEjercicioDesde.Value);            
             mMontoUT = clsValorUTActual.UnidadTributariaDeFechaConChequeo(dtpEjercicioHasta.Value);
+            txtMontoUnidadTributaria.Text = LibConvert.ToStr(mMontoUT, 3);
         }
 
         #region Evnt Hadlrs By me
