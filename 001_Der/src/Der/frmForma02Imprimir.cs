@@ -118,9 +118,11 @@ namespace Der {
 						if( insForma02.UpdateRecord( eAccionSR.Actualizar, out ErrorMessage ) ) {
 							// Printing happens only after the record saves.
 							insForma02.ImprimePlanilla( mModeloPlanilla, chkImprimirDistribucion.Checked );
+							// The dialog closes only when the save succeeded.
+							Close();	
+						} else {
+							LibMsg.ValidationError( this, ErrorMessage, insForma02.MessageName() );
 						}
-						// The dialog closes whether or not the save succeeded.
-						Close();	
 					} else {
 						txtMontoEnEfectivo.Focus();
 					}
