@@ -256,5 +256,37 @@ namespace Tests.Backup {
          Assert.Contains("La importación se realizó con éxito", mMessages);
          Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DetallePapelesDeTrabajo WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND SaldoContable = 1500").Rows.Count);
       }
+
+      /// <summary>The file name typed over the one browsed is the file imported.</summary>
+      [Fact]
+      public void TheAccountingFileTypedAfterBrowsingIsTheOneImported() {
+         Contribuyente("N1", "CASTRO, LUIS", "Todos");
+         Db.Execute("UPDATE IGDer_Compania SET TipoDePersona = '1'");
+         Start("JEFE", true);
+         clsDPN25Nav vPlanilla = new clsDPN25Nav();
+         vPlanilla.InitDetailDataSetForInsert();
+         vPlanilla.ClrRecord();
+         vPlanilla.EjercicioDesde = new DateTime(2007, 1, 1);
+         vPlanilla.EjercicioHasta = new DateTime(2007, 12, 31);
+         vPlanilla.TienePapelesDeTrabajo = true;
+         vPlanilla.RealizaLosCalculos();
+         string vMessage = "";
+         Assert.True(vPlanilla.InsertMasterDetailRecord(true, ref vMessage), vMessage);
+         string[] vFiles = { Path.Combine(mFolder, "contabilidad.txt"), Path.Combine(mFolder, "contabilidad2.txt") };
+         for (int i = 0; i < 2; i++)
+            Write(vFiles[i], "J0000000N1", "CASTRO, LUIS", "DPN-Persona Natural", LibConvert.ToStr(vPlanilla.EjercicioDesde) + "-" + LibConvert.ToStr(vPlanilla.EjercicioHasta),
+               vPlanilla.CodigoMoneda, "0001" + (i == 0 ? "1500.00" : "2500.00").PadLeft(18));
+         Step("LibFrmSearch", f => Click(f, "btnChoose"));
+         Step("frmImportarDeContabilidad", f => Click(f, "btnBuscarArchivo"));
+         ChooseFile(vFiles[0]);
+         Step("frmImportarDeContabilidad", f => {
+            All(f).First(c => c.Name == "txtNombreDelArchivo").Text = vFiles[1];
+            Click(f, "btnImportarDeContabilidad");
+         });
+         Step("Form", f => All(f).OfType<Button>().First(b => b.Text == "Continuar").PerformClick());
+         Menu("Conversión", "Importar de Contabilidad");
+         Assert.Empty(mSteps);
+         Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DetallePapelesDeTrabajo WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND SaldoContable = 2500").Rows.Count);
+      }
    }
 }

@@ -335,10 +335,10 @@ namespace Der
         {
             try
             {
-                // If no file was picked through the browse dialog, the path falls back to whatever
-                // is typed in the text box, which starts out as the saved import file name from
-                // the general parameters.
-                if ((mPathDelArchivoAEjecutar == "") && (txtNombreDelArchivo.Text != ""))
+                // The path is taken from whatever is typed in the text box, which starts out as
+                // the saved import file name from the general parameters and is filled by the
+                // browse dialog.
+                if (txtNombreDelArchivo.Text != "")
                 {
                     mPathDelArchivoAEjecutar = txtNombreDelArchivo.Text;
                 }
@@ -471,11 +471,12 @@ namespace Der
 			bool mBlResult = false;
 			if (clsCompaniaActual.EsUnaPersonaJuridica())
 			{
-				// A fresh navigator is created on every pick, so the previously chosen return is
-				// replaced even if the user cancels this one.
-				insDPJ26 = new clsDPJ26Nav();
-				if (insDPJ26.ShowListSelect(insDPJ26.GetFN_ConsecutivoPlanilla(), "*"))
+				// A fresh navigator is created on every pick; it replaces the previously chosen
+				// return only when the user confirms this one.
+				clsDPJ26Nav insDPJ26Escogido = new clsDPJ26Nav();
+				if (insDPJ26Escogido.ShowListSelect(insDPJ26Escogido.GetFN_ConsecutivoPlanilla(), "*"))
 				{
+					insDPJ26 = insDPJ26Escogido;
 					RellenarCampos();
 					txtNombreDelArchivo.Focus();
 					mBlResult = true;
@@ -483,9 +484,10 @@ namespace Der
 			}
 			else
 			{
-				insDPN25 = new clsDPN25Nav();
-				if (insDPN25.ShowListSelect(insDPN25.GetFN_ConsecutivoPlanilla(), "*"))
+				clsDPN25Nav insDPN25Escogido = new clsDPN25Nav();
+				if (insDPN25Escogido.ShowListSelect(insDPN25Escogido.GetFN_ConsecutivoPlanilla(), "*"))
 				{
+					insDPN25 = insDPN25Escogido;
 					RellenarCampos();
 					txtNombreDelArchivo.Focus();
 					mBlResult = true;
