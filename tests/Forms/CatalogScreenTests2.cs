@@ -166,6 +166,23 @@ namespace Tests.Forms {
          Assert.Contains("El porcentaje no puede ser mayor que 100", LastMessage);
          Assert.Null(vTarifa2[1, 3].CellValue);
       }
+      /// <summary>Issue 25: the industrial investment rebate typed in the Persona Jurídica tab is the one stored.</summary>
+      [Fact]
+      public void ALawKeepsTheIndustrialRebateTypedForLegalPersons() {
+         new clsLeyNav().CreateTable(false);
+         clsLeyMenu.Execute(LibEAccionSR.ToString(eAccionSR.Insert));
+         Form vInput = OpenForms<frmLeyInput>()[0];
+         DateTime vStart = new DateTime(2024, 1, 1);
+         Find<DateTimePicker>(vInput, "dtpFechaDeInicioDeVigencia").Value = vStart;
+         Find<TextBox>(vInput, "txtT2RebajaInversionEstArt57").Text = "12";
+         decimal[] vRates = { 0, 2000, 15, 0 };
+         for (int i = 0; i < 4; i++) {
+            Find<IGGridDataBound>(vInput, "gdbTarifa2")[1, 1 + i].CellValue = vRates[i];
+            Find<IGGridDataBound>(vInput, "gdbTarifa1")[1, 1 + i].CellValue = vRates[i];
+         }
+         Store(vInput);
+         Assert.Equal(1, Count("IGDer_Ley", Sql.SqlDateValueWithAnd("", "FechaDeInicioDeVigencia", vStart) + " AND T2RebajaInversionEstArt57 = 12"));
+      }
       [Fact]
       public void ATaxUnitPublishedAfterTheTaxCodeStarts183DaysLaterAndItsGazetteDateGoesOnce() {
          new clsValorUTNav().CreateTable(false);

@@ -130,6 +130,8 @@ namespace Der
             try
             {
                 InitializeComponent();
+                txtT2RebajaInversionEstArt57.TextChanged += (s, a) => txtT2RebajaInversionEstArt57Natural.Text = txtT2RebajaInversionEstArt57.Text;
+                txtT2RebajaInversionEstArt57Natural.TextChanged += (s, a) => txtT2RebajaInversionEstArt57.Text = txtT2RebajaInversionEstArt57Natural.Text;
                 DisableAllFieldsIfActionIn(eAccionSR.Consultar, eAccionSR.Eliminar);
                 WriteFieldEvents();
                 LibGridBound.InitializeGridDataBound(ref gdbTarifa2, mAction == eAccionSR.Consultar || mAction == eAccionSR.Eliminar);
@@ -1260,8 +1262,8 @@ namespace Der
             insLey.T2RebajaInversionEstArt58 = LibConvert.ToDec(GetValueFor(txtT2RebajaInversionEstArt58));
             insLey.T3RebajaInversionEstArt58 = LibConvert.ToDec(GetValueFor(txtT3RebajaInversionEstArt58));
             // Writes the same T2RebajaInversionEstArt57 property set two lines above, from the
-            // Persona Natural box. Because this assignment runs last, the natural-person value is
-            // the one kept.
+            // Persona Natural box. The two boxes mirror each other's text, so both assignments
+            // carry the same value.
             insLey.T2RebajaInversionEstArt57 = LibConvert.ToDec(GetValueFor(txtT2RebajaInversionEstArt57Natural));
             insLey.TipoDeLimiteEstimada = (eTipoDeLimiteEstimada)new clsETipoDeLimiteEstimada().ToInt(cmbTipoDeLimiteEstimada.Text);
             // These boxes are read directly, not through GetValueFor. They are seeded with
@@ -1294,9 +1296,10 @@ namespace Der
             txtNoGaceta.Text = insLey.NoGaceta;
             dtpFechaDeLaGaceta.Value = insLey.FechaDeLaGaceta;
             SelectElementInComboBox(cmbTipoDeGaceta, insLey.TipoDeGacetaAsString);
-            // Label is set from the stored type, but the box visibility is not recomputed here;
-            // DecideLimiteAMostrar only runs when the combo loses focus.
+            // Label and box visibility are set from the stored type.
             lblLimiteEn.Text = "Límite en " + insLey.TipoDeLimiteEstimadaAsString;
+            txtLimiteEnBs.Visible = insLey.TipoDeLimiteEstimada == eTipoDeLimiteEstimada.LimiteEnBs;
+            txtLimiteEnUt.Visible = !txtLimiteEnBs.Visible;
             txtComentarios.Text = insLey.Comentarios;
             txtT2PorcRentaGravableEstimada.Text = LibConvert.ToStr(insLey.T2PorcRentaGravableEstimada, 2);
             txtT3PorcRentaGravableEstimada.Text = LibConvert.ToStr(insLey.T3PorcRentaGravableEstimada, 2);
