@@ -333,8 +333,10 @@ namespace Der {
                         SetNavigatorValuesFromForm();
                         if (insRar23.UpdateRecord(LibCyretra.DefGen.eAccionSR.InsertarModificarDesdeImportar, ref aMsgError)) {
                             insRar23.ImprimePlanilla(this.mModeloPlanilla, this.mTipoImpresion, this.mHojaDeLaPlanilla, this.dtpFechaRL.Value, this.txtLugarRL.Text, LibConvert.ToDec(this.txtMontoPrimeraCuota.Text), this.dtpFechaDesdeRar.Value, dtpFechaContador.Value);
+                            this.Close();
+                        } else {
+                            LibCyretra.Base.LibMsg.ValidationError(this, aMsgError, insRar23.MessageName());
                         }
-                        this.Close();
                     } else {
                         txtMontoEnEfectivo.Focus();
                     }
