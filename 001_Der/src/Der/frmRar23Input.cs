@@ -1926,8 +1926,9 @@ namespace Der {
          this.insPlanillaGeneral.AddLineOfInput(refGrid, "5. Muebles y Enseres", 1, new int[] { 2, 3, 4, 5 });
          this.insPlanillaGeneral.AddLineOfInput(refGrid, "6. Herramientas", 1, new int[] { 2, 3, 4, 5 });
          this.insPlanillaGeneral.AddLineOfInput(refGrid, "7. Otros", 1, new int[] { 2, 3, 4, 5 });
-         // The total line puts its sum under column 6. SetPlanillaSeccionCWithNavigator, however,
-         // writes the total to row 10, column 5.
+         // The total line's text covers columns 1 to 4 and column 6 is left empty, so the sum of the
+         // adjustments (column 5) shows under column 5, where SetPlanillaSeccionCWithNavigator
+         // writes it (row 10).
          this.insPlanillaGeneral.AddLineOfTotals(refGrid, "8. Total Valor Incremento (1+..+7)", 4, null, null, new int[] { 6 });
       }
       private void OutPlanillaSeccionD(GridControl refGrid) {
