@@ -525,14 +525,19 @@ public class LibCompanySecurityNav : LibBaseNavigator
   /// </summary>
   public void SetUsersWithAccess(string valListOfUsers)
   {
-    // LibString.Mid here starts at 1 for the first character, while the property setters call it
-    // with 0; keep that in mind before editing either. Example: a 300-character list splits into
-    // 255 and 45 characters. A name can be split across the two fields, and UsersWithAccess
-    // rejoins them with an extra comma.
-    if (LibString.Len(valListOfUsers) > 255)
+    // A long list is split at its last comma within the first 256 characters (user names have
+    // at most 10), and UsersWithAccess rejoins the two parts with a comma. A list with no such
+    // comma is cut after 255 characters.
+    int cut = (LibString.Len(valListOfUsers) > 255) ? valListOfUsers.LastIndexOf(',', 255) : -1;
+    if (cut > 0)
     {
-      UsersWithAccess1 = LibString.Mid(valListOfUsers, 1, 255);
-      UsersWithAccess2 = LibString.Mid(valListOfUsers, 256);
+      UsersWithAccess1 = valListOfUsers.Substring(0, cut);
+      UsersWithAccess2 = valListOfUsers.Substring(cut + 1);
+    }
+    else if (LibString.Len(valListOfUsers) > 255)
+    {
+      UsersWithAccess1 = LibString.Mid(valListOfUsers, 0, 255);
+      UsersWithAccess2 = LibString.Mid(valListOfUsers, 255);
     }
     else
     {
@@ -606,12 +611,18 @@ public class LibCompanySecurityNav : LibBaseNavigator
     {
       string sqlCondition1, sqlCondition2, sqlSetOfCompanies;
 
-      // InStr matches substrings, so this SQL filter is looser than UserHasAccess: a user name
-      // contained in a longer name also matches.
+      // InStr matches substrings, so the rows found are then checked for an exact name, as in
+      // UserHasAccess.
       sqlCondition1 = "(" + LibDb.Sql.InStr("UsersWithAccess1", PromptTodos) + " > 0) OR (" + LibDb.Sql.InStr("UsersWithAccess2", PromptTodos) + " > 0)";
       sqlCondition2 = "(" + LibDb.Sql.InStr("UsersWithAccess1", valUserName) + " > 0) OR (" + LibDb.Sql.InStr("UsersWithAccess2", valUserName) + " > 0)";
-      sqlSetOfCompanies = "SELECT CompanyCode FROM " + GetTableName() + " WHERE (" + sqlCondition1 + " OR " + sqlCondition2 + ")";
+      sqlSetOfCompanies = "SELECT CompanyCode, UsersWithAccess1, UsersWithAccess2 FROM " + GetTableName() + " WHERE (" + sqlCondition1 + " OR " + sqlCondition2 + ")";
       InitAndFillDataSetWithSqlSearch(sqlSetOfCompanies);
+      for (int i = mDataSet.Tables[0].Rows.Count - 1; i >= 0; i--)
+      {
+        string[] usersOfRow = (mDataSet.Tables[0].Rows[i]["UsersWithAccess1"] + "," + mDataSet.Tables[0].Rows[i]["UsersWithAccess2"]).Split(',');
+        if (Array.IndexOf(usersOfRow, PromptTodos) < 0 && Array.IndexOf(usersOfRow, valUserName) < 0)
+          mDataSet.Tables[0].Rows.RemoveAt(i);
+      }
       retValue = BuildResulset(mDataSet.Tables[0].Rows, sqlSetOfCompanies);
       // An empty result is turned into "" so callers can tell "no restriction" (supervisor) apart
       // only by context; callers receive "" both for supervisors and for a user with no companies.

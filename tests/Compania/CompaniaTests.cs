@@ -190,6 +190,15 @@ namespace Tests.Compania {
       }
 
       [Fact]
+      public void EveryUserOnAnAccessListLongerThanAFieldMayChooseTheTaxpayer() {
+         // 30 names of 9 letters make 299 characters; USUARIO26 straddles the 255-character field.
+         clsCompaniaNav vNav = Inserta("Eta Dos, C.A.", "J000000078", string.Join(",", Enumerable.Range(1, 30).Select(i => "USUARIO" + i.ToString("00"))));
+         LibCurrentUser.IsSuperviser = false;
+         LibCurrentUser.UserName = "USUARIO26";
+         Assert.True(vNav.CanBeChoosen(eAccionSR.Consultar, false));
+      }
+
+      [Fact]
       public void TheChosenTaxpayerBecomesTheCurrentOne() {
          clsCompaniaNav vNav = Inserta("Theta, C.A.", "J000000088", "Todos");
          Inserta("Iota, C.A.", "J000000099", "Todos");
