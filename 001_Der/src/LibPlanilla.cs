@@ -633,7 +633,7 @@ if (valNumberOfCellsCoveredsByText > 0)
    /// </summary>
    private void InsertArrayAtEnd(ref int[] refDestinyArray, int[] valSourceArray)
    {
-      if (valSourceArray != null)
+      if (valSourceArray != null && valSourceArray.Length > 0)
       {   
          int vLoc_DestinyIndex = Array.IndexOf(refDestinyArray, -1);         
          Array.Copy(valSourceArray, 0, refDestinyArray, vLoc_DestinyIndex, valSourceArray.Length);
