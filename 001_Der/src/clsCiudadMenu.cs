@@ -31,14 +31,14 @@ public class clsCiudadMenu
         if (LibApi.IfWindowOfRecordIsOpenedBrintToFront(new clsCiudadNav().MessageName(), tempOption))
             return;
 
-        if (tempOption == eAccionSR.Encontrar)
+        if (tempOption == eAccionSR.Insertar)
         {
             //* Inicio del mantenimiento normal
             frmCiudadInput tempInputF = new frmCiudadInput();
-            // The Find action opens the entry form directly, with no record, instead of the search
+            // The Insert action opens the entry form directly, with no record, instead of the search
             // list.
             tempInputF.MdiParent = LibDefGen.MainForm;
-            tempInputF.InitLookAndFeelAndSetValues(eAccionSR.Encontrar, null, LibDefGen.MainForm);
+            tempInputF.InitLookAndFeelAndSetValues(eAccionSR.Insertar, null, LibDefGen.MainForm);
             tempInputF.Show();
             //* Fin del mantenimiento normal
 
