@@ -280,8 +280,8 @@ public partial class frmCiiuInput : LibFrmBaseInput
 					LibMsg.ValidationError(this, reason, insCiiu.MessageName());
 					this.txtCodigo.Focus();
 				}
-				// Closes even when the update failed, after the error was shown.
-				if (valStoreAndExit)
+				// Closes only when the update succeeded, so failed edits can be corrected.
+				if (valStoreAndExit && insertedResult)
 				{
 					mAction = eAccionSR.Cancelar;
 					this.Close();

@@ -65,6 +65,18 @@ namespace Tests.Forms {
       }
 
       [Fact]
+      public void ACiiuCodeChangedToOneInUseKeepsItsScreenOpenWithTheEdit() {
+         new clsCiiuNav().CreateTable(false);
+         clsCiiuMenu.Execute(LibEAccionSR.ToString(eAccionSR.Printing), null);
+         Form vInput = Open<frmCiiuInput>(OpenForms<LibFrmSearch>()[0], "Codigo", "7411", "btnModificar");
+         Find<TextBox>(vInput, "txtCodigo").Text = "0111";
+         Store(vInput);
+         Assert.Contains(new clsCiiuNav().MsgFieldValueAlreadyExist("Codigo"), LastMessage);
+         Assert.Same(vInput, Assert.Single(OpenForms<frmCiiuInput>()));
+         Assert.Equal("0111", Find<TextBox>(vInput, "txtCodigo").Text);
+      }
+
+      [Fact]
       public void ACurrencyALocalCurrencyUsesIsNotChangedAndAnotherIs() {
          CreateReturnTables();
          clsMonedaMenu.Execute(LibEAccionSR.ToString(eAccionSR.Printing));
