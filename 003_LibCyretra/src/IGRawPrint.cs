@@ -134,6 +134,7 @@ public class IGRawPrint : PrintDocument
             }
             else
             {
+                mCurrentPos = 0;
                 Print();
             }
         }
