@@ -34,15 +34,15 @@ namespace LibCyretra.Base
         #region Métodos
 
         /// <summary>
-        /// GetCallingAssembly reports the assembly that called this method, which here is this
-        /// library itself, not the host executable. Any failure yields an empty string.
+        /// GetEntryAssembly reports the host executable's assembly, not this library. Any failure
+        /// yields an empty string.
         /// </summary>
         private static string AppAssemblyName()
         {
             string result = "";
             try
             {
-                System.Reflection.Assembly call = System.Reflection.Assembly.GetCallingAssembly();
+                System.Reflection.Assembly call = System.Reflection.Assembly.GetEntryAssembly();
                 System.Reflection.AssemblyName am = call.GetName();
                 result = am.Name;
             }
