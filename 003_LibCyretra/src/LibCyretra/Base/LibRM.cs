@@ -21,7 +21,7 @@ namespace LibCyretra.Base
          bool toReturn = false;
          if (msg.Msg == WM_QUERYENDSESSION)
          {
-            if((((Int32)msg.LParam) & ENDSESSION_CLOSEAPP) == 1) {
+            if((((Int64)msg.LParam) & ENDSESSION_CLOSEAPP) == 1) {
                toReturn = true;
                // Once set, the flag stays set, because nothing here clears it.
                mPendingRequest = true;
