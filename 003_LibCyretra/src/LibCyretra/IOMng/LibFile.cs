@@ -53,7 +53,7 @@ namespace LibCyretra.IOMng {
          }
          foreach (string unaUnidad in vlDrive) {
             dir = new DirectoryInfo(unaUnidad);
-            if ((dir.Attributes & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory) //Checking the desired folder is a directory. 
+            if ((valPath != "" || dir.Exists) && (dir.Attributes & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory) //Checking the desired folder is a directory. 
             {
                // Only the top level of each folder is searched, not subfolders.
                vlListOfFile = Directory.GetFiles(unaUnidad, valPattern);
@@ -85,7 +85,7 @@ namespace LibCyretra.IOMng {
          } else {
             vlFileName = FileNameOf(valSourceFileName);
             if (LibString.InStr(vlFileName, "*") >= 0 && (LibString.Len(FileNameOf(valDestinyFileOrFolderName)) == 0)) {
-               CopyFilesWithPattern(DirectoryName(valSourceFileName), valDestinyFileOrFolderName, vlFileName, true);
+               CopyFilesWithPattern(DirectoryName(valSourceFileName), valDestinyFileOrFolderName, vlFileName, valOverWrite);
                result = true;
             }
          }
