@@ -122,11 +122,14 @@ namespace Der {
 					// check passes, so a mismatch leaves the navigator unchanged.
 					if(LaSumaDeLosMontosCoincideConMontoAPagar(insActivoEmpresarialNav.ImpuestoPorPagar)){
 						SetNavigatorValuesFromForm();
-						if(insActivoEmpresarialNav.UpdateRecord(eAccionSR.Update, ref voStatus))
+						if(insActivoEmpresarialNav.UpdateRecord(eAccionSR.Update, ref voStatus)) {
 							insActivoEmpresarialNav.ImprimePlanilla(mModeloPlanilla, mTipoImpresion,mHojaDeLaPlanilla,dtpFechaRL.Value,txtLugarRL.Text);
-						// Close runs whether or not UpdateRecord succeeded, so the dialog closes
-						// even when nothing was printed.
-						Close();
+							// The dialog closes only after a successful update; otherwise the
+							// error is shown and the dialog stays open.
+							Close();
+						} else {
+							LibMsg.ValidationError(this, voStatus, insActivoEmpresarialNav.MessageName());
+						}
 					} else {
 						// On a mismatch the dialog stays open, with focus on the first amount
 						// field.

@@ -423,9 +423,12 @@ namespace Der {
                                 } else {
                                     insDPN25.ImprimePlanilla(mModeloPlanilla, mTipoImpresion, mHojaDeLaPlanilla, dtpFechaRL.Value, mMontoAPagarPorPorcion, chkImprimirDistribucion.Checked, mNombreBorrador);
                                 }
+                                // The form closes only after a successful update; otherwise the
+                                // error is shown and the form stays open.
+                                Close();
+                            } else {
+                                LibCyretra.Base.LibMsg.ValidationError(this, mResultMessage, insDPN25.MessageName());
                             }
-                            // The form closes whether or not the update succeeded.
-                            Close();
                         } else {
                             txtPorciones.Focus();
                         }

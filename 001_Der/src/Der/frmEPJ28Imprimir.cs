@@ -414,10 +414,13 @@ namespace Der
                             if (insEPJ28.UpdateRecord(eAccionSR.Update, ref outResult))
                             {
                                 insEPJ28.ImprimePlanilla(mModeloPlanilla, mTipoImpresion, mHojaDeLaPlanilla, this.dtpFechaRL.Value, this.txtLugarRL.Text, LibConvert.ToByte(this.txtPorciones.Text), this.dtpFechaContador.Value, this.chkImprimirDistribucion.Checked);
+                                // The dialog closes only when the save succeeded.
+                                this.Close();
                             }
-                            // The dialog closes whenever the totals are accepted, even if
-                            // UpdateRecord returns false and nothing is printed.
-                            this.Close();
+                            else
+                            {
+                                LibMsg.ValidationError(this, outResult, insEPJ28.MessageName());
+                            }
                         }
                     }
                     else 

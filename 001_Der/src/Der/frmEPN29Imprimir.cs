@@ -339,10 +339,11 @@ namespace Der {
                                                  dtpFechaContador.Value,
                                                  chkImprimirDistribucion.Checked                                              
                                                 );
+                            // The form closes only when the save succeeded.
+                            Close();
+                        } else {
+                            LibMsg.ValidationError(this, queryWithErrorMessage, insEPN29.MessageName());
                         }
-                        // The form closes once the total check passes or the mismatch is accepted,
-                        // even if UpdateRecord failed and nothing was printed.
-                        Close();
                     }
                     break;
                 default:
