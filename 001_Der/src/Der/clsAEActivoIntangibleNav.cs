@@ -168,7 +168,7 @@ namespace Der
 
 		public override bool ExecuteProcessBeforeInsert()
 		{
-			// Loops until renglon is nonzero and not already taken for the current company; a
+			// Loops until renglon is nonzero and not already taken in this planilla; a
 			// freshly generated number that collides is simply replaced by the next one.
 			while (ConsecutivoRenglon == 0 || SearchByConsecutivoRenglon(mConsecutivoRenglon, false))
 			{
@@ -293,10 +293,11 @@ namespace Der
 
 		public bool SearchByConsecutivoRenglon(int valConsecutivoRenglon, bool valSetValues)
 		{
-			// The search filters by renglon and current company only, not by planilla, so a
-			// renglon used under any planilla of the company counts as taken.
+			// The search filters by renglon, current company and this record's planilla, so only a
+			// renglon used in the same planilla counts as taken.
 			string mWhereClause = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
 			mWhereClause = LibDb.Sql.SqlIntValueWithAnd(mWhereClause, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+			mWhereClause = LibDb.Sql.SqlIntValueWithAnd(mWhereClause, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
 			return SearchBySqlWhereClause(mWhereClause, valSetValues);
 		}
 

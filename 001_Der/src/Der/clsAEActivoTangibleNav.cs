@@ -180,8 +180,7 @@ namespace Der
         public override bool ExecuteProcessBeforeInsert()
         {
             // Draws new numbers until one is free, so a zero line consecutive or one already used
-            // by the current company is replaced before insert. The existence check ignores the
-            // worksheet, so a line number taken under any worksheet of the company is skipped.
+            // in this worksheet of the current company is replaced before insert.
             while (ConsecutivoRenglon == 0 || SearchByConsecutivoRenglon(this.mConsecutivoRenglon, false))
             {
                 ConsecutivoRenglon = GenerateNextIntConsecutive(GetFN_ConsecutivoRenglon(), GetTableName(), "");
@@ -323,6 +322,7 @@ namespace Der
         {
             string sqlWhere = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
             sqlWhere = LibDb.Sql.SqlIntValueWithAnd(sqlWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+            sqlWhere = LibDb.Sql.SqlIntValueWithAnd(sqlWhere, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
             return SearchBySqlWhereClause(sqlWhere, valSetValues);
         }
 

@@ -202,7 +202,7 @@ namespace Der
 
         public override bool ExecuteProcessBeforeInsert()
         {
-            // Keeps generating numbers until it finds one not already used in the current company,
+            // Keeps generating numbers until it finds one not already used in this form,
             // because the generated value may collide with an existing row.
             while (ConsecutivoRenglon == 0 || SearchByConsecutivoRenglon(mConsecutivoRenglon, false))
             {
@@ -342,6 +342,7 @@ namespace Der
             rawWhere = LibDb.Sql.SqlIntValueWithAnd(rawWhere, GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
             // Filtra tambien por compania
             rawWhere = LibDb.Sql.SqlIntValueWithAnd(rawWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+            rawWhere = LibDb.Sql.SqlIntValueWithAnd(rawWhere, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
             return SearchBySqlWhereClause(rawWhere, valSetValues);
         }
 

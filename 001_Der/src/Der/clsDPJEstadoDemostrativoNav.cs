@@ -114,9 +114,8 @@ namespace Der
         }
         public override bool ExecuteProcessBeforeInsert()
         {
-            // Repeats until the line number is nonzero and unused. The lookup filters by company
-            // only, not by form, so a number already taken under any form of the current company
-            // counts as used. Passing false keeps the lookup from overwriting the fields about to
+            // Repeats until the line number is nonzero and unused in this form of the current
+            // company. Passing false keeps the lookup from overwriting the fields about to
             // be inserted.
             while ((ConsecutivoRenglon == 0) || SearchByConsecutivoRenglon(mConsecutivoRenglon, false))
             {
@@ -250,6 +249,7 @@ namespace Der
             string lvSQLSearch = "";
             lvSQLSearch = LibDb.Sql.SqlIntValueWithAnd(lvSQLSearch, GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
             lvSQLSearch = LibDb.Sql.SqlIntValueWithAnd(lvSQLSearch, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+            lvSQLSearch = LibDb.Sql.SqlIntValueWithAnd(lvSQLSearch, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
             return SearchBySqlWhereClause(lvSQLSearch, valSetValues);
         }
         #endregion

@@ -126,7 +126,7 @@ namespace Der
         }
 
         /// <summary>
-        /// Keeps drawing a new row number while it is 0 or already used in the current company, so
+        /// Keeps drawing a new row number while it is 0 or already used in this form, so
         /// the insert never reuses an existing number.
         /// </summary>
         public override bool ExecuteProcessBeforeInsert()
@@ -296,6 +296,7 @@ namespace Der
         {
             string sqlWhere = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
             sqlWhere = LibDb.Sql.SqlIntValueWithAnd(sqlWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+            sqlWhere = LibDb.Sql.SqlIntValueWithAnd(sqlWhere, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
             return SearchBySqlWhereClause(sqlWhere, valSetValues);
         }
 

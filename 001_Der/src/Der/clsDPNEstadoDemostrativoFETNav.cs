@@ -174,7 +174,7 @@ public class clsDPNEstadoDemostrativoFETNav : LibBaseNavigator
 
    public override bool ExecuteProcessBeforeInsert()
    {
-      // Keeps generating until the row number is nonzero and unused within the current company, so
+      // Keeps generating until the row number is nonzero and unused within this form, so
       // an insert never reuses a taken ConsecutivoRenglon. A value set by the caller is kept when
       // it is free.
       while ((ConsecutivoRenglon == 0) || SearchByConsecutivoRenglon(mConsecutivoRenglon, false))
@@ -311,9 +311,10 @@ public class clsDPNEstadoDemostrativoFETNav : LibBaseNavigator
       string sqlWhere;
 
       sqlWhere = LibDb.Sql.SqlIntValueWithAnd("",GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
-      // The search is restricted to the current company, so row numbers only need to be unique per
-      // company, not across the table.
+      // The search is restricted to the current company and this form, so row numbers only need to
+      // be unique per form, not across the table.
       sqlWhere = LibDb.Sql.SqlIntValueWithAnd(sqlWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+      sqlWhere = LibDb.Sql.SqlIntValueWithAnd(sqlWhere, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
       return(SearchBySqlWhereClause(sqlWhere, valSetValues));
    }
    #endregion

@@ -260,9 +260,8 @@ namespace Der
         public override bool ExecuteProcessBeforeInsert()
         //------------------------------------------------------
         {
-            // Keeps drawing the next consecutive until it is nonzero and unused for the current
-            // company; the search does not restrict by planilla, so row numbers are unique across
-            // all forms of the company.
+            // Keeps drawing the next consecutive until it is nonzero and unused in this planilla
+            // of the current company.
             while (ConsecutivoRenglon == 0 || SearchByConsecutivoRenglon(mConsecutivoRenglon, false))
             {
                 ConsecutivoRenglon = LibBaseNavigator.GenerateNextIntConsecutive(GetFN_ConsecutivoRenglon(), GetTableName(), "");
@@ -365,6 +364,7 @@ namespace Der
         {
             string mSQLWhere = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
             mSQLWhere = LibDb.Sql.SqlIntValueWithAnd(mSQLWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+            mSQLWhere = LibDb.Sql.SqlIntValueWithAnd(mSQLWhere, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
             return SearchBySqlWhereClause(mSQLWhere, valSetValues);
         }
         //-------------------------------------------------------------------------------------

@@ -177,12 +177,12 @@ namespace Der
          do
          {
             buscar = false;
-            // A line number of zero, or one already used in this company, is replaced with a fresh
+            // A line number of zero, or one already used in this sheet, is replaced with a fresh
             // one. The loop repeats the check until the generated number is free.
             if (ConsecutivoRenglon == 0 || this.SearchByConsecutivoRenglon(mConsecutivoRenglon, false))
             {
                // The new number comes from the whole table, not from the sheet. Only the search
-               // above is limited to the current company.
+               // above is limited to the current company and sheet.
                ConsecutivoRenglon =  GenerateNextIntConsecutive(GetFN_ConsecutivoRenglon(), GetTableName(), "");
                buscar = true;
             }
@@ -286,6 +286,7 @@ namespace Der
          string sqlWhere = "";
          sqlWhere = LibDb.Sql.SqlIntValueWithAnd(sqlWhere, GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
          sqlWhere = LibDb.Sql.SqlIntValueWithAnd(sqlWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+         sqlWhere = LibDb.Sql.SqlIntValueWithAnd(sqlWhere, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
          return base.SearchBySqlWhereClause(sqlWhere, valSetValues);
       }
 

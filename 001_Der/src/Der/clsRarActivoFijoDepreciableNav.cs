@@ -237,8 +237,8 @@ namespace Der {
 		}
 		//---------------------------------------------------------------------------------------------------------------
 		public override bool ExecuteProcessBeforeInsert() {
-			// Keeps generating a new number until it is nonzero and not already used in the
-			// current company. The search passes false so the lookup does not overwrite the values
+			// Keeps generating a new number until it is nonzero and not already used in this
+			// worksheet of the current company. The search passes false so the lookup does not overwrite the values
 			// about to be inserted.
 			while (ConsecutivoRenglon == 0 || SearchByConsecutivoRenglon(mConsecutivoRenglon, false)) {
 				ConsecutivoRenglon = GenerateNextIntConsecutive(GetFN_ConsecutivoRenglon(), GetTableName(), "");
@@ -371,9 +371,10 @@ namespace Der {
 		}
 		public bool SearchByConsecutivoRenglon(int valConsecutivoRenglon, bool valSetValues) {
 			string SQLWhere = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
-			// The search is limited to the current company but not to a worksheet. A line number
-			// is therefore unique per company, across all of its worksheets.
+			// The search is limited to the current company and this record's worksheet, so each
+			// worksheet numbers its lines on its own.
 			SQLWhere = LibDb.Sql.SqlIntValueWithAnd(SQLWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+			SQLWhere = LibDb.Sql.SqlIntValueWithAnd(SQLWhere, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
 			return SearchBySqlWhereClause(SQLWhere, valSetValues);
 		}
 		//---------------------------------------------------------------------------------------------------------------

@@ -191,8 +191,8 @@ namespace Der
         }
 
         /// <summary>
-        /// Keeps drawing a new consecutive while the line is zero or already taken for this
-        /// company, so two rows never share one.
+        /// Keeps drawing a new consecutive while the line is zero or already taken in this
+        /// worksheet of the company, so two rows never share a key.
         /// </summary>
         public override bool ExecuteProcessBeforeInsert()
         {
@@ -306,6 +306,7 @@ namespace Der
         {
             string sWhere = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
             sWhere = LibDb.Sql.SqlIntValueWithAnd(sWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+            sWhere = LibDb.Sql.SqlIntValueWithAnd(sWhere, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
             return SearchBySqlWhereClause(sWhere, valSetValues);
         }
 

@@ -293,8 +293,8 @@ namespace Der {
 
         public override bool ExecuteProcessBeforeInsert() {
             // Keeps drawing the next consecutive until it finds a line number that is neither zero
-            // nor already used in the current company. The check ignores the planilla, so numbers
-            // are unique across all planillas of the company.
+            // nor already used in this planilla of the current company, so each planilla numbers
+            // its lines on its own.
             while (ConsecutivoRenglon == 0 || SearchByConsecutivoRenglon(mConsecutivoRenglon, false)) {
                 ConsecutivoRenglon = LibBaseNavigator.GenerateNextIntConsecutive(GetFN_ConsecutivoRenglon(), GetTableName(), "");
             }
@@ -415,6 +415,7 @@ namespace Der {
             // Always scoped to the company in clsCompaniaActual, not to this instance's
             // ConsecutivoCompania.
             sqlWhereClause = LibDb.Sql.SqlIntValueWithAnd(sqlWhereClause, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+            sqlWhereClause = LibDb.Sql.SqlIntValueWithAnd(sqlWhereClause, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
             return SearchBySqlWhereClause(sqlWhereClause, valSetValues);
         }
         public override void AddForeignKeys(){
