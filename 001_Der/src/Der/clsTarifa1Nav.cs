@@ -292,6 +292,8 @@ namespace Der {
 
       private void FillRequiredFieldsInAllRows(DataTable refDataTable, DateTime valFechaDeInicioDeVigencia) {
          for (int i = 0; i < refDataTable.Rows.Count; i++) {
+            if (refDataTable.Rows[i].RowState == DataRowState.Deleted)
+               { continue; }
             if (ColumnInTable(refDataTable, GetFN_FechaDeInicioDeVigencia()))
                { refDataTable.Rows[i][GetFN_FechaDeInicioDeVigencia()] = valFechaDeInicioDeVigencia; }
             if (ColumnInTable(refDataTable, GetFN_Consecutivo()))
