@@ -34,7 +34,7 @@ namespace LibCyretra.IOMng {
                   valDestinyDir = LibIO.AddSlashCharToEndOfPathIfRequired(valDestinyDir);
                   if (valSourceDir.ToUpper() != valDestinyDir.ToUpper()) {
                      LibFile.CopyFile(valSourceDir + "*.*", valDestinyDir, valOverwriteFiles);
-                     CopySubDirectories(valSourceDir, valDestinyDir);
+                     CopySubDirectories(valSourceDir, valDestinyDir, valOverwriteFiles);
                   }
                }
             }
@@ -44,7 +44,7 @@ namespace LibCyretra.IOMng {
          return result;
       }
 
-      private static bool CopySubDirectories(string valSourceBaseDir, string valDestinyDir) {
+      private static bool CopySubDirectories(string valSourceBaseDir, string valDestinyDir, bool valOverwriteFiles) {
          string[] vlDirectories;
          string vlCurrentDir;
          bool result = true;
@@ -55,8 +55,7 @@ namespace LibCyretra.IOMng {
                   vlCurrentDir = new DirectoryInfo(vlDir).Name;
                   // Subfolders named CVS are skipped.
                   if (!LibString.S1IsEqualToS2(vlCurrentDir, "CVS")) {
-                     // Subfolders are always copied with overwrite on, whatever the caller passed.
-                     CopyFolder(vlDir, valDestinyDir + vlCurrentDir, true);
+                     CopyFolder(vlDir, valDestinyDir + vlCurrentDir, valOverwriteFiles);
                   }
                }
             }
