@@ -158,6 +158,10 @@ namespace Der
         {
             this.insEpj28.EjercicioDesde = this.dtpEjercicioDesde.Value;
             this.insEpj28.EjercicioHasta = this.dtpEjercicioHasta.Value;
+            if (LibDefGen.ProgramIsInAdvancedWay && (this.mAction == eAccionSR.Insertar || this.mAction == eAccionSR.Modificar))
+            {
+                this.mMontoUT = LibConvert.ToDec(this.txtMontoUnidadTributaria.Text);
+            }
             this.insEpj28.MontoUnidadTributaria = this.mMontoUT;
             this.insEpj28.CodigoMoneda = this.txtCodigoMoneda.Text;
             this.insEpj28.ListoReconversion = this.chkListoReconversion.Checked;

@@ -150,6 +150,7 @@ namespace Der
         {
             clsLeyActual.BuscaYAsignaLeyActual(dtpEjercicioDesde.Value);
             mMontoUT = clsValorUTActual.UnidadTributariaDeFechaConChequeo(dtpEjercicioHasta.Value);
+            txtMontoUnidadTributaria.Text = LibConvert.ToStr(mMontoUT, 3);
         }
 
         private void dtpEjercicioDesde_Validating(object sender, System.ComponentModel.CancelEventArgs e)
