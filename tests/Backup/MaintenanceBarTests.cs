@@ -191,6 +191,39 @@ namespace Tests.Backup {
          Assert.True(new clsContadorNav().SearchByFieldString("Cedula", "V11111111", false));
       }
    
+      /// <summary>A natural person refused for its tariff (Tarifa 2) is not stored, and its return goes under no other taxpayer.</summary>
+      [Fact]
+      public void AReturnOfATaxpayerRefusedForItsTariffIsNotImportedUnderTheOneBefore() {
+         Start("JEFE", true);
+         string vDir = Path.Combine(mFolder, "EXP");
+         string[] vLines = new string[2];
+         for (int i = 0; i < 2; i++) {
+            string[] vContribuyente = Enumerable.Repeat("", 73).ToArray();
+            vContribuyente[0] = "000" + (7 + i);
+            vContribuyente[2] = "V12345678" + i;
+            vContribuyente[5] = vContribuyente[25] = "9309";
+            vContribuyente[6] = "PÉREZ, JUAN " + i;
+            vContribuyente[32] = "TARIFA Nº " + (1 + i);
+            vContribuyente[34] = "31";
+            vContribuyente[35] = "12";
+            vContribuyente[36] = "JUAN" + i;
+            vLines[i] = string.Join("\t", vContribuyente);
+            Write(Path.Combine(vDir, "JUAN" + i, "dpn2001.exp"), "31/12/200" + (7 + i) + "\t01/01/200" + (7 + i) + "\t\tFALSE\t\t\t37632.00");
+         }
+         Write(Path.Combine(vDir, "CONTRIB.EXP"), vLines);
+         Write(Path.Combine(vDir, "contador.exp"), "GÓMEZ, ANA\tV11111111\t1234");
+         Step("frmImportarDeDOS", f => {
+            ((RadioButton)All(f).First(c => c.Name == "rdbDPN")).Checked = true;
+            Click(f, "btnSearchExe");
+         });
+         ChooseFile(Path.Combine(vDir, "CONTRIB.EXP"));
+         Step("frmImportarDeDOS", f => Click(f, "btnImportar"));
+         Menu("Conversión", "Importar Archivos .EXP");
+         Assert.Empty(mSteps);
+         Assert.False(new clsCompaniaNav().SearchByFieldString("NumeroDeRIF", "V123456781", false));
+         Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DPN25").Rows.Count);
+      }
+
       /// <summary>
       /// The file the accounting program exports for a return: the taxpayer's RIF, name and kind, the return's
       /// period and currency, then a line per box (section, box, amount in 18 places); the amounts go to the
@@ -222,6 +255,38 @@ namespace Tests.Backup {
          Assert.Empty(mSteps);
          Assert.Contains("La importación se realizó con éxito", mMessages);
          Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DetallePapelesDeTrabajo WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND SaldoContable = 1500").Rows.Count);
+      }
+
+      /// <summary>The file name typed over the one browsed is the file imported.</summary>
+      [Fact]
+      public void TheAccountingFileTypedAfterBrowsingIsTheOneImported() {
+         Contribuyente("N1", "CASTRO, LUIS", "Todos");
+         Db.Execute("UPDATE IGDer_Compania SET TipoDePersona = '1'");
+         Start("JEFE", true);
+         clsDPN25Nav vPlanilla = new clsDPN25Nav();
+         vPlanilla.InitDetailDataSetForInsert();
+         vPlanilla.ClrRecord();
+         vPlanilla.EjercicioDesde = new DateTime(2007, 1, 1);
+         vPlanilla.EjercicioHasta = new DateTime(2007, 12, 31);
+         vPlanilla.TienePapelesDeTrabajo = true;
+         vPlanilla.RealizaLosCalculos();
+         string vMessage = "";
+         Assert.True(vPlanilla.InsertMasterDetailRecord(true, ref vMessage), vMessage);
+         string[] vFiles = { Path.Combine(mFolder, "contabilidad.txt"), Path.Combine(mFolder, "contabilidad2.txt") };
+         for (int i = 0; i < 2; i++)
+            Write(vFiles[i], "J0000000N1", "CASTRO, LUIS", "DPN-Persona Natural", LibConvert.ToStr(vPlanilla.EjercicioDesde) + "-" + LibConvert.ToStr(vPlanilla.EjercicioHasta),
+               vPlanilla.CodigoMoneda, "0001" + (i == 0 ? "1500.00" : "2500.00").PadLeft(18));
+         Step("LibFrmSearch", f => Click(f, "btnChoose"));
+         Step("frmImportarDeContabilidad", f => Click(f, "btnBuscarArchivo"));
+         ChooseFile(vFiles[0]);
+         Step("frmImportarDeContabilidad", f => {
+            All(f).First(c => c.Name == "txtNombreDelArchivo").Text = vFiles[1];
+            Click(f, "btnImportarDeContabilidad");
+         });
+         Step("Form", f => All(f).OfType<Button>().First(b => b.Text == "Continuar").PerformClick());
+         Menu("Conversión", "Importar de Contabilidad");
+         Assert.Empty(mSteps);
+         Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DetallePapelesDeTrabajo WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND SaldoContable = 2500").Rows.Count);
       }
    }
 }

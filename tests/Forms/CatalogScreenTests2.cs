@@ -65,6 +65,18 @@ namespace Tests.Forms {
       }
 
       [Fact]
+      public void ACiiuCodeChangedToOneInUseKeepsItsScreenOpenWithTheEdit() {
+         new clsCiiuNav().CreateTable(false);
+         clsCiiuMenu.Execute(LibEAccionSR.ToString(eAccionSR.Printing), null);
+         Form vInput = Open<frmCiiuInput>(OpenForms<LibFrmSearch>()[0], "Codigo", "7411", "btnModificar");
+         Find<TextBox>(vInput, "txtCodigo").Text = "0111";
+         Store(vInput);
+         Assert.Contains(new clsCiiuNav().MsgFieldValueAlreadyExist("Codigo"), LastMessage);
+         Assert.Same(vInput, Assert.Single(OpenForms<frmCiiuInput>()));
+         Assert.Equal("0111", Find<TextBox>(vInput, "txtCodigo").Text);
+      }
+
+      [Fact]
       public void ACurrencyALocalCurrencyUsesIsNotChangedAndAnotherIs() {
          CreateReturnTables();
          clsMonedaMenu.Execute(LibEAccionSR.ToString(eAccionSR.Printing));
@@ -144,6 +156,17 @@ namespace Tests.Forms {
          Assert.Equal(1, Count("IGDer_Tarifa1", vWhere + " AND Sustraendo = 140"));
       }
       [Fact]
+      public void ARateRowDeletedFromAStoredLawIsDeletedOnStoring() {
+         ALawIsSavedOnlyWithRowsInBothRateTables();
+         OpenForms<frmLeyInput>()[0].Dispose();
+         clsLeyMenu.Execute(LibEAccionSR.ToString(eAccionSR.Browse));
+         Form vInput = Open<frmLeyInput>(OpenForms<LibFrmSearch>()[0], "NoGaceta", "6.210", "btnModificar");
+         // The user deletes the first rate row: the grid deletes its record through the view.
+         ((System.Data.DataTable)Find<IGGridDataBound>(vInput, "gdbTarifa2").DataSource).DefaultView.Delete(0);
+         Store(vInput);
+         Assert.Equal(1, Count("IGDer_Tarifa2", Sql.SqlDateValueWithAnd("", "FechaDeInicioDeVigencia", new DateTime(2024, 1, 1))));
+      }
+      [Fact]
       public void ALawRefusesARateOf150Percent() {
          new clsLeyNav().CreateTable(false);
          clsLeyMenu.Execute(LibEAccionSR.ToString(eAccionSR.Insert));
@@ -154,6 +177,23 @@ namespace Tests.Forms {
          vTarifa2.CurrentCell.MoveTo(1, 4);
          Assert.Contains("El porcentaje no puede ser mayor que 100", LastMessage);
          Assert.Null(vTarifa2[1, 3].CellValue);
+      }
+      /// <summary>Issue 25: the industrial investment rebate typed in the Persona Jurídica tab is the one stored.</summary>
+      [Fact]
+      public void ALawKeepsTheIndustrialRebateTypedForLegalPersons() {
+         new clsLeyNav().CreateTable(false);
+         clsLeyMenu.Execute(LibEAccionSR.ToString(eAccionSR.Insert));
+         Form vInput = OpenForms<frmLeyInput>()[0];
+         DateTime vStart = new DateTime(2024, 1, 1);
+         Find<DateTimePicker>(vInput, "dtpFechaDeInicioDeVigencia").Value = vStart;
+         Find<TextBox>(vInput, "txtT2RebajaInversionEstArt57").Text = "12";
+         decimal[] vRates = { 0, 2000, 15, 0 };
+         for (int i = 0; i < 4; i++) {
+            Find<IGGridDataBound>(vInput, "gdbTarifa2")[1, 1 + i].CellValue = vRates[i];
+            Find<IGGridDataBound>(vInput, "gdbTarifa1")[1, 1 + i].CellValue = vRates[i];
+         }
+         Store(vInput);
+         Assert.Equal(1, Count("IGDer_Ley", Sql.SqlDateValueWithAnd("", "FechaDeInicioDeVigencia", vStart) + " AND T2RebajaInversionEstArt57 = 12"));
       }
       [Fact]
       public void ATaxUnitPublishedAfterTheTaxCodeStarts183DaysLaterAndItsGazetteDateGoesOnce() {

@@ -168,7 +168,7 @@ namespace Der
 
 		public override bool ExecuteProcessBeforeInsert()
 		{
-			// Loops until renglon is nonzero and not already taken for the current company; a
+			// Loops until renglon is nonzero and not already taken in this planilla; a
 			// freshly generated number that collides is simply replaced by the next one.
 			while (ConsecutivoRenglon == 0 || SearchByConsecutivoRenglon(mConsecutivoRenglon, false))
 			{
@@ -293,10 +293,11 @@ namespace Der
 
 		public bool SearchByConsecutivoRenglon(int valConsecutivoRenglon, bool valSetValues)
 		{
-			// The search filters by renglon and current company only, not by planilla, so a
-			// renglon used under any planilla of the company counts as taken.
+			// The search filters by renglon, current company and this record's planilla, so only a
+			// renglon used in the same planilla counts as taken.
 			string mWhereClause = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
 			mWhereClause = LibDb.Sql.SqlIntValueWithAnd(mWhereClause, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+			mWhereClause = LibDb.Sql.SqlIntValueWithAnd(mWhereClause, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
 			return SearchBySqlWhereClause(mWhereClause, valSetValues);
 		}
 
@@ -357,12 +358,11 @@ namespace Der
 				// NumeroDeFila is 1-based and used directly as the array slot; a row whose number
 				// is past the end is skipped here, so saved rows beyond the grid's length never
 				// reach the form.
-				if (NumeroDeFila - 1 > refArray.GetLength(0))
+				if (NumeroDeFila < 1 || NumeroDeFila > refArray.GetLength(0))
 				{
 					continue;
 				}
-				// A row numbered 0 gives index -1 here, because the guard above only checks the
-				// upper bound.
+				// A row numbered 0 or less is also skipped by the guard above.
 				refArray[NumeroDeFila - 1].ConsecutivoCompania = ConsecutivoCompania;
 				refArray[NumeroDeFila - 1].ConsecutivoPlanilla = ConsecutivoPlanilla;
 				refArray[NumeroDeFila - 1].ConsecutivoRenglon = ConsecutivoRenglon;

@@ -237,8 +237,8 @@ namespace Der {
 		}
 		//---------------------------------------------------------------------------------------------------------------
 		public override bool ExecuteProcessBeforeInsert() {
-			// Keeps generating a new number until it is nonzero and not already used in the
-			// current company. The search passes false so the lookup does not overwrite the values
+			// Keeps generating a new number until it is nonzero and not already used in this
+			// worksheet of the current company. The search passes false so the lookup does not overwrite the values
 			// about to be inserted.
 			while (ConsecutivoRenglon == 0 || SearchByConsecutivoRenglon(mConsecutivoRenglon, false)) {
 				ConsecutivoRenglon = GenerateNextIntConsecutive(GetFN_ConsecutivoRenglon(), GetTableName(), "");
@@ -371,9 +371,10 @@ namespace Der {
 		}
 		public bool SearchByConsecutivoRenglon(int valConsecutivoRenglon, bool valSetValues) {
 			string SQLWhere = LibDb.Sql.SqlIntValueWithAnd("", GetFN_ConsecutivoRenglon(), valConsecutivoRenglon);
-			// The search is limited to the current company but not to a worksheet. A line number
-			// is therefore unique per company, across all of its worksheets.
+			// The search is limited to the current company and this record's worksheet, so each
+			// worksheet numbers its lines on its own.
 			SQLWhere = LibDb.Sql.SqlIntValueWithAnd(SQLWhere, GetFN_ConsecutivoCompania(), clsCompaniaActual.ConsecutivoCompania);
+			SQLWhere = LibDb.Sql.SqlIntValueWithAnd(SQLWhere, GetFN_ConsecutivoPlanilla(), ConsecutivoPlanilla);
 			return SearchBySqlWhereClause(SQLWhere, valSetValues);
 		}
 		//---------------------------------------------------------------------------------------------------------------
@@ -434,7 +435,7 @@ namespace Der {
 				// Stored rows are placed by their NumeroDeFila, so row 1 goes to slot 0. A row
 				// whose NumeroDeFila is larger than the array length is dropped without notice,
 				// and any slot with no matching row keeps the cleared values from InitializeArray.
-				if (NumeroDeFila - 1 < refArray.GetLength(0)) {
+				if (NumeroDeFila > 0 && NumeroDeFila - 1 < refArray.GetLength(0)) {
 					refArray[NumeroDeFila - 1].ConsecutivoCompania = ConsecutivoCompania;
 					refArray[NumeroDeFila - 1].ConsecutivoPlanilla = ConsecutivoPlanilla;
 					refArray[NumeroDeFila - 1].ConsecutivoRenglon = ConsecutivoRenglon;

@@ -278,7 +278,7 @@ namespace Der {
                 refGrid[x + 2, 7].CellValue = insEPN29.ArrayPorciones[x].FechaHasta;
             }
             // Runs after the loop, so the period columns 6 and 7 end up holding EjercicioDesde and
-            // the values just written are replaced.
+            // EjercicioHasta, and the values just written are replaced.
             ConfigurarValoresInicialesDelGridDePorciones();
             insPlanillaGeneral.EndWrite(refGrid, mAction == eAccionSR.Modificar || mAction == eAccionSR.Eliminar || mAction == eAccionSR.ReFacturar);
         }
@@ -339,10 +339,11 @@ namespace Der {
                                                  dtpFechaContador.Value,
                                                  chkImprimirDistribucion.Checked                                              
                                                 );
+                            // The form closes only when the save succeeded.
+                            Close();
+                        } else {
+                            LibMsg.ValidationError(this, queryWithErrorMessage, insEPN29.MessageName());
                         }
-                        // The form closes once the total check passes or the mismatch is accepted,
-                        // even if UpdateRecord failed and nothing was printed.
-                        Close();
                     }
                     break;
                 default:
@@ -491,7 +492,7 @@ namespace Der {
         private void LimpiaLasFechasDelGridDePorcionesEPN29(GridControl refGrid) {
             for (int x = 0; x < insEPN29.Porciones; x++) {
                 refGrid[x + 2, 6].CellValue = insEPN29.EjercicioDesde;
-                refGrid[x + 2, 7].CellValue = insEPN29.EjercicioDesde;
+                refGrid[x + 2, 7].CellValue = insEPN29.EjercicioHasta;
             }
         }
 
