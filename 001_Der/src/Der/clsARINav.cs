@@ -10,7 +10,7 @@ namespace Der {
    /// Navigator of the ARI form (estimate of the income-tax withholding percentage of a natural
    /// person). Amounts are kept in bolívares; the form shows them in tax units by dividing by
    /// MontoUnidadTributaria, the unit value in force on FechaIndice. The search list, the form
-   /// dispatch and printing are in clsARINav.2.cs.
+   /// dispatch and printing are in clsARINav.BusquedaEImpresion.cs.
    /// </summary>
    public partial class clsARINav : LibBaseNavigator {
       private int mConsecutivoCompania;
