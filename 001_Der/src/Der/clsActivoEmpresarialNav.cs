@@ -10,7 +10,7 @@ namespace Der {
    /// F and the payment data; the 18 tangible (section D) and 11 intangible (section E) asset rows
    /// live in ArrayAEActivoTangible and ArrayAEActivoIntangible and are stored through
    /// clsAEActivoTangibleNav and clsAEActivoIntangibleNav. The search list, the form dispatch, the
-   /// connections with other returns and printing are in clsActivoEmpresarialNav.2.cs.
+   /// connections with other returns and printing are in clsActivoEmpresarialNav.BusquedaYConexiones.cs.
    /// </summary>
    public partial class clsActivoEmpresarialNav : LibBaseNavigator {
       private int mConsecutivoCompania;
