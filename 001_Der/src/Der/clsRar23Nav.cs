@@ -11,7 +11,7 @@ namespace Der {
    /// are the 7 depreciable fixed assets (section C), the 16 other assets and 3 liabilities
    /// (section D), the 6 main shareholders (G) and the 5 authorised signatures (H), each stored
    /// through its own navigator. The search list, the form dispatch and printing are in
-   /// clsRar23Nav.2.cs.
+   /// clsRar23Nav.BusquedaEImpresion.cs.
    /// </summary>
    public partial class clsRar23Nav : LibBaseNavigator {
       private int mConsecutivoCompania;
