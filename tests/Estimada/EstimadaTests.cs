@@ -120,7 +120,7 @@ namespace Tests.Estimada {
          return valJob.Pages.SelectMany(p => p).First(l => l.SpecialVar.FieldName == valField).SpecialVar.Content.Trim();
       }
 
-      /// <summary>Issue 6 too: the Forma 02 print chain (clsForma02Nav.ImprimePlanilla, clsForma02Id, clsForma02Traduc) puts the record on the page.</summary>
+      /// <summary>A Forma 02 through its menu's actions; its print chain (clsForma02Nav.ImprimePlanilla, clsForma02Id, clsForma02Traduc) puts the record on the page.</summary>
       [Fact]
       public void AForma02IsInsertedConsultedModifiedPrintedAndDeletedFromItsMenu() {
          Escoge("V000000022");
@@ -235,7 +235,7 @@ namespace Tests.Estimada {
          Assert.Equal(42713m, Estimada<frmEPN29Input, frmEPN29Imprimir>("V000000022", "ImpuestoPorPagar", "gcuSeccionG", 3));
       }
 
-      /// <summary>Issue 25: the EPN-29 print form prints each instalment's period up to the return's end, not its start.</summary>
+      /// <summary>The EPN-29 print form prints each instalment's period up to the return's end, not its start.</summary>
       [Fact]
       public void ANaturalPersonsEstimatedReturnPrintsItsInstalmentsPeriodEnd() {
          Escoge("V000000022");
@@ -253,7 +253,7 @@ namespace Tests.Estimada {
          foreach (string vDelete in new[] { Porciones(vTable), vTable }) Db.Execute("DELETE FROM " + vDelete + " WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania);
       }
 
-      /// <summary>Issue 25: in advanced mode the tax unit typed on an EPN-29 is the one stored.</summary>
+      /// <summary>In advanced mode the tax unit typed on an EPN-29 is the one stored.</summary>
       [Fact]
       public void ANaturalPersonsEstimatedReturnStoresTheTaxUnitTypedInAdvancedMode() {
          Escoge("V000000022");
@@ -292,7 +292,7 @@ namespace Tests.Estimada {
          vInput.Dispose();
       }
 
-      /// <summary>Issue 6: the system parameters report (its layout, data and fields) holds the stored parameters record.</summary>
+      /// <summary>The system parameters report (its layout, data and fields) holds the stored parameters record.</summary>
       [Fact]
       public void TheParametersReportHoldsTheStoredParameters() {
          clsParametrosGeneralesNav vNav = new clsParametrosGeneralesNav();

@@ -178,7 +178,7 @@ namespace Tests.Forms {
          Assert.Contains("El porcentaje no puede ser mayor que 100", LastMessage);
          Assert.Null(vTarifa2[1, 3].CellValue);
       }
-      /// <summary>Issue 25: the industrial investment rebate typed in the Persona Jurídica tab is the one stored.</summary>
+      /// <summary>The industrial investment rebate typed in the Persona Jurídica tab is the one stored.</summary>
       [Fact]
       public void ALawKeepsTheIndustrialRebateTypedForLegalPersons() {
          new clsLeyNav().CreateTable(false);

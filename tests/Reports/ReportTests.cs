@@ -50,7 +50,7 @@ namespace Tests.Reports
             Assert.Contains("(Página 1) Tj", pdf);
         }
 
-        /// <summary>Issue 25: each detail row of the statement working papers shows its own fiscal balance; the group footer adds them.</summary>
+        /// <summary>Each detail row of the statement working papers shows its own fiscal balance; the group footer adds them.</summary>
         [Fact]
         public void StatementWorkingPapersShowEachRowsOwnFiscalBalance()
         {
