@@ -32,7 +32,7 @@ namespace Tests.Data {
             new Der.clsIpcNav().CreateTable(false);
             new Der.clsParametrosGeneralesNav().CreateTable(false);
             new LibParametersLibNav().CreateTableIfNotExist(false);
-            // The taxpayer table (clsCompaniaNav) is not in the build yet; the catalogs only ask it for codes.
+            // The catalogs only ask the taxpayer table (clsCompaniaNav) for codes: a table of those columns stands for it.
             Db.Execute("CREATE TABLE IGDer_Compania (CodigoPais VARCHAR(4), CodigoCIIU VARCHAR(6), CodigoCIIU2 VARCHAR(6))");
             mCreated = true;
          }
