@@ -47,7 +47,6 @@ namespace Tests.Compania {
 
       public void Dispose() {
          mMain.Close();
-         LibDefGen.MainForm = null;
          LibMsg.TestAnswer = null;
          // The stand-in main window is no MDI container: the next tests' windows must not take it as their parent.
          LibDefGen.MainForm = null;
