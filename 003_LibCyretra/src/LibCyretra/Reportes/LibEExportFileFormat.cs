@@ -11,6 +11,6 @@ namespace LibCyretra.Reportes {
          }
       }
 
-      public override int LastEnum() { return 0; }
+      public override int LastEnum() { return (int)eExportFileFormat.PDF; }
    }
 }

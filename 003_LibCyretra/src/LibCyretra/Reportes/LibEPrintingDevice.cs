@@ -13,7 +13,7 @@ namespace LibCyretra.Reportes {
          }
       }
 
-      public override int LastEnum() { return 2; }
+      public override int LastEnum() { return (int)ePrintingDevice.DiskDevice; }
 
       public static string ToString(ePrintingDevice valPrintingDevice) {
          return (new LibEPrintingDevice()).ToString((int)valPrintingDevice);
