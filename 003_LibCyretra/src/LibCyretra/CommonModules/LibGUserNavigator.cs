@@ -33,7 +33,7 @@ namespace LibCyretra.CommonModules {
 
       public override void ClrRecord() {
          UserName = "";
-         Status = LibConvert.EnumToDbValue(0);
+         Status = LibConvert.EnumToDbValue(LibGeneralCyretraEnum.eStatus.Activo);
          Password = HashOfPassword("");
          IsSuperviser = false;
          NombreOperador = LibCurrentUser.UserName;
@@ -96,8 +96,8 @@ namespace LibCyretra.CommonModules {
       }
 
       public bool IsActive {
-         get { return Status == LibConvert.EnumToDbValue(0); }
-         set { Status = LibConvert.EnumToDbValue(value ? 0 : 1); }
+         get { return Status == LibConvert.EnumToDbValue(LibGeneralCyretraEnum.eStatus.Activo); }
+         set { Status = LibConvert.EnumToDbValue(value ? LibGeneralCyretraEnum.eStatus.Activo : 1); }
       }
 
       /// <summary>True when the user exists, is active and the password is its own; the user then becomes the current one.</summary>
