@@ -505,7 +505,7 @@ namespace LibCyretra.Navigator {
          return vResult;
       }
 
-      /// <summary>Where clause on the key columns with their values as loaded; values go in after valFirstParameter.</summary>
+      /// <summary>Where clause on the key columns with their values as loaded; values go in after those already in refParameters.</summary>
       private string KeyWhere(DataRow valRow, List<object> refParameters) {
          string vWhere = "";
          foreach (string vKey in PrimaryKeyFields().Split(',')) {
