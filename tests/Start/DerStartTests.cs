@@ -45,7 +45,7 @@ namespace Tests.Start {
          Assert.Null(vError);
          Assert.Contains("No puede desactivar/activar el Modo Avanzado desde un programa en demostración.", vUser.Seen);
          Assert.Contains("¿Está seguro de que desea salir? [S/N]", vUser.Seen);
-         Assert.Empty(vUser.Seen.Where(s => s.StartsWith("ERROR")));
+         Assert.DoesNotContain(vUser.Seen, s => s.StartsWith("ERROR"));
          Assert.True(File.Exists(Path.Combine(vData, "DER.db")));
          Assert.Contains(vUser.Seen, s => s.Contains("JEFE"));
       }
