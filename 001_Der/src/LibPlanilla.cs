@@ -855,7 +855,7 @@ if (valNumberOfCellsCoveredsByText > 0)
                }
             }
 
-            refData[i, j] = (object)vLoc_Style.Store;
+            refData[i, j] = vLoc_Style.Store;
          }
       }
 

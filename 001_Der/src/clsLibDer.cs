@@ -196,7 +196,7 @@ using Cyretra.Adm.Brl.GestionAdministrativa.Moneda;
          primerCaracter = LibString.Mid(valNroNit, 0, 1);
          // This looks at the 10 characters after the first one.
          restoNroNit = LibString.Mid(valNroNit, 1, 10);
-         if (LibConvert.IsNumeric((object)restoNroNit)){
+         if (LibConvert.IsNumeric(restoNroNit)){
             result = true;
          }
          if (primerCaracter != "" && primerCaracter.StartsWith("0123456789/&%$#:;,.()=?°")){

@@ -38,7 +38,7 @@ public class clsValorUTActual
 			// newest first.
 			for (int f = 0; f < LasUT.Count && !encon; f++)
 			{
-				myItemUT = LasUT[f] as clsItemUT;
+				myItemUT = LasUT[f];
 				if (myItemUT != null)
 					if (LibDefGen.IsProduct(LibProduct.GetInitialsWinNomina()))
 					{
@@ -102,7 +102,7 @@ public class clsValorUTActual
 			// same item.
 			for (int f = 0; f < LasUT.Count && !encon; f++)
 			{
-				myItemUT = LasUT[f] as clsItemUT;
+				myItemUT = LasUT[f];
 				if (myItemUT != null)
 					if (LibDefGen.IsProduct(LibProduct.GetInitialsWinNomina()))
 					{
@@ -136,7 +136,7 @@ public class clsValorUTActual
 		{
 			for (int f = 0; f < LasUT.Count && !encon; f++)
 			{
-				myItemUT = LasUT[f] as clsItemUT;
+				myItemUT = LasUT[f];
 				if (myItemUT != null)
 					if (LibDefGen.IsProduct(LibProduct.GetInitialsWinNomina()))
 					{

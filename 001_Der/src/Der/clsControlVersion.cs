@@ -217,7 +217,7 @@ namespace Der
 			if(HasToUpgradeToVersion("1.24",	true)) 
 				{
 				clsParametrosGeneralesNav tmpParamGenNav = new clsParametrosGeneralesNav();
-				LibDb.Db.AddColumnInteger(tmpParamGenNav.GetTableName(), tmpParamGenNav.GetFN_NumeroDeLineasPapelesDeTrabajo(), "", (int)30);
+				LibDb.Db.AddColumnInteger(tmpParamGenNav.GetTableName(), tmpParamGenNav.GetFN_NumeroDeLineasPapelesDeTrabajo(), "", 30);
 				}
 			}
 		private void UpgradeToVersion1_25()
@@ -617,8 +617,8 @@ namespace Der
 				{
 				clsParametrosGeneralesNav tmpParamGenNav = new clsParametrosGeneralesNav();
 				// The NOT NULL clause names the column explicitly, and existing rows get false.
-				LibDb.Db.AddColumnBoolean(tmpParamGenNav.GetTableName(), "ImprimirBlancosEnCasillasDePagoConMonto0", "ImprimirBl NOT NULL", (bool) false);
-				LibDb.Db.AddColumnInteger(tmpParamGenNav.GetTableName(), "AnchoColumnaMontos", "", (int) 13);
+				LibDb.Db.AddColumnBoolean(tmpParamGenNav.GetTableName(), "ImprimirBlancosEnCasillasDePagoConMonto0", "ImprimirBl NOT NULL", false);
+				LibDb.Db.AddColumnInteger(tmpParamGenNav.GetTableName(), "AnchoColumnaMontos", "", 13);
 
 				tmpParamGenNav = null;
 				}

@@ -133,7 +133,7 @@ public class clsForma02Nav: LibBaseNavigator {
       get { return LibConvert.EnumToDbValue((int)mTipoDePago); }
    }
    public string TipoDePagoAsString{
-      get { return ((LibEnum)(new clsETipoDePago())).ToString((int)mTipoDePago); }
+      get { return new clsETipoDePago().ToString((int)mTipoDePago); }
    }
 
    public System.String NroForma {

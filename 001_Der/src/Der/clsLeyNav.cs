@@ -511,7 +511,7 @@ namespace Der {
                 vRegistro.SearchAndSetDetailValuesWithDataSet();
                 vfrmLeyInput = new frmLeyInput(clsEMenusDelSistema.ToString(eMenusDelSistema.Ley), valAction);
                 vfrmLeyInput.MdiParent = LibDefGen.MainForm;
-                if (vfrmLeyInput.InitLookAndFeelAndSetValues(vRegistro, (Form)refForm)) {
+                if (vfrmLeyInput.InitLookAndFeelAndSetValues(vRegistro, refForm)) {
                     vfrmLeyInput.Show();
                 }
             }

@@ -127,7 +127,7 @@ namespace Der
         {
             get
             {
-                LibEnum insConvert = (LibEnum)new clsESeccionEdoDemostrativo();
+                LibEnum insConvert = new clsESeccionEdoDemostrativo();
                 return insConvert.ToString((int)mSeccionDelEdoDemostrativo);
             }
         }
@@ -851,11 +851,11 @@ namespace Der
                         tDatosContables += this.mArrayDetallePapelesDeTrabajo[NroLine].MontoDebe;
                         if (valEsPersonaJuridica)
                         {
-                            ((clsDPJ26Nav)insDefinitiva).ArrayDPJEstadoDemostrativo[CasillaConciliacionFiscal - (int)3].DatosContables = tDatosContables;                            
+                            ((clsDPJ26Nav)insDefinitiva).ArrayDPJEstadoDemostrativo[CasillaConciliacionFiscal - 3].DatosContables = tDatosContables;                            
                         }
                         else
                         {
-                            ((clsDPN25Nav)insDefinitiva).ArrayDPNEstadoDemostrativo[CasillaConciliacionFiscal - (int)3].DatosContables = tDatosContables;
+                            ((clsDPN25Nav)insDefinitiva).ArrayDPNEstadoDemostrativo[CasillaConciliacionFiscal - 3].DatosContables = tDatosContables;
                         }
                     }
                     else if (this.mArrayDetallePapelesDeTrabajo[NroLine].MontoHaber != 0)
@@ -865,11 +865,11 @@ namespace Der
                         tDatosContables += this.mArrayDetallePapelesDeTrabajo[NroLine].MontoHaber;
                         if (valEsPersonaJuridica)
                         {
-                            ((clsDPJ26Nav)insDefinitiva).ArrayDPJEstadoDemostrativo[CasillaConciliacionFiscal - (int)3].DatosContables = tDatosContables;                            
+                            ((clsDPJ26Nav)insDefinitiva).ArrayDPJEstadoDemostrativo[CasillaConciliacionFiscal - 3].DatosContables = tDatosContables;                            
                         }
                         else
                         {
-                             ((clsDPN25Nav)insDefinitiva).ArrayDPNEstadoDemostrativo[CasillaConciliacionFiscal - (int)3].DatosContables= tDatosContables;
+                             ((clsDPN25Nav)insDefinitiva).ArrayDPNEstadoDemostrativo[CasillaConciliacionFiscal - 3].DatosContables= tDatosContables;
                         }
                         
                     }                    
@@ -910,11 +910,11 @@ namespace Der
 
             if (valEsPersonaJuridica)
             {
-                ((clsDPJ26Nav)valDefinitiva).ArrayDPJEstadoDemostrativo[valCasilla - (int)3].DatosContables = valSaldoContable;
+                ((clsDPJ26Nav)valDefinitiva).ArrayDPJEstadoDemostrativo[valCasilla - 3].DatosContables = valSaldoContable;
             }
             else
             {
-                ((clsDPN25Nav)valDefinitiva).ArrayDPNEstadoDemostrativo[valCasilla - (int)3].DatosContables = valSaldoContable;
+                ((clsDPN25Nav)valDefinitiva).ArrayDPNEstadoDemostrativo[valCasilla - 3].DatosContables = valSaldoContable;
             }
         }
 

@@ -476,25 +476,25 @@ namespace Der
          }
          if( ColumnInTable( GetFN_MontoEfectivo() ) && !LibConvert.IsNull( mDataRow[ GetFN_MontoEfectivo()] ) )
          {
-            MontoEfectivo = ( decimal )LibConvert.ToDec( mDataRow[ GetFN_MontoEfectivo()] );
+            MontoEfectivo = LibConvert.ToDec( mDataRow[ GetFN_MontoEfectivo()] );
          }
          if( ColumnInTable( GetFN_MontoBonos() ) && !LibConvert.IsNull( mDataRow[ GetFN_MontoBonos()] ) )
          {
-            MontoBonos = ( decimal )LibConvert.ToDec( mDataRow[ GetFN_MontoBonos()] );
+            MontoBonos = LibConvert.ToDec( mDataRow[ GetFN_MontoBonos()] );
          }
          if( ColumnInTable( GetFN_MontoCertificados() ) && !LibConvert.IsNull( mDataRow[ GetFN_MontoCertificados()] ) )
          {
-            MontoCertificados = ( decimal )LibConvert.ToDec( mDataRow[ GetFN_MontoCertificados()] );
+            MontoCertificados = LibConvert.ToDec( mDataRow[ GetFN_MontoCertificados()] );
          }
          if ( mTipoDePersonaFiscal ==  eTipoDePersonaFiscal.PersonaJuridica )
          {
             if( ColumnInTable( "MontoChequeGerencia" ) && !LibConvert.IsNull( mDataRow[ "MontoChequeGerencia"] ) )
             {
-               MontoChequeGerencia = ( decimal )LibConvert.ToDec( mDataRow[ "MontoChequeGerencia"] );
+               MontoChequeGerencia = LibConvert.ToDec( mDataRow[ "MontoChequeGerencia"] );
             }
             if( ColumnInTable( "MontoBonosDPN" ) && !LibConvert.IsNull( mDataRow[ "MontoBonosDPN"] ) )
             {
-               MontoBonosDPN = ( decimal )LibConvert.ToDec( mDataRow[ "MontoBonosDPN"] );
+               MontoBonosDPN = LibConvert.ToDec( mDataRow[ "MontoBonosDPN"] );
             }
          }
          if( ColumnInTable( "CodigoMoneda" ) && !LibConvert.IsNull( mDataRow[ "CodigoMoneda"] ) )

@@ -1110,7 +1110,7 @@ namespace Der
             // A date prints only when it is later than the library's empty date. An unset date, or
             // one equal to the empty date, becomes valSpaces blanks so the boxes stay empty. For
             // example, a width of 10 gives ten spaces.
-            if ((Boolean)LibDate.F1IsGreaterThanF2(valFecha, LibDate.EmptyDate()))
+            if (LibDate.F1IsGreaterThanF2(valFecha, LibDate.EmptyDate()))
             {
                 refVarEspecial.SetContentDate(valFecha);
             }

@@ -226,8 +226,8 @@ namespace Der
             {
                 if ((EnumeradorParaFila != FilasEspeciales1) && (EnumeradorParaFila != FilasEspeciales2) && (EnumeradorParaFila != FilasEspeciales3) && (EnumeradorParaFila != FilasEspeciales4))
                 {
-                    refGrid[EnumeradorParaFila, 2].CellValue = (decimal)ConvertirMontoBsABsFSiAplica(insDPJ26.ArrayDPJReajustePorInflacion[PosicionArray].MontoAReajustar);
-                    refGrid[EnumeradorParaFila, 3].CellValue = (decimal)ConvertirMontoBsABsFSiAplica(insDPJ26.ArrayDPJReajustePorInflacion[PosicionArray].MontoReajustePorInflacion);
+                    refGrid[EnumeradorParaFila, 2].CellValue = ConvertirMontoBsABsFSiAplica(insDPJ26.ArrayDPJReajustePorInflacion[PosicionArray].MontoAReajustar);
+                    refGrid[EnumeradorParaFila, 3].CellValue = ConvertirMontoBsABsFSiAplica(insDPJ26.ArrayDPJReajustePorInflacion[PosicionArray].MontoReajustePorInflacion);
                 }
 
                 ++EnumeradorParaFila;
@@ -327,7 +327,7 @@ namespace Der
             {
                 if (EnumeradorParaFila != FilasEspeciales1)
                 {
-                    refGrid[EnumeradorParaFila, 2].CellValue = (decimal)ConvertirMontoBsABsFSiAplica(insDPJ26.ArrayDPJEstadoDemostrativo[PosicionArray].DatosContables);
+                    refGrid[EnumeradorParaFila, 2].CellValue = ConvertirMontoBsABsFSiAplica(insDPJ26.ArrayDPJEstadoDemostrativo[PosicionArray].DatosContables);
                 }
 
                     ++EnumeradorParaFila;
@@ -342,7 +342,7 @@ namespace Der
             refGrid[19, 2].CellValue = insDPJ26.CalculaTotalMercanciaDisponibleFila16();
             refGrid[21, 2].CellValue = insDPJ26.CalculaTotalCostoDeVentasMercanciaVendidaFila18();
 
-            refGrid[26, 2].CellValue = (decimal)insDPJ26.CalculaTotalCostoPrimoFila23();
+            refGrid[26, 2].CellValue = insDPJ26.CalculaTotalCostoPrimoFila23();
             refGrid[34, 2].CellValue = insDPJ26.CalculaTotalCostoDeVentasProductosTerminadosFila31();
             refGrid[37, 2].CellValue = insDPJ26.CalculaTotalCostoDeVentasFila34();
             refGrid[47, 2].CellValue = insDPJ26.CalculaTotalGastosFila43();
@@ -350,15 +350,15 @@ namespace Der
 
             //Validao del ajuste por inflacion debe de ser trasladahado a una columna de credito o de debito
             if (insDPJ26.ElAjustePorInflacionDioUtilidad())
-                refGrid[59, 2].CellValue = (decimal)insDPJ26.TotalReajustePorInflacion();
+                refGrid[59, 2].CellValue = insDPJ26.TotalReajustePorInflacion();
             else
-                refGrid[65, 2].CellValue = (decimal)insDPJ26.TotalReajustePorInflacion() * -1;
+                refGrid[65, 2].CellValue = insDPJ26.TotalReajustePorInflacion() * -1;
 
 
             // These reconciliation rows and the fiscal result depend on the rows written above, so
             // they are placed last.
-            refGrid[60, 2].CellValue = (decimal)insDPJ26.CalculaConciliacionRentasMasFila54();
-            refGrid[66, 2].CellValue = (decimal)insDPJ26.CalculaConciliacionRentasMenosFila60();
+            refGrid[60, 2].CellValue = insDPJ26.CalculaConciliacionRentasMasFila54();
+            refGrid[66, 2].CellValue = insDPJ26.CalculaConciliacionRentasMenosFila60();
             refGrid[67, 2].CellValue =  insDPJ26.CalculaUtilidadOPerdidaFiscal();
             refGrid[70, 2].CellValue = insDPJ26.CalculaEnriqoPerdidaFiscalTerritorial();
             RedondeaTodasLasCasillasSiAplica(refGrid);
@@ -562,7 +562,7 @@ namespace Der
 
             for (; PosicionArray < MaximoPosicionArray; )
             {
-                refGrid[EnumeradorParaFila, 2].CellValue = (decimal)ConvertirMontoBsABsFSiAplica(insDPJ26.ArrayDPJEstadoDemostrativoFET[PosicionArray].DatosContables);
+                refGrid[EnumeradorParaFila, 2].CellValue = ConvertirMontoBsABsFSiAplica(insDPJ26.ArrayDPJEstadoDemostrativoFET[PosicionArray].DatosContables);
                 ++EnumeradorParaFila;
                 ++PosicionArray;
             }

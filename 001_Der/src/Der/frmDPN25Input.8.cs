@@ -530,7 +530,7 @@ namespace Der
 		private void ActualizaConciliacionFiscalConPapelesDeTrabajo()
 		{
 			clsPapelesDeTrabajoNav mPapelesDeTrabajoNav = new clsPapelesDeTrabajoNav();
-			LibCyretra.Navigator.LibBaseNavigator mBaseNav = insDPN25 as LibCyretra.Navigator.LibBaseNavigator;
+			LibCyretra.Navigator.LibBaseNavigator mBaseNav = insDPN25;
 			bool mEsDPN984 = false;
 			// With no working-paper set (consecutive 0) the grid stays as cleared and nothing is
 			// recalculated.

@@ -985,11 +985,11 @@ namespace Der
 
         private void SetNavigatorWithPlanillaSeccionH(Syncfusion.Windows.Forms.Grid.GridControl refGrid)
         {
-            insEPN29.ImpExcesEjercicio1 = (string)refGrid[3, 1].Text;
+            insEPN29.ImpExcesEjercicio1 = refGrid[3, 1].Text;
             insEPN29.DeclaracionH1 = refGrid[3, 3].Text;
             insEPN29.DeclaracionNo1 = refGrid[3, 5].Text;
             insEPN29.ImpExcesHidrocarburos1 = LibConvert.ToDec(refGrid[3, 6].CellValue);
-            insEPN29.ImpExcesEjercicio2 = (string)refGrid[4, 1].Text;
+            insEPN29.ImpExcesEjercicio2 = refGrid[4, 1].Text;
             insEPN29.DeclaracionH2 = refGrid[4, 3].Text;
             insEPN29.DeclaracionNo2 = refGrid[4, 5].Text;
             insEPN29.ImpExcesHidrocarburos2 = LibConvert.ToDec(refGrid[4, 6].CellValue);
@@ -1522,7 +1522,7 @@ namespace Der
             else
             {
                 DateTime dttNuevaFechaDeClave;
-                dttNuevaFechaDeClave = (DateTime)refEpn29.EjercicioHasta;
+                dttNuevaFechaDeClave = refEpn29.EjercicioHasta;
 
                 clsLibDer.DeterminaFechasDelEjercicio(ref dttFechaDesde, ref dttFechaHasta, dttNuevaFechaDeClave.Year+1);
                 dtpEjercicioDesde.Value = dttFechaDesde;
@@ -1777,8 +1777,8 @@ namespace Der
             int intRow = 2;
             for (int i = 0; i < LibConvert.ToInt( txtPorciones.Text); i++)
             {
-                refGrid[intRow, 6].CellValue = (object)dtpEjercicioDesde.Value;
-                refGrid[intRow, 7].CellValue = (object)dtpEjercicioHasta.Value;
+                refGrid[intRow, 6].CellValue = dtpEjercicioDesde.Value;
+                refGrid[intRow, 7].CellValue = dtpEjercicioHasta.Value;
                 intRow++;
             }
         }

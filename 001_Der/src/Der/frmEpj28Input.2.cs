@@ -439,12 +439,12 @@ namespace Der
                             }
                             else
                             {
-                                LibMsg.ValidationError((IWin32Window)this,strError, insEpj28.MessageName());
+                                LibMsg.ValidationError(this,strError, insEpj28.MessageName());
                             }
                         }
                         else
                         {
-                            LibMsg.ShowRequiredFields((IWin32Window)this,this.RequiredFields());
+                            LibMsg.ShowRequiredFields(this,this.RequiredFields());
                         }
                     }
                     dtpEjercicioDesde.Focus();
@@ -486,7 +486,7 @@ namespace Der
                         }
                         else
                         {
-                            LibMsg.ValidationError((IWin32Window)this,strError, insEpj28.MessageName());
+                            LibMsg.ValidationError(this,strError, insEpj28.MessageName());
                         }
                     }
                     if (!valStoreAndExit)

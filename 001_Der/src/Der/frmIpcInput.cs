@@ -201,7 +201,7 @@ namespace Der
 			if (mAction == eAccionSR.Insert) {
 				insIpc = new clsIpcNav();
 			} else {
-				if (valIpc as object == null){ 
+				if (valIpc == null){ 
 					valIpc = new clsIpcNav();
 				}
 				insIpc = valIpc;

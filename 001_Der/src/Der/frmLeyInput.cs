@@ -1727,11 +1727,11 @@ namespace Der
                 // either form; anything else is written back as the formatted number.
                 if (valNumero == "" || valNumero == "0" || valNumero == "0.00")
                 {
-                    sender.GetType().GetProperty("Text").SetValue(sender, (object)NoAplica);
+                    sender.GetType().GetProperty("Text").SetValue(sender, NoAplica);
                 }
                 else
                 {
-                    sender.GetType().GetProperty("Text").SetValue(sender, (object)valNumero);
+                    sender.GetType().GetProperty("Text").SetValue(sender, valNumero);
                 }
             }
             catch (Exception exc)

@@ -1261,7 +1261,7 @@ namespace Der {
                         + valFieldNameSaldoContable
                         + "), SUM ("
                         + valFieldNameAjustes + ") ";
-            if ((int)valSeccionEdoDemostrativo == (int)eSeccionEdoDemostrativo.Ingresos) {
+            if (valSeccionEdoDemostrativo == eSeccionEdoDemostrativo.Ingresos) {
                 result += ", SUM(" + valFieldNameNoGravable + "), 0";
             } else {
                 result += ", 0, SUM(" + valFieldNameNoDeducible + ")";
