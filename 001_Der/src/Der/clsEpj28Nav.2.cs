@@ -1245,7 +1245,7 @@ namespace Der
             // Condition that is true when PlanillaGrabadaEnBaseA holds the database value of the
             // first PlanillaEPJ28 option. It is built with an empty starting clause so it stands
             // on its own.
-            var iif = LibDb.Sql.SqlValueWithAnd("", GetTableName() + ".PlanillaGrabadaEnBaseA ", planillaEPJ28.ToDBValue(0));
+            var iif = LibDb.Sql.SqlValueWithAnd("", GetTableName() + ".PlanillaGrabadaEnBaseA ", planillaEPJ28.ToDBValue((int)ePlanillaEPJ28.F2006));
             // The tax payable column depends on the form the return was saved under. Matching rows
             // show the amount after compensation, C31. Other rows show ImpuestoPorPagar. Both come
             // out under the single alias TotalImpuesto.

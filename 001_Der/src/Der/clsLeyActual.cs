@@ -296,7 +296,7 @@ namespace Der
             get
             {
                 if (LasLeyes == null)
-                    return new clsETipoDeLimiteEstimada().ToDBValue(0);
+                    return new clsETipoDeLimiteEstimada().ToDBValue((int)eTipoDeLimiteEstimada.LimiteEnBs);
                 else
                     return LasLeyes[CurrentIndex].TipoDeLimiteEstimadaAsDB;
             }

@@ -1488,18 +1488,18 @@ namespace Der
 
         private void SetColumnsWidthGridTarifa2()
         {
-            LibGridBound.SetColumnWidth(gdbTarifa2, 1, 15);
-            LibGridBound.SetColumnWidth(gdbTarifa2, 2, 15);
-            LibGridBound.SetColumnWidth(gdbTarifa2, 3, 10);
-            LibGridBound.SetColumnWidth(gdbTarifa2, 4, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa2, mGTarifa2ColUTDesde, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa2, mGTarifa2ColUTHasta, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa2, mGTarifa2ColPorcentaje, 10);
+            LibGridBound.SetColumnWidth(gdbTarifa2, mGTarifa2ColSustraendo, 15);
         }
 
         private void SetColumnsStyleGridTarifa2()
         {
-            LibGridBound.SetFormatCurrency(gdbTarifa2, 1, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa2, 2, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa2, 3, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa2, 4, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa2, mGTarifa2ColUTDesde, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa2, mGTarifa2ColUTHasta, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa2, mGTarifa2ColPorcentaje, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa2, mGTarifa2ColSustraendo, 2);
         }
 
         /// <summary>
@@ -1666,18 +1666,18 @@ namespace Der
 
         private void SetColumnsWidthGridTarifa1()
         {
-            LibGridBound.SetColumnWidth(gdbTarifa1, 1, 15);
-            LibGridBound.SetColumnWidth(gdbTarifa1, 2, 15);
-            LibGridBound.SetColumnWidth(gdbTarifa1, 3, 10);
-            LibGridBound.SetColumnWidth(gdbTarifa1, 4, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa1, mGTarifa1ColUTDesde, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa1, mGTarifa1ColUTHasta, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa1, mGTarifa1ColPorcentaje, 10);
+            LibGridBound.SetColumnWidth(gdbTarifa1, mGTarifa1ColSustraendo, 15);
         }
 
         private void SetColumnsStyleGridTarifa1()
         {
-            LibGridBound.SetFormatCurrency(gdbTarifa1, 1, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa1, 2, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa1, 3, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa1, 4, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa1, mGTarifa1ColUTDesde, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa1, mGTarifa1ColUTHasta, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa1, mGTarifa1ColPorcentaje, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa1, mGTarifa1ColSustraendo, 2);
         }
 
         private void cmbTipoDeGaceta_Leave(System.Object sender, System.EventArgs e)
