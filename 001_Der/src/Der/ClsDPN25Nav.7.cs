@@ -175,9 +175,9 @@ namespace Der {
         /// being edited.
         /// </summary>
         public static bool ExisteEnriquecimientoGravable(DateTime valFecha, ref decimal refMontoEnriquecimiento, ref decimal refMontoUT, ref decimal refSueldos, ref string refCodigoMoneda) {
-            var tempEtts = new clsDPN25Nav();
-            var retValue = tempEtts.ExisteEnriquecimientoGravableDeFecha(valFecha, ref refMontoEnriquecimiento, ref refMontoUT, ref refSueldos, ref refCodigoMoneda);
-            tempEtts = null;
+            var tempNav = new clsDPN25Nav();
+            var retValue = tempNav.ExisteEnriquecimientoGravableDeFecha(valFecha, ref refMontoEnriquecimiento, ref refMontoUT, ref refSueldos, ref refCodigoMoneda);
+            tempNav = null;
             return retValue;
         }
         /// <summary>
@@ -224,9 +224,9 @@ namespace Der {
             return ret;
         }
         public static decimal MontoImpuestoCausado(DateTime valFecha, ref bool refEncontrado) {
-            var tempEtts = new clsDPN25Nav();
-            var retValue = tempEtts.BuscaMontoDelImpuestoCausadoEnFecha(valFecha, ref refEncontrado);
-            tempEtts = null;
+            var tempNav = new clsDPN25Nav();
+            var retValue = tempNav.BuscaMontoDelImpuestoCausadoEnFecha(valFecha, ref refEncontrado);
+            tempNav = null;
             return retValue;
         }
         /// <summary>
@@ -304,12 +304,12 @@ namespace Der {
             return retValue;
         }
         public bool EncontroSustitutivaDelMismoPeriodo(DateTime valEjercicioHasta) {
-            var tempEtts = new clsDPN25Nav();
+            var tempNav = new clsDPN25Nav();
             bool retValue = false;
             string sql = "";
             // A substitute is any return with ConsecutivoSustitutiva above 0.
-            sql = " WHERE " + tempEtts.GetFN_ConsecutivoCompania() + " = " + clsCompaniaActual.ConsecutivoCompania + " AND " + tempEtts.GetFN_EjercicioHasta() + " = " + Sql.ToSqlValue(valEjercicioHasta) + " AND " + tempEtts.GetFN_ConsecutivoSustitutiva() + " >0 ";
-            if (tempEtts.SearchBySqlWhereClause(sql, true)) {
+            sql = " WHERE " + tempNav.GetFN_ConsecutivoCompania() + " = " + clsCompaniaActual.ConsecutivoCompania + " AND " + tempNav.GetFN_EjercicioHasta() + " = " + Sql.ToSqlValue(valEjercicioHasta) + " AND " + tempNav.GetFN_ConsecutivoSustitutiva() + " >0 ";
+            if (tempNav.SearchBySqlWhereClause(sql, true)) {
                 retValue = true;
             }
             return retValue;
@@ -320,10 +320,10 @@ namespace Der {
         /// </summary>
         public void ChequeaSiExistenSustitutivasPosteriores(DateTime valEjercicioHasta) {
             string sql;
-            var tempEtts = new clsDPN25Nav();
+            var tempNav = new clsDPN25Nav();
             sql = "";
-            sql = " WHERE " + tempEtts.GetFN_ConsecutivoCompania() + " = " + clsCompaniaActual.ConsecutivoCompania + " AND " + tempEtts.GetFN_EjercicioHasta() + " = " + Sql.ToSqlValue(valEjercicioHasta) + " AND " + tempEtts.GetFN_ConsecutivoSustitutiva() + " > " + this.ConsecutivoSustitutiva;
-            if (tempEtts.SearchBySqlWhereClause(sql, true)) {
+            sql = " WHERE " + tempNav.GetFN_ConsecutivoCompania() + " = " + clsCompaniaActual.ConsecutivoCompania + " AND " + tempNav.GetFN_EjercicioHasta() + " = " + Sql.ToSqlValue(valEjercicioHasta) + " AND " + tempNav.GetFN_ConsecutivoSustitutiva() + " > " + this.ConsecutivoSustitutiva;
+            if (tempNav.SearchBySqlWhereClause(sql, true)) {
                 LibMsg.Alert(" Si continua con el procedimiento actual, las sustitutivas siguientes presentaran datos incoherentes ", "ADVERTENCIA");
             }
         }
@@ -342,12 +342,12 @@ namespace Der {
             return retValue;
         }
         public bool EncontroDefinitivaDelMismoPeriodo(DateTime valEjercicioHasta) {
-            var tempEtts = new clsDPN25Nav();
+            var tempNav = new clsDPN25Nav();
             bool retValue = false;
             string sql = "";
             // The definitive return is the one with ConsecutivoSustitutiva 0.
-            sql = " WHERE " + tempEtts.GetFN_ConsecutivoCompania() + " = " + clsCompaniaActual.ConsecutivoCompania + " AND " + tempEtts.GetFN_EjercicioHasta() + " = " + Sql.ToSqlValue(valEjercicioHasta) + " AND " + tempEtts.GetFN_ConsecutivoSustitutiva() + " =0 ";
-            if (tempEtts.SearchBySqlWhereClause(sql, true)) {
+            sql = " WHERE " + tempNav.GetFN_ConsecutivoCompania() + " = " + clsCompaniaActual.ConsecutivoCompania + " AND " + tempNav.GetFN_EjercicioHasta() + " = " + Sql.ToSqlValue(valEjercicioHasta) + " AND " + tempNav.GetFN_ConsecutivoSustitutiva() + " =0 ";
+            if (tempNav.SearchBySqlWhereClause(sql, true)) {
                 retValue = true;
             }
             return retValue;
