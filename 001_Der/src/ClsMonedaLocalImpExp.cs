@@ -27,7 +27,7 @@ public class clsMonedaLocalImpExp : ILibImpExp {
     }
 
     public bool DistributesFields(DataRow valNavRow, DataRow valRow, string valTableName, int valLotConsecutive, ref string refErrorLine) {
-        bool vIsRecorded = false, vError = false;
+        bool vIsInvalid = false, vError = false;
         string vMsgNoImportedField = "";
         insMonedaLocal.ClrRecord();
         // The base values come from the navigator row first; the file fields below then overwrite
@@ -41,15 +41,15 @@ public class clsMonedaLocalImpExp : ILibImpExp {
         insMonedaLocal.VigenteDesde = LibConvert.ToDate(LibImportData.ReadFieldValue(valRow, "VigenteDesde", ref vError));
         insMonedaLocal.VigenteHasta = LibConvert.ToDate(LibImportData.ReadFieldValue(valRow, "VigenteHasta", ref vError));
         
-        // vIsRecorded holds true when validation failed, despite its name; the method returns its
+        // vIsInvalid holds true when validation failed; the method returns its
         // negation, meaning success.
-        vIsRecorded = !insMonedaLocal.ValidateAll(eAccionSR.Insert, out vMsgNoImportedField);
-        if (vIsRecorded) {
+        vIsInvalid = !insMonedaLocal.ValidateAll(eAccionSR.Insert, out vMsgNoImportedField);
+        if (vIsInvalid) {
             // Messages from failing lines are joined with spaces into refErrorLine.
             refErrorLine = LibText.AddElementToList(refErrorLine, vMsgNoImportedField, " ");
         }
         
-        return !vIsRecorded;
+        return !vIsInvalid;
 
     }
 

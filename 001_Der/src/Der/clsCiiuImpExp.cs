@@ -31,15 +31,15 @@ namespace Der {
 		/// validated.
 		/// </summary>
 		public bool DistributesFields(System.Data.DataRow valNavRow, System.Data.DataRow valRow, string valTableName, int valLotConsecutive, ref string refErrorLine) {
-			bool vObjectsNotEqual = false;
+			bool vIsInvalid = false;
 			string vFieldErrorList = "";
 			insCiiu.ClrRecord();
 			insCiiu.SetValuesWithDataRow(valNavRow);
-			vObjectsNotEqual = !insCiiu.ValidateAll(eAccionSR.Insert, out vFieldErrorList);
-			if (vObjectsNotEqual) {
+			vIsInvalid = !insCiiu.ValidateAll(eAccionSR.Insert, out vFieldErrorList);
+			if (vIsInvalid) {
 				refErrorLine = LibText.AddElementToList(refErrorLine, vFieldErrorList, " ");
 			}
-			return !vObjectsNotEqual;
+			return !vIsInvalid;
 		}
 
 		public System.Data.DataTable GetDtNavigator(string valTableName) {

@@ -39,11 +39,11 @@ namespace Der {
             return LibFile.NumberOfLinesInFile(mArchivoDeTexto);
         }
         /// <summary>
-        /// Returns true only when no row was rejected as a duplicate; the name of the flag reads
-        /// the other way round. The progress bar moves by one step per line read.
+        /// Returns true only when no row was rejected as a duplicate. The progress bar moves by one
+        /// step per line read.
         /// </summary>
         public bool SePuedeGrabarLaInformacionEnLaBaseDeDatos(ref ProgressBar refPgbProcess, ref Label refLblContador) {
-            bool hayErrores = true;
+            bool noHayErrores = true;
             string mensajeDeError = "";
             string regMensajeDeError = null;
             string nextLine = "";
@@ -57,11 +57,11 @@ namespace Der {
                 if(ExisteElRegistroEnLaTablaContador(ref mensajeDeError)) {
                     // The error header is written only before the first rejected row, so one run
                     // adds a single header no matter how many rows are rejected.
-                    if(hayErrores) {
+                    if(noHayErrores) {
                         EscribeElEncabezadoDelReporteDeError();
                     }
                     EscribeDatosEnArchivoDeError(mensajeDeError);
-                    hayErrores = false;
+                    noHayErrores = false;
                 } else {
                     // A row that is not a duplicate goes straight to InsertRecord; any insert
                     // error message is dropped and does not reach the result file.
@@ -70,7 +70,7 @@ namespace Der {
                 refLblContador.Text = LibConvert.ToStr(contador);
                 refLblContador.Refresh();
             }
-            return hayErrores;
+            return noHayErrores;
         }
         #endregion Public
 

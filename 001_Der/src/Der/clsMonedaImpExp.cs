@@ -32,7 +32,7 @@ namespace Der {
 		/// errors to refErrorLine, separated by a space.
 		/// </summary>
 		public bool DistributesFields(DataRow valNavRow, DataRow valRow, string valTableName, int valLotConsecutive, ref string refErrorLine) {
-			bool vObjectsNotEqual = false;
+			bool vIsInvalid = false;
 			// Read errors set vErrorImport, but the result depends only on ValidateAll.
 			bool vErrorImport = false;
 			string vFieldErrorList = "";
@@ -45,11 +45,11 @@ namespace Der {
 			insMoneda.Simbolo = LibImportData.ReadFieldValue(valRow, "Simbolo", ref vErrorImport);
 			// Activa comes as an S/N text and is converted to a boolean.
 			insMoneda.Activa = LibConvert.SNToBool(LibImportData.ReadFieldValue(valRow, "Activa", ref vErrorImport));
-			vObjectsNotEqual = !insMoneda.ValidateAll(eAccionSR.Insert, out vFieldErrorList);
-			if (vObjectsNotEqual) {
+			vIsInvalid = !insMoneda.ValidateAll(eAccionSR.Insert, out vFieldErrorList);
+			if (vIsInvalid) {
 				refErrorLine = LibText.AddElementToList(refErrorLine, vFieldErrorList, " ");
 			}
-			return !vObjectsNotEqual;
+			return !vIsInvalid;
 		}
 
 		public DataTable GetDtNavigator(string valTableName) {

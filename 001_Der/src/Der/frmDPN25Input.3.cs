@@ -19,7 +19,7 @@ namespace Der {
       }
 
       private void cmbMonedasVenezolanas_Validating(object sender, CancelEventArgs e) {
-         DateTime FechaFinVigenciaBolivar = clsLibDer.FechaFinVigenciaBolivar();
+         DateTime fechaLimiteConversion = clsLibDer.FechaFinVigenciaBolivar();
          try {
             LibBaseApi.ValidateTextInCombo(cmbMonedasVenezolanas);
             // Currency selection matters only while inserting or secret-converting with the combo
@@ -27,17 +27,16 @@ namespace Der {
             // at the end makes this block run once per record.
             if (mAction != eAccionSR.ChosenOne && mAction != eAccionSR.Delete && cmbMonedasVenezolanas.Enabled) {
                if (LibBaseApi.SelectedElementInComboToStr(cmbMonedasVenezolanas) == clsEMonedasVenezolanas.ToString(eMonedasVenezolanas.Bolivar)) {
-                  // The variable keeps its misleading name here: for Bolívar it holds the end of
-                  // the Bolívar period, and in the other branch it is reassigned to the Bolívar
-                  // Fuerte start.
-                  txtCodigoMoneda.Text = insDPN25.BuscaCodigoMonedaLocalDeFecha(FechaFinVigenciaBolivar);
+                  // For Bolívar the date is the end of the Bolívar period; in the other branch it is
+                  // reassigned to the Bolívar Fuerte start.
+                  txtCodigoMoneda.Text = insDPN25.BuscaCodigoMonedaLocalDeFecha(fechaLimiteConversion);
                   if (mEntroPorInsertarSustitutiva) {
                      this.BuscaDefinitivaOSustitutivaAnterioryAsignaLosValores();
                   }
                } else {
                   if (LibBaseApi.SelectedElementInComboToStr(cmbMonedasVenezolanas) == clsEMonedasVenezolanas.ToString(eMonedasVenezolanas.BolivarFuerte)) {
-                     FechaFinVigenciaBolivar = clsLibDer.FechaInicioVigenciaBolivarFuerte();
-                     txtCodigoMoneda.Text = insDPN25.BuscaCodigoMonedaLocalDeFecha(FechaFinVigenciaBolivar);
+                     fechaLimiteConversion = clsLibDer.FechaInicioVigenciaBolivarFuerte();
+                     txtCodigoMoneda.Text = insDPN25.BuscaCodigoMonedaLocalDeFecha(fechaLimiteConversion);
                      this.ColocaValorUTEnLosCamposDeUnidadTributaria();
                      // Grids are refilled from the navigator only when a previous return was
                      // already loaded into it, which is signalled by a non-empty currency code.

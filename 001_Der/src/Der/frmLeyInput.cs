@@ -1627,10 +1627,9 @@ namespace Der
         /// </summary>
         private void DecideLimiteAMostrar()
         {
-            // The local named Text hides the form's Text property inside this method.
-            string Text = SelectedElementInComboToStr(cmbTipoDeLimiteEstimada);
-            lblLimiteEn.Text = "Límite en " + Text;
-            if (Text == clsETipoDeLimiteEstimada.ToString(eTipoDeLimiteEstimada.LimiteEnBs))
+            string vTipoDeLimite = SelectedElementInComboToStr(cmbTipoDeLimiteEstimada);
+            lblLimiteEn.Text = "Límite en " + vTipoDeLimite;
+            if (vTipoDeLimite == clsETipoDeLimiteEstimada.ToString(eTipoDeLimiteEstimada.LimiteEnBs))
             {
                 EnableControl(txtLimiteEnBs);
                 txtLimiteEnBs.Visible = true;

@@ -969,15 +969,14 @@ namespace Der {
         /// <summary>
         /// Prints each installment from Desde through Hasta inclusive, asking before each one. For
         /// example, Desde 2 and Hasta 4 offers installments 2, 3 and 4. If the user cancels any
-        /// prompt, nothing more is printed, including that installment and every later one. Despite
-        /// its name, imprimirTodo is the flag that stops the loop.
+        /// prompt, nothing more is printed, including that installment and every later one.
         /// </summary>
         private void ImprimeLasPorcionesSeleccionadas()
         {
-            bool imprimirTodo = false;
+            bool cancelado = false;
             // The +1 makes Hasta inclusive. If Desde is greater than Hasta, the loop body never
             // runs.
-            for (int i = LibConvert.ToInt(txtPorcionDesde.Text); i < LibConvert.ToInt(txtPorcionHasta.Text)+1 && !imprimirTodo; i++)
+            for (int i = LibConvert.ToInt(txtPorcionDesde.Text); i < LibConvert.ToInt(txtPorcionHasta.Text)+1 && !cancelado; i++)
             {
                 // The form is filled before the prompt because the amount shown in the message is
                 // read back from insForma02.
@@ -990,7 +989,7 @@ namespace Der {
                 }
                 else
                 {
-                    imprimirTodo = true;
+                    cancelado = true;
                 }
             }
         }
