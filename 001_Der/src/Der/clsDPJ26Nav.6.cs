@@ -589,9 +589,9 @@ namespace Der
         {
             // The currency is taken six months after the period start, about the middle of the
             // year.
-            DateTime tempActifechaHastaPlusSeis = EjercicioDesde.AddMonths(6);
+            DateTime fechaRef = EjercicioDesde.AddMonths(6);
             if (this.CodigoMoneda == "")
-                CodigoMoneda = this.BuscaCodigoMonedaLocalDeFecha(tempActifechaHastaPlusSeis);
+                CodigoMoneda = this.BuscaCodigoMonedaLocalDeFecha(fechaRef);
         }
 
         public string BuscaCodigoMonedaLocalDeFecha(DateTime valFecha)

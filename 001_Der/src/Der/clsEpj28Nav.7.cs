@@ -145,8 +145,8 @@ namespace Der
                 // start of the year that ends on EjercicioHasta. Example: EjercicioHasta 31 Dec
                 // 2010 gives 31 Dec 2009 + 6 months = 30 Jun 2010, then 31 Jul, 31 Aug, and so on.
                 DateTime valEjercicioDesde = EjercicioHasta.AddYears(-1);
-                DateTime valEjercicioHasta = valEjercicioDesde.AddMonths(6);
-                DateTime auxFechaVencEPJ = valEjercicioHasta;
+                DateTime primeraFechaVenc = valEjercicioDesde.AddMonths(6);
+                DateTime auxFechaVencEPJ = primeraFechaVenc;
                 for (int j = 0; j < insPorciones.mDataSet.Tables[0].Rows.Count; j++)
                 {
                     insPorciones.SetValuesWithDataRow(insPorciones.mDataSet.Tables[0].Rows[j]);                 
@@ -209,8 +209,8 @@ namespace Der
         public void CalcularFechaVencPagoYAsignaMonedaDeLasPorciones(DateTime valFechaEjercicioHasta, int valPorciones)
         {
             DateTime valEjercicioDesde = valFechaEjercicioHasta.AddYears(-1);
-            DateTime valEjercicioHasta = valEjercicioDesde.AddMonths(6);
-            DateTime auxFechaVencEPJ = valEjercicioHasta;
+            DateTime primeraFechaVenc = valEjercicioDesde.AddMonths(6);
+            DateTime auxFechaVencEPJ = primeraFechaVenc;
             for (int i = 0; i < valPorciones; i++)
             {
                 ArrayPorciones[i].FechaVencPago = FechaUltimoDiaFechaActualizada(auxFechaVencEPJ);

@@ -2009,17 +2009,17 @@ namespace Der
         private void CalcularFechaVencPagoDeLasPorciones()
         {
             int intFila = 6;
-            DateTime dttSumatodoMesPersona = dtpEjercicioDesde.Value.AddMonths(6);
-            DateTime dttSumatodoMesPersonaAux = dttSumatodoMesPersona;
+            DateTime dttPrimeraFechaVenc = dtpEjercicioDesde.Value.AddMonths(6);
+            DateTime dttFechaVenc = dttPrimeraFechaVenc;
 
-            gcuDetalle[2, intFila].CellValue = dttSumatodoMesPersonaAux;
+            gcuDetalle[2, intFila].CellValue = dttFechaVenc;
 
             // Starts at 1 because row 2 was already filled above. A count of 0 or 1 leaves only
             // that first row written.
             for (int i = 1; i < LibConvert.ToInt(txtPorciones.Text); i++)
             {
-                dttSumatodoMesPersonaAux = dttSumatodoMesPersonaAux.AddMonths(1);
-                gcuDetalle[i + 2, intFila].CellValue = dttSumatodoMesPersonaAux;
+                dttFechaVenc = dttFechaVenc.AddMonths(1);
+                gcuDetalle[i + 2, intFila].CellValue = dttFechaVenc;
             }
         }
 
