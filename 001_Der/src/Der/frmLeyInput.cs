@@ -1488,18 +1488,18 @@ namespace Der
 
         private void SetColumnsWidthGridTarifa2()
         {
-            LibGridBound.SetColumnWidth(gdbTarifa2, 1, 15);
-            LibGridBound.SetColumnWidth(gdbTarifa2, 2, 15);
-            LibGridBound.SetColumnWidth(gdbTarifa2, 3, 10);
-            LibGridBound.SetColumnWidth(gdbTarifa2, 4, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa2, mGTarifa2ColUTDesde, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa2, mGTarifa2ColUTHasta, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa2, mGTarifa2ColPorcentaje, 10);
+            LibGridBound.SetColumnWidth(gdbTarifa2, mGTarifa2ColSustraendo, 15);
         }
 
         private void SetColumnsStyleGridTarifa2()
         {
-            LibGridBound.SetFormatCurrency(gdbTarifa2, 1, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa2, 2, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa2, 3, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa2, 4, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa2, mGTarifa2ColUTDesde, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa2, mGTarifa2ColUTHasta, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa2, mGTarifa2ColPorcentaje, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa2, mGTarifa2ColSustraendo, 2);
         }
 
         /// <summary>
@@ -1627,10 +1627,9 @@ namespace Der
         /// </summary>
         private void DecideLimiteAMostrar()
         {
-            // The local named Text hides the form's Text property inside this method.
-            string Text = SelectedElementInComboToStr(cmbTipoDeLimiteEstimada);
-            lblLimiteEn.Text = "Límite en " + Text;
-            if (Text == clsETipoDeLimiteEstimada.ToString(eTipoDeLimiteEstimada.LimiteEnBs))
+            string vTipoDeLimite = SelectedElementInComboToStr(cmbTipoDeLimiteEstimada);
+            lblLimiteEn.Text = "Límite en " + vTipoDeLimite;
+            if (vTipoDeLimite == clsETipoDeLimiteEstimada.ToString(eTipoDeLimiteEstimada.LimiteEnBs))
             {
                 EnableControl(txtLimiteEnBs);
                 txtLimiteEnBs.Visible = true;
@@ -1666,18 +1665,18 @@ namespace Der
 
         private void SetColumnsWidthGridTarifa1()
         {
-            LibGridBound.SetColumnWidth(gdbTarifa1, 1, 15);
-            LibGridBound.SetColumnWidth(gdbTarifa1, 2, 15);
-            LibGridBound.SetColumnWidth(gdbTarifa1, 3, 10);
-            LibGridBound.SetColumnWidth(gdbTarifa1, 4, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa1, mGTarifa1ColUTDesde, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa1, mGTarifa1ColUTHasta, 15);
+            LibGridBound.SetColumnWidth(gdbTarifa1, mGTarifa1ColPorcentaje, 10);
+            LibGridBound.SetColumnWidth(gdbTarifa1, mGTarifa1ColSustraendo, 15);
         }
 
         private void SetColumnsStyleGridTarifa1()
         {
-            LibGridBound.SetFormatCurrency(gdbTarifa1, 1, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa1, 2, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa1, 3, 2);
-            LibGridBound.SetFormatCurrency(gdbTarifa1, 4, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa1, mGTarifa1ColUTDesde, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa1, mGTarifa1ColUTHasta, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa1, mGTarifa1ColPorcentaje, 2);
+            LibGridBound.SetFormatCurrency(gdbTarifa1, mGTarifa1ColSustraendo, 2);
         }
 
         private void cmbTipoDeGaceta_Leave(System.Object sender, System.EventArgs e)
@@ -1727,11 +1726,11 @@ namespace Der
                 // either form; anything else is written back as the formatted number.
                 if (valNumero == "" || valNumero == "0" || valNumero == "0.00")
                 {
-                    sender.GetType().GetProperty("Text").SetValue(sender, (object)NoAplica);
+                    sender.GetType().GetProperty("Text").SetValue(sender, NoAplica);
                 }
                 else
                 {
-                    sender.GetType().GetProperty("Text").SetValue(sender, (object)valNumero);
+                    sender.GetType().GetProperty("Text").SetValue(sender, valNumero);
                 }
             }
             catch (Exception exc)
