@@ -1,5 +1,5 @@
 // Stand-in for the Syncfusion Windows Forms grid (its package needs a paid key), written from the
-// project's callers (001_Der LibPlanilla, clsLibDer and the tax-return forms), not from the maker's
+// project's callers (Der's LibPlanilla, clsLibDer and the tax-return forms), not from the maker's
 // code. This file: what a grid holds (cells, row/column/base styles, sizes, frozen and covered cells).
 using System;
 using System.Collections.Generic;

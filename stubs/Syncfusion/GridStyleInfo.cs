@@ -1,5 +1,5 @@
 // Stand-in for the Syncfusion Windows Forms grid (its package needs a paid key), written from the
-// project's callers (001_Der LibPlanilla, clsLibDer and the tax-return forms), not from the maker's
+// project's callers (Der's LibPlanilla, clsLibDer and the tax-return forms), not from the maker's
 // code. This file: cell styles and what they hold.
 using System;
 using System.Collections.Generic;
