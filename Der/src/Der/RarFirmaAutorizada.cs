@@ -378,11 +378,11 @@ namespace Der {
       public bool SearchDetail(eAccionSR valAction, int valConsecutivoPlanilla, bool valSetValues) {
          bool toReturn = false;
          InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
-         // Returns true only when rows exist and valSetValues is set. With valSetValues false the
-         // result is always false even if the form has lines, though the data set is still filled.
+         // Returns true when rows exist; the properties take the first row's values only when
+         // valSetValues is set.
          if (mDataSet.Tables[0].Rows.Count != 0) {
+            toReturn = true;
             if (valSetValues) {
-               toReturn = true;
                SetValuesWithDataSet();
             }
          }

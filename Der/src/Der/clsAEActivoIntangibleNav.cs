@@ -331,11 +331,11 @@ namespace Der
 		{
 			bool result = false;
 			InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
-			// Returns true only when rows were found and values were asked for; with valSetValues
-			// false it is always false even if rows exist.
-			if (mDataSet.Tables[0].Rows.Count != 0 && valSetValues)
+			// Returns true when rows exist; the properties take the first row's values only when
+			// valSetValues is set.
+			result = mDataSet.Tables[0].Rows.Count != 0;
+			if (result && valSetValues)
 			{
-				result = true;
 				SetValuesWithDataSet();
 			}
 			return result;

@@ -353,8 +353,8 @@ namespace Der
         }
         
         /// <summary>
-        /// Returns true only when rows exist and valSetValues is true; with valSetValues false the
-        /// data set is still filled but the result is always false.
+        /// Returns true when rows exist; the properties take the first row's values only when
+        /// valSetValues is set.
         /// </summary>
         public bool SearchDetail(eAccionSR valAction, int valConsecutivoPlanilla, bool valSetValues)
         {
@@ -362,9 +362,9 @@ namespace Der
             InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
             if (mDataSet.Tables[0].Rows.Count != 0)
             {
+                found = true;
                 if (valSetValues)
                 {
-                    found = true;
                     SetValuesWithDataSet();
                 }
             }

@@ -365,8 +365,8 @@ namespace Der
         }
 
         /// <summary>
-        /// Returns true only when rows exist and valSetValues is set. With rows found but
-        /// valSetValues false, it still returns false, even though the dataset is loaded.
+        /// Returns true when rows exist; the properties take the first row's values only when
+        /// valSetValues is set.
         /// </summary>
         public bool SearchDetail(eAccionSR valAction, int valConsecutivoPlanilla, bool valSetValues)
         {
@@ -374,9 +374,9 @@ namespace Der
             InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
             if (mDataSet.Tables[0].Rows.Count != 0)
             {
+                result = true;
                 if (valSetValues)
                 {
-                    result = true;
                     SetValuesWithDataSet();
                 }
             }

@@ -288,13 +288,13 @@ namespace Der
         {
             bool rvRetValue = false;
             InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
-            // Returns true only when rows were found and valSetValues is true. With false it
-            // returns false even though the dataset was still filled.
+            // Returns true when rows exist; the properties take the first row's values only when
+            // valSetValues is set.
             if (mDataSet.Tables[0].Rows.Count != 0)
             {
+                rvRetValue = true;
                 if (valSetValues)
                 {
-                    rvRetValue = true;
                     SetValuesWithDataSet();
                 }
             }

@@ -334,8 +334,8 @@ namespace Der
         }
 
         /// <summary>
-        /// Returns true only when rows were found and valSetValues is set; in that case the
-        /// properties take the values of the first row.
+        /// Returns true when rows exist; the properties take the first row's values only when
+        /// valSetValues is set.
         /// </summary>
         public bool SearchDetail(eAccionSR valAction, int valConsecutivoPlanilla, bool valSetValues)
         {
@@ -343,9 +343,9 @@ namespace Der
             InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
             if (mDataSet.Tables[0].Rows.Count != 0)
             {
+                Result = true;
                 if (valSetValues)
                 {
-                    Result = true;
                     SetValuesWithDataSet();
                 }
             }

@@ -349,13 +349,13 @@ public class clsDPNEstadoDemostrativoFETNav : LibBaseNavigator
 
       result = false;
       InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
-      // Returns false when rows exist but valSetValues is false, so the result cannot be used to
-      // test existence alone.
+      // Returns true when rows exist; the properties take the first row's values only when
+      // valSetValues is set.
       if (mDataSet.Tables[0].Rows.Count > 0)
       {
+         result = true;
          if (valSetValues)
          {
-            result = true;
             SetValuesWithDataSet();
          }
       }

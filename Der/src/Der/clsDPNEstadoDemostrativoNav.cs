@@ -394,13 +394,13 @@ namespace Der
         {
             bool mResult = false;
             InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
-            // Returns true only when rows exist and valSetValues is set; with valSetValues false
-            // the data set is still filled but false is returned.
+            // Returns true when rows exist; the properties take the first row's values only when
+            // valSetValues is set.
             if (mDataSet.Tables[0].Rows.Count != 0)
             {
+                mResult = true;
                 if (valSetValues)
                 {
-                    mResult = true;
                     SetValuesWithDataSet();
                 }
             }

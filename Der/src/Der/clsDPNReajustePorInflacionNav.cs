@@ -313,13 +313,13 @@ namespace Der
       {
          bool result = false;
          base.InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
-         // The result is true only when at least one row is found and values were asked for. A
-         // search with valSetValues false always returns false, even when rows exist.
+         // Returns true when rows exist; the properties take the first row's values only when
+         // valSetValues is set.
          if (mDataSet.Tables[0].Rows.Count > 0)
          {
+            result = true;
             if (valSetValues)
             {
-               result = true;
                SetValuesWithDataSet();
             }
          }

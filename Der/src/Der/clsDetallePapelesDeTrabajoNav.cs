@@ -312,16 +312,15 @@ namespace Der {
 		}
 
 		/// <summary>
-		/// Loads every line of one paper and box into the data set. It returns true only when rows
-		/// exist and valSetValues is set. With valSetValues false the rows are still loaded, but
-		/// the result is false.
+		/// Loads every line of one paper and box into the data set. It returns true when rows
+		/// exist; the properties take the first row's values only when valSetValues is set.
 		/// </summary>
 		public bool SearchDetail( eAccionSR valAction, int valConsecutivoPapelesDeTrabajo, int valCasillaConciliada, bool valSetValues ){
 			bool Result = false;
 			base.InitAndFillDataSet( valAction, SQLSearchDetail( valConsecutivoPapelesDeTrabajo, valCasillaConciliada ), ListOfFieldsForInput() );
 			if( mDataSet.Tables[ 0 ].Rows.Count != 0 ) {
+				Result = true;
 				if( valSetValues ) {
-					Result = true;
 					SetValuesWithDataSet();
 				}
 			}

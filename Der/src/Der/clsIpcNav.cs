@@ -329,14 +329,14 @@ namespace Der
             valAno,
             (new LibEMes()).ToDBValue((int)valMes)
             ));
-         // This returns true only when a row matches and valSetValues is true. A search with
-         // valSetValues false returns false even when the row exists.
+         // Returns true when rows exist; the properties take the first row's values only when
+         // valSetValues is set.
          if (mDataSet.Tables[0].Rows.Count != 0)
          {
+            valid = true;
             if (valSetValues)
             {
                SetValuesWithDataSet();
-               valid = true;
             }
          }
          return valid;

@@ -582,13 +582,13 @@ namespace Der
       {
          bool vSearchOk = false;
          InitAndFillDataSet( valAction, SQLSearchDetail( valConsecutivoPlanilla ), ListOfFieldsForInput() );
-         // The search reports success only when values are also loaded; finding rows without
-         // loading them returns false.
+         // Returns true when rows exist; the properties take the first row's values only when
+         // valSetValues is set.
          if( mDataSet.Tables[0].Rows.Count > 0 )
          {
+            vSearchOk = true;
             if( valSetValues == true )
             {
-               vSearchOk = true;
                SetValuesWithDataSet();
             }
          }

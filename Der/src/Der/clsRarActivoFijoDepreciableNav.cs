@@ -400,11 +400,11 @@ namespace Der {
 		public bool SearchDetail(eAccionSR valAction, int valConsecutivoPlanilla, bool valSetValues) {
 			bool Result = false;
 			InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
-			// Returns true only when rows were found and valSetValues is set. In that case the
-			// first row's values are loaded into the properties.
+			// Returns true when rows exist; the properties take the first row's values only when
+			// valSetValues is set.
 			if (mDataSet.Tables[0].Rows.Count != 0) {
+				Result = true;
 				if (valSetValues) {
-					Result = true;
 					SetValuesWithDataSet();
 				}
 			}

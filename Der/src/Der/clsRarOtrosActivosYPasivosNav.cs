@@ -329,8 +329,8 @@ namespace Der
         }
 
         /// <summary>
-        /// Returns true only when rows were found and valSetValues is set; with valSetValues false
-        /// it stays false even when the data set holds rows.
+        /// Returns true when rows exist; the properties take the first row's values only when
+        /// valSetValues is set.
         /// </summary>
         public bool SearchDetail(eAccionSR valAction, int valConsecutivoPlanilla, bool valSetValues)
         {
@@ -338,9 +338,9 @@ namespace Der
             InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), ListOfFieldsForInput());
             if (mDataSet.Tables[0].Rows.Count != 0)
             {
+                result = true;
                 if (valSetValues)
                 {
-                    result = true;
                     SetValuesWithDataSet();
                 }
             }

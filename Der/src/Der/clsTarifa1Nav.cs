@@ -213,11 +213,11 @@ namespace Der {
          // whatever the query returns.
          InitAndFillDataSet(valAction, SQLSearchDetail(valFechaDeInicioDeVigencia), ListOfFieldsForInput());
 
-         // The method returns false when rows are found but valSetValues is false, so the result
-         // cannot be used to test whether rows exist.
+         // Returns true when rows exist; the properties take the first row's values only when
+         // valSetValues is set.
          if (mDataSet.Tables[0].Rows.Count != 0) {
+            result = true;
             if (valSetValues) {
-               result = true;
                SetValuesWithDataSet();
             }
          }

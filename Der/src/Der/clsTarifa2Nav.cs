@@ -229,11 +229,11 @@ namespace Der {
          bool vResult = false;
          // The column list limits what is loaded to the fields needed for input.
          base.InitAndFillDataSet(valAction, SQLSearchDetail(valFechaDeInicioDeVigencia), this.ListOfFieldsForInput());
-         // True is returned only when rows exist and valSetValues asks for them to be loaded. A
-         // search that finds rows but isn't asked to load them still returns false.
+         // Returns true when rows exist; the properties take the first row's values only when
+         // valSetValues is set.
          if(mDataSet.Tables[0].Rows.Count != 0){
+            vResult = true;
             if (valSetValues) {
-               vResult = true;
                this.SetValuesWithDataSet();
             }
          }
@@ -345,8 +345,8 @@ namespace Der {
          bool vResult = false;
          base.InitAndFillDataSet(valAction, SQLSearchByFechaDeInicioDeVigencia(valFechaDeInicioDeVigencia));
          if(mDataSet.Tables[0].Rows.Count != 0){
+            vResult = true;
             if (valSetValues) {
-               vResult = true;
                this.SetValuesWithDataSet();
             }
          }

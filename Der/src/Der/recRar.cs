@@ -437,11 +437,11 @@ namespace Der {
 
             fieldsForInput = ListOfFieldsForInput();
             InitAndFillDataSet(valAction, SQLSearchDetail(valConsecutivoPlanilla), fieldsForInput);
-            // Returns true only when rows exist and valSetValues is set; with valSetValues false
-            // it still loads the data set but returns false.
+            // Returns true when rows exist; the properties take the first row's values only when
+            // valSetValues is set.
             if (mDataSet.Tables[0].Rows.Count != 0) {
+                r = true;
                 if (valSetValues) {
-                    r = true;
                     SetValuesWithDataSet();
                 }
             }
