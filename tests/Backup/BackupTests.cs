@@ -145,6 +145,48 @@ namespace Tests.Backup {
          }
       }
 
+      /// <summary>A taxpayer with its access list backed up and restored where its code is free: it comes back under its own code with its access list.</summary>
+      [Fact]
+      public void ARestoreWhereTheCodeIsFreeBringsBackTheTaxpayersAccessList() {
+         List<string> vErrors = new List<string>();
+         System.Windows.Forms.Timer vErrorWatch = new System.Windows.Forms.Timer { Interval = 200 };
+         vErrorWatch.Tick += delegate { Harness.CloseErrorWindows(vErrors); };
+         vErrorWatch.Start();
+         LibMsg.TestAnswer = (m, t, b) => DialogResult.OK;
+         LibCurrentUser.IsSuperviser = true;
+         try {
+            LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
+            ((LibCyretra.DB.ILibRestructureDb)new clsControlVersion()).CreateTables(new Form());
+            new LibGUserSecurityNavigator().CreateTableIfNotExist(false);
+            string vMessage;
+            clsCompaniaNav vCompania = new clsCompaniaNav();
+            vCompania.ClrRecord();
+            vCompania.Codigo = vCompania.GeneraElProximoCodigo();
+            vCompania.Nombre = "Beta, C.A.";
+            vCompania.NumeroDeRIF = "J000000022";
+            vCompania.TipoDePersona = eTipoDePersonaFiscal.PersonaJuridica;
+            Assert.True(vCompania.InsertRecord(out vMessage), vMessage);
+            LibCompanySecurityNav vAccess = new LibCompanySecurityNav(vCompania.GetTableName(), vCompania.GetFN_Codigo(), vCompania.Codigo);
+            vAccess.ClrRecord();
+            vAccess.CompanyCode = vCompania.Codigo;
+            vAccess.SetUsersWithAccess("JEFE");
+            Assert.True(vAccess.InsertRecord(out vMessage), vMessage);
+            string vZip = Path.Combine(mFolder, "respaldo.zip");
+            LibBackUp.Execute(vZip, "Der", "1.43");
+            Db.Execute("DELETE FROM " + vAccess.GetTableName());
+            Db.Execute("DELETE FROM " + vCompania.GetTableName());
+            Assert.True(LibRestore.Execute(new clsRespaldarRestaurarDatos(), vZip, false, false));
+            Assert.True(vErrors.Count == 0, string.Join("\n", vErrors));
+            Assert.Equal(vCompania.Codigo, clsCompaniaActual.Codigo);
+            Assert.True(vAccess.SearchByCompanyCode(vCompania.Codigo, true), "sin registro de acceso");
+            Assert.Equal("JEFE", vAccess.UsersWithAccess1);
+         } finally {
+            LibMsg.TestAnswer = null;
+            LibCurrentUser.IsSuperviser = false;
+            vErrorWatch.Dispose();
+         }
+      }
+
       [Fact]
       public void TheBackupSettingsAreStored() {
          LibFrmParametersLibInput vForm = new LibFrmParametersLibInput("Menú G - Parámetros del Sistema", eAccionSR.Modificar);

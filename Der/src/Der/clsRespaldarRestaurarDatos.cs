@@ -360,10 +360,10 @@ namespace Der {
 
         private void InsertCompany(clsCompaniaNav refInsCompania, bool valHasToGenerateCode) {
             LibRestore.ModifyProgress("Insertando " + refInsCompania.MessageName());
+            // The backup's code is kept, before any new code replaces it, so security rows stored
+            // under that code can still be matched later.
+            mOldCodeCompania = refInsCompania.Codigo;
             if (valHasToGenerateCode) {
-                // The backup's code is kept before it is replaced, so security rows stored under
-                // the old code can still be matched later.
-                mOldCodeCompania = refInsCompania.Codigo;
                 refInsCompania.Codigo = refInsCompania.GeneraElProximoCodigo();
             }
             // The consecutive is captured before InsertRecord, which may assign a different one in
@@ -413,9 +413,8 @@ namespace Der {
             // mOldConsecutiveCompania is set.
             string strFilter = GenericMultiFileFilter();
             // Rows are filtered by the code the company had in the backup (mOldCodeCompania), not
-            // by the code it has now. mOldCodeCompania is only assigned when InsertCompany
-            // generated a new code. If no code was generated, it keeps the value from an earlier
-            // restore through this same instance, or null the first time.
+            // by the code it has now. InsertCompany assigns mOldCodeCompania for every company
+            // restored, whether or not it generated a new code.
             RestoreDataForClassMultiFile(new LibCompanySecurityNav(clsCompaniaActual.TableName, clsCompaniaActual.FieldNameCodigo, clsCompaniaActual.Codigo), "CompanyCode = " + LibDb.Sql.ToSqlValue(mOldCodeCompania));
             RestoreDataForClassMultiFile(new clsActivoEmpresarialNav(), strFilter);
             RestoreDataForClassMultiFile(new clsAEActivoIntangibleNav(), strFilter);
