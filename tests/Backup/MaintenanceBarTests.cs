@@ -146,6 +146,19 @@ namespace Tests.Backup {
          Assert.Equal("N", Db.OpenResulsetAsTable("SELECT UsaPapelesDeTrabajo FROM IGDer_ParametrosGenerales").Rows[0][0]);
          Assert.False(clsParametrosGeneralesActual.UsaPapelesDeTrabajo);
       }
+
+      /// <summary>ANA, granted Modificar on users but not Miscelánea, opens the Usuario menu's Modificar window; its Miscelanea item stays disabled.</summary>
+      [Fact]
+      public void AUserGrantedToModifyUsersOpensModificarButNotMiscelanea() {
+         new LibGUserSecurityNavigator().SaveGrantsOf("ANA", new[] { "Usuario|Modificar" });
+         Start("ANA", false);
+         Menu("Menús", "Seguridad");
+         Step("LibFrmUserInput", f => f.Close());
+         Menu("Usuario", "Modificar");
+         Assert.Empty(mSteps);
+         ToolStripMenuItem vUsuario = mMain.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == "Usuario");
+         Assert.False(vUsuario.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == "Miscelanea").Enabled);
+      }
    
       private static void Write(string valFile, params string[] valLines) {
          Directory.CreateDirectory(Path.GetDirectoryName(valFile));

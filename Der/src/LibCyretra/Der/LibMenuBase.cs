@@ -268,10 +268,10 @@ namespace LibCyretra.Der {
             // visible but disabled.
             mMenuUserHasAccess = new LibCurrentUser().HasAccessTo(ENomTablaUtiliSR.Usuario.ToString(), LibECommonProjectActions.ToString(eCommonProjectActions.Inclusion));
             this.AddSubMenu(mMenuParent, LibEAccionSR.ToString(eAccionSR.Agregar), mMenuUserHasAccess, true);
-            mMenuUserHasAccess = new LibCurrentUser().HasAccessTo(ENomTablaUtiliSR.Usuario.ToString(), LibECommonProjectActions.ToString(eCommonProjectActions.Modificacion));
+            mMenuUserHasAccess = new LibCurrentUser().HasAccessTo(ENomTablaUtiliSR.Usuario.ToString(), LibECommonProjectActions.ToString(eCommonProjectActions.Miscelanea));
             this.AddSubMenu(mMenuParent, LibEAccionSR.ToString(eAccionSR.Miscelanea), mMenuUserHasAccess, true);
             // A supervisor gets this item regardless of the permission table.
-            mMenuUserHasAccess = LibCurrentUser.IsSuperviser || new LibCurrentUser().HasAccessTo(ENomTablaUtiliSR.Usuario.ToString(), LibECommonProjectActions.ToString(eCommonProjectActions.Miscelanea));
+            mMenuUserHasAccess = LibCurrentUser.IsSuperviser || new LibCurrentUser().HasAccessTo(ENomTablaUtiliSR.Usuario.ToString(), LibECommonProjectActions.ToString(eCommonProjectActions.Modificacion));
             this.AddSubMenu(mMenuParent, LibEAccionSR.ToString(eAccionSR.Modificar), mMenuUserHasAccess, true);
             mMenuUserHasAccess = new LibCurrentUser().HasAccessTo(ENomTablaUtiliSR.Usuario.ToString(), LibECommonProjectActions.ToString(eCommonProjectActions.Eliminacion));
             this.AddSubMenu(mMenuParent, LibEAccionSR.ToString(eAccionSR.Eliminar), mMenuUserHasAccess, true);
