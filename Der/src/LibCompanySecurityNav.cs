@@ -624,10 +624,10 @@ public class LibCompanySecurityNav : LibBaseNavigator
           mDataSet.Tables[0].Rows.RemoveAt(i);
       }
       retValue = BuildResulset(mDataSet.Tables[0].Rows, sqlSetOfCompanies);
-      // An empty result is turned into "" so callers can tell "no restriction" (supervisor) apart
-      // only by context; callers receive "" both for supervisors and for a user with no companies.
-      if (retValue == "''")
-        retValue = "";
+      // No company found is turned into '' (a list for IN (...) that matches no company), so that a
+      // user with no companies is told apart from a supervisor's "" (no restriction).
+      if (retValue == "")
+        retValue = "''";
     }
 
     return retValue;
