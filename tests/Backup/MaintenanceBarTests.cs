@@ -288,5 +288,42 @@ namespace Tests.Backup {
          Assert.Empty(mSteps);
          Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DetallePapelesDeTrabajo WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND SaldoContable = 2500").Rows.Count);
       }
+
+      /// <summary>
+      /// CASTRO, LUIS's 2007 return, which uses working papers and has none yet, and the accounting file for it with the
+      /// currency line given (null: the return's) and the box lines given; the user imports it and answers Continuar.
+      /// </summary>
+      private void ImportaDeContabilidad(string valMoneda, params string[] valLineas) {
+         Contribuyente("N1", "CASTRO, LUIS", "Todos");
+         Db.Execute("UPDATE IGDer_Compania SET TipoDePersona = '1'");
+         Start("JEFE", true);
+         clsDPN25Nav vPlanilla = new clsDPN25Nav();
+         vPlanilla.InitDetailDataSetForInsert();
+         vPlanilla.ClrRecord();
+         vPlanilla.EjercicioDesde = new DateTime(2007, 1, 1);
+         vPlanilla.EjercicioHasta = new DateTime(2007, 12, 31);
+         vPlanilla.TienePapelesDeTrabajo = true;
+         vPlanilla.RealizaLosCalculos();
+         string vMessage = "";
+         Assert.True(vPlanilla.InsertMasterDetailRecord(true, ref vMessage), vMessage);
+         string vFile = Path.Combine(mFolder, "contabilidad.txt");
+         Write(vFile, new[] { "J0000000N1", "CASTRO, LUIS", "DPN-Persona Natural", LibConvert.ToStr(vPlanilla.EjercicioDesde) + "-" + LibConvert.ToStr(vPlanilla.EjercicioHasta),
+            valMoneda ?? vPlanilla.CodigoMoneda }.Concat(valLineas).ToArray());
+         Step("LibFrmSearch", f => Click(f, "btnChoose"));
+         Step("frmImportarDeContabilidad", f => Click(f, "btnBuscarArchivo"));
+         ChooseFile(vFile);
+         Step("frmImportarDeContabilidad", f => Click(f, "btnImportarDeContabilidad"));
+         Step("Form", f => All(f).OfType<Button>().First(b => b.Text == "Continuar").PerformClick());
+         Menu("Conversión", "Importar de Contabilidad");
+         Assert.Empty(mSteps);
+      }
+
+      /// <summary>A file whose amounts are all zero is imported into a return with no working papers yet, and makes none.</summary>
+      [Fact]
+      public void AnAccountingFileOfZeroAmountsIsImportedIntoAReturnWithNoWorkingPapersYet() {
+         ImportaDeContabilidad(null, "0001" + "0.00".PadLeft(18), "0002" + "0.00".PadLeft(18));
+         Assert.Contains("La importación se realizó con éxito", mMessages);
+         Assert.Equal(0, Db.OpenResulsetAsTable("SELECT * FROM IGDer_PapelesDeTrabajo").Rows.Count);
+      }
    }
 }

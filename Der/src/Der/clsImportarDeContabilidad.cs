@@ -495,7 +495,7 @@ namespace Der
                         {
                             // A consecutive of 0 means the declaration has no working-papers
                             // record yet, so one is created, anchored on the first statement box
-                            // that holds a value.
+                            // that holds a value (none when every box is zero).
                             if (mConsecutivoPapelesDeTrabajo == 0)
                             {
                                 BuscaPrimeraCasillaDelEDConInformacion(ref vConsecutivoCasillaEDdelPrimero, ref vSeccion);
@@ -737,14 +737,15 @@ namespace Der
         }
 
         /// <summary>
-        /// The search assumes at least one non-zero amount; when every box is zero, i runs past the
-        /// end of the array. Callers reach this only after at least one line was imported.
+        /// The search stops at the end of the statement (67 positions); when every box is zero,
+        /// vCasilla and vSeccion keep the values passed in. The caller passes box 0, which the
+        /// working papers refuse to store, so no paper is created for an all-zero import.
         /// </summary>
         void BuscaPrimeraCasillaDelEDConInformacion(ref int vCasilla, ref eSeccionEdoDemostrativo vSeccion)
         {
             bool hayValor = true;
             int i = 0;
-            while (hayValor)
+            while (hayValor && (i < 67))
             {
                 if (clsCompaniaActual.EsUnaPersonaJuridica())
                 {
