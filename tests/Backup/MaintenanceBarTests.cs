@@ -325,5 +325,17 @@ namespace Tests.Backup {
          Assert.Contains("La importación se realizó con éxito", mMessages);
          Assert.Equal(0, Db.OpenResulsetAsTable("SELECT * FROM IGDer_PapelesDeTrabajo").Rows.Count);
       }
+
+      /// <summary>
+      /// A file whose currency line is empty (the integrity pass is then skipped) has its box lines imported, and its
+      /// header lines are not read as box lines: no invalid record is logged.
+      /// </summary>
+      [Fact]
+      public void TheHeaderOfAnAccountingFileStatingNoCurrencyIsNotReadAsBoxLines() {
+         ImportaDeContabilidad("", "0001" + "1500.00".PadLeft(18), "0002" + "2500.00".PadLeft(18));
+         Assert.Contains("La importación se realizó con éxito", mMessages);
+         Assert.Empty(Directory.GetFiles(mFolder, "*_ResultadoDeImportacion.txt"));
+         Assert.Equal(2, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DetallePapelesDeTrabajo WHERE SaldoContable IN (1500, 2500)").Rows.Count);
+      }
    }
 }

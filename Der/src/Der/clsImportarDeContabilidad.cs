@@ -451,9 +451,11 @@ namespace Der
             // Stays true unless the user picks Salir in the working-papers prompt; when it is
             // false, both the working-papers update and the final save are skipped.
             mEliminaOLimpiaLosPapelesDeTrabajo = true;
-            // The second pass rewinds the raw stream to reuse the reader from the integrity pass,
-            // so the five header lines have to be skipped again before the data lines.
+            // The second pass reuses the reader from the integrity pass: the raw stream is rewound
+            // and the text the reader had buffered is dropped, so the five header lines have to be
+            // skipped again before the data lines.
             mArchivoDeTexto.BaseStream.Position = 0;
+            mArchivoDeTexto.DiscardBufferedData();
             vConsecutivoCasillaEDdelPrimero = 0;
             vSeccion = eSeccionEdoDemostrativo.CostoDeVentas; //valor por defecto
             // The header is exactly five lines (RIF, company name, taxpayer type, period, currency
