@@ -451,9 +451,11 @@ namespace Der
             // Stays true unless the user picks Salir in the working-papers prompt; when it is
             // false, both the working-papers update and the final save are skipped.
             mEliminaOLimpiaLosPapelesDeTrabajo = true;
-            // The second pass rewinds the raw stream to reuse the reader from the integrity pass,
-            // so the five header lines have to be skipped again before the data lines.
+            // The second pass reuses the reader from the integrity pass: the raw stream is rewound
+            // and the text the reader had buffered is dropped, so the five header lines have to be
+            // skipped again before the data lines.
             mArchivoDeTexto.BaseStream.Position = 0;
+            mArchivoDeTexto.DiscardBufferedData();
             vConsecutivoCasillaEDdelPrimero = 0;
             vSeccion = eSeccionEdoDemostrativo.CostoDeVentas; //valor por defecto
             // The header is exactly five lines (RIF, company name, taxpayer type, period, currency
@@ -495,7 +497,7 @@ namespace Der
                         {
                             // A consecutive of 0 means the declaration has no working-papers
                             // record yet, so one is created, anchored on the first statement box
-                            // that holds a value.
+                            // that holds a value (none when every box is zero).
                             if (mConsecutivoPapelesDeTrabajo == 0)
                             {
                                 BuscaPrimeraCasillaDelEDConInformacion(ref vConsecutivoCasillaEDdelPrimero, ref vSeccion);
@@ -737,14 +739,15 @@ namespace Der
         }
 
         /// <summary>
-        /// The search assumes at least one non-zero amount; when every box is zero, i runs past the
-        /// end of the array. Callers reach this only after at least one line was imported.
+        /// The search stops at the end of the statement (67 positions); when every box is zero,
+        /// vCasilla and vSeccion keep the values passed in. The caller passes box 0, which the
+        /// working papers refuse to store, so no paper is created for an all-zero import.
         /// </summary>
         void BuscaPrimeraCasillaDelEDConInformacion(ref int vCasilla, ref eSeccionEdoDemostrativo vSeccion)
         {
             bool hayValor = true;
             int i = 0;
-            while (hayValor)
+            while (hayValor && (i < 67))
             {
                 if (clsCompaniaActual.EsUnaPersonaJuridica())
                 {
