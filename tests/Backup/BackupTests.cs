@@ -91,25 +91,10 @@ namespace Tests.Backup {
       /// <summary>A legal person's DPJ-26 and EPJ-28 backed up and the backup restored over the same taxpayer (renamed BORRAME), which keeps its own returns.</summary>
       [Fact]
       public void ARestoreOverTheSameTaxpayerBringsBackTheReturnWithItsStatementUnderTheRestoredOne() {
-         List<string> vErrors = new List<string>();
-         System.Windows.Forms.Timer vErrorWatch = new System.Windows.Forms.Timer { Interval = 200 };
-         vErrorWatch.Tick += delegate { Harness.CloseErrorWindows(vErrors); };
-         vErrorWatch.Start();
-         LibMsg.TestAnswer = (m, t, b) => b == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
-         LibCurrentUser.IsSuperviser = true;
-         try {
-            LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
-            ((LibCyretra.DB.ILibRestructureDb)new clsControlVersion()).CreateTables(new Form());
-            new LibGUserSecurityNavigator().CreateTableIfNotExist(false);
+         AsSupervisorOnEveryTable(vErrors => {
             new clsMenuBar(new MenuStrip()).LoadGlobalValues();
             string vMessage;
-            clsCompaniaNav vCompania = new clsCompaniaNav();
-            vCompania.ClrRecord();
-            vCompania.Codigo = vCompania.GeneraElProximoCodigo();
-            vCompania.Nombre = "Alfa, C.A.";
-            vCompania.NumeroDeRIF = "J000000011";
-            vCompania.TipoDePersona = eTipoDePersonaFiscal.PersonaJuridica;
-            Assert.True(vCompania.InsertRecord(out vMessage), vMessage);
+            clsCompaniaNav vCompania = PersonaJuridica("Alfa, C.A.", "J000000011");
             clsCompaniaActual.FillValues(vCompania);
             clsDPJ26Nav vPlanilla = new clsDPJ26Nav();
             vPlanilla.InitDetailDataSetForInsert();
@@ -138,34 +123,15 @@ namespace Tests.Backup {
             Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DPJ26 WHERE ConsecutivoPlanilla = " + vPlanilla.ConsecutivoPlanilla + " AND ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania).Rows.Count);
             Assert.Equal(vLines, Db.OpenResulsetAsTable(vStatement + clsCompaniaActual.ConsecutivoCompania).Rows.Count);
             Assert.Equal(vPorciones, Db.OpenResulsetAsTable(vInstalments + clsCompaniaActual.ConsecutivoCompania).Rows.Count);
-         } finally {
-            LibMsg.TestAnswer = null;
-            LibCurrentUser.IsSuperviser = false;
-            vErrorWatch.Dispose();
-         }
+         });
       }
 
       /// <summary>A taxpayer with its access list backed up and restored where its code is free: it comes back under its own code with its access list.</summary>
       [Fact]
       public void ARestoreWhereTheCodeIsFreeBringsBackTheTaxpayersAccessList() {
-         List<string> vErrors = new List<string>();
-         System.Windows.Forms.Timer vErrorWatch = new System.Windows.Forms.Timer { Interval = 200 };
-         vErrorWatch.Tick += delegate { Harness.CloseErrorWindows(vErrors); };
-         vErrorWatch.Start();
-         LibMsg.TestAnswer = (m, t, b) => DialogResult.OK;
-         LibCurrentUser.IsSuperviser = true;
-         try {
-            LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
-            ((LibCyretra.DB.ILibRestructureDb)new clsControlVersion()).CreateTables(new Form());
-            new LibGUserSecurityNavigator().CreateTableIfNotExist(false);
+         AsSupervisorOnEveryTable(vErrors => {
             string vMessage;
-            clsCompaniaNav vCompania = new clsCompaniaNav();
-            vCompania.ClrRecord();
-            vCompania.Codigo = vCompania.GeneraElProximoCodigo();
-            vCompania.Nombre = "Beta, C.A.";
-            vCompania.NumeroDeRIF = "J000000022";
-            vCompania.TipoDePersona = eTipoDePersonaFiscal.PersonaJuridica;
-            Assert.True(vCompania.InsertRecord(out vMessage), vMessage);
+            clsCompaniaNav vCompania = PersonaJuridica("Beta, C.A.", "J000000022");
             LibCompanySecurityNav vAccess = new LibCompanySecurityNav(vCompania.GetTableName(), vCompania.GetFN_Codigo(), vCompania.Codigo);
             vAccess.ClrRecord();
             vAccess.CompanyCode = vCompania.Codigo;
@@ -180,11 +146,43 @@ namespace Tests.Backup {
             Assert.Equal(vCompania.Codigo, clsCompaniaActual.Codigo);
             Assert.True(vAccess.SearchByCompanyCode(vCompania.Codigo, true), "sin registro de acceso");
             Assert.Equal("JEFE", vAccess.UsersWithAccess1);
+         });
+      }
+
+      /// <summary>
+      /// Runs a restore test's steps as the supervisor, on a database with every table, answering Yes to a question and OK
+      /// to a notice; the steps get the list of error windows closed meanwhile.
+      /// </summary>
+      private static void AsSupervisorOnEveryTable(Action<List<string>> valSteps) {
+         List<string> vErrors = new List<string>();
+         System.Windows.Forms.Timer vErrorWatch = new System.Windows.Forms.Timer { Interval = 200 };
+         vErrorWatch.Tick += delegate { Harness.CloseErrorWindows(vErrors); };
+         vErrorWatch.Start();
+         LibMsg.TestAnswer = (m, t, b) => b == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+         LibCurrentUser.IsSuperviser = true;
+         try {
+            LibWorkPaths.TablesDir = Path.Combine(Harness.BinDir, "..", "Tablas") + Path.DirectorySeparatorChar;
+            ((LibCyretra.DB.ILibRestructureDb)new clsControlVersion()).CreateTables(new Form());
+            new LibGUserSecurityNavigator().CreateTableIfNotExist(false);
+            valSteps(vErrors);
          } finally {
             LibMsg.TestAnswer = null;
             LibCurrentUser.IsSuperviser = false;
             vErrorWatch.Dispose();
          }
+      }
+
+      /// <summary>A legal person stored under the next code.</summary>
+      private static clsCompaniaNav PersonaJuridica(string valNombre, string valNumeroDeRIF) {
+         string vMessage;
+         clsCompaniaNav vCompania = new clsCompaniaNav();
+         vCompania.ClrRecord();
+         vCompania.Codigo = vCompania.GeneraElProximoCodigo();
+         vCompania.Nombre = valNombre;
+         vCompania.NumeroDeRIF = valNumeroDeRIF;
+         vCompania.TipoDePersona = eTipoDePersonaFiscal.PersonaJuridica;
+         Assert.True(vCompania.InsertRecord(out vMessage), vMessage);
+         return vCompania;
       }
 
       [Fact]

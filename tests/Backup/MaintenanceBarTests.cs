@@ -244,28 +244,7 @@ namespace Tests.Backup {
       /// </summary>
       [Fact]
       public void AccountingBalancesAreImportedIntoTheWorkingPapersOfTheReturnChosen() {
-         Contribuyente("N1", "CASTRO, LUIS", "Todos");
-         Db.Execute("UPDATE IGDer_Compania SET TipoDePersona = '1'");
-         Start("JEFE", true);
-         clsDPN25Nav vPlanilla = new clsDPN25Nav();
-         vPlanilla.InitDetailDataSetForInsert();
-         vPlanilla.ClrRecord();
-         vPlanilla.EjercicioDesde = new DateTime(2007, 1, 1);
-         vPlanilla.EjercicioHasta = new DateTime(2007, 12, 31);
-         vPlanilla.TienePapelesDeTrabajo = true;
-         vPlanilla.RealizaLosCalculos();
-         string vMessage = "";
-         Assert.True(vPlanilla.InsertMasterDetailRecord(true, ref vMessage), vMessage);
-         string vFile = Path.Combine(mFolder, "contabilidad.txt");
-         Write(vFile, "J0000000N1", "CASTRO, LUIS", "DPN-Persona Natural", LibConvert.ToStr(vPlanilla.EjercicioDesde) + "-" + LibConvert.ToStr(vPlanilla.EjercicioHasta),
-            vPlanilla.CodigoMoneda, "0001" + "1500.00".PadLeft(18));
-         Step("LibFrmSearch", f => Click(f, "btnChoose"));
-         Step("frmImportarDeContabilidad", f => Click(f, "btnBuscarArchivo"));
-         ChooseFile(vFile);
-         Step("frmImportarDeContabilidad", f => Click(f, "btnImportarDeContabilidad"));
-         Step("Form", f => All(f).OfType<Button>().First(b => b.Text == "Continuar").PerformClick());
-         Menu("Conversión", "Importar de Contabilidad");
-         Assert.Empty(mSteps);
+         ImportaDeContabilidad(null, "0001" + "1500.00".PadLeft(18));
          Assert.Contains("La importación se realizó con éxito", mMessages);
          Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DetallePapelesDeTrabajo WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND SaldoContable = 1500").Rows.Count);
       }
@@ -273,18 +252,7 @@ namespace Tests.Backup {
       /// <summary>The file name typed over the one browsed is the file imported.</summary>
       [Fact]
       public void TheAccountingFileTypedAfterBrowsingIsTheOneImported() {
-         Contribuyente("N1", "CASTRO, LUIS", "Todos");
-         Db.Execute("UPDATE IGDer_Compania SET TipoDePersona = '1'");
-         Start("JEFE", true);
-         clsDPN25Nav vPlanilla = new clsDPN25Nav();
-         vPlanilla.InitDetailDataSetForInsert();
-         vPlanilla.ClrRecord();
-         vPlanilla.EjercicioDesde = new DateTime(2007, 1, 1);
-         vPlanilla.EjercicioHasta = new DateTime(2007, 12, 31);
-         vPlanilla.TienePapelesDeTrabajo = true;
-         vPlanilla.RealizaLosCalculos();
-         string vMessage = "";
-         Assert.True(vPlanilla.InsertMasterDetailRecord(true, ref vMessage), vMessage);
+         clsDPN25Nav vPlanilla = DeclaracionConPapelesDeTrabajo();
          string[] vFiles = { Path.Combine(mFolder, "contabilidad.txt"), Path.Combine(mFolder, "contabilidad2.txt") };
          for (int i = 0; i < 2; i++)
             Write(vFiles[i], "J0000000N1", "CASTRO, LUIS", "DPN-Persona Natural", LibConvert.ToStr(vPlanilla.EjercicioDesde) + "-" + LibConvert.ToStr(vPlanilla.EjercicioHasta),
@@ -302,11 +270,8 @@ namespace Tests.Backup {
          Assert.Equal(1, Db.OpenResulsetAsTable("SELECT * FROM IGDer_DetallePapelesDeTrabajo WHERE ConsecutivoCompania = " + clsCompaniaActual.ConsecutivoCompania + " AND SaldoContable = 2500").Rows.Count);
       }
 
-      /// <summary>
-      /// CASTRO, LUIS's 2007 return, which uses working papers and has none yet, and the accounting file for it with the
-      /// currency line given (null: the return's) and the box lines given; the user imports it and answers Continuar.
-      /// </summary>
-      private void ImportaDeContabilidad(string valMoneda, params string[] valLineas) {
+      /// <summary>CASTRO, LUIS's 2007 return, which uses working papers and has none yet, stored with the main window open.</summary>
+      private clsDPN25Nav DeclaracionConPapelesDeTrabajo() {
          Contribuyente("N1", "CASTRO, LUIS", "Todos");
          Db.Execute("UPDATE IGDer_Compania SET TipoDePersona = '1'");
          Start("JEFE", true);
@@ -319,6 +284,15 @@ namespace Tests.Backup {
          vPlanilla.RealizaLosCalculos();
          string vMessage = "";
          Assert.True(vPlanilla.InsertMasterDetailRecord(true, ref vMessage), vMessage);
+         return vPlanilla;
+      }
+
+      /// <summary>
+      /// DeclaracionConPapelesDeTrabajo's return and the accounting file for it with the
+      /// currency line given (null: the return's) and the box lines given; the user imports it and answers Continuar.
+      /// </summary>
+      private void ImportaDeContabilidad(string valMoneda, params string[] valLineas) {
+         clsDPN25Nav vPlanilla = DeclaracionConPapelesDeTrabajo();
          string vFile = Path.Combine(mFolder, "contabilidad.txt");
          Write(vFile, new[] { "J0000000N1", "CASTRO, LUIS", "DPN-Persona Natural", LibConvert.ToStr(vPlanilla.EjercicioDesde) + "-" + LibConvert.ToStr(vPlanilla.EjercicioHasta),
             valMoneda ?? vPlanilla.CodigoMoneda }.Concat(valLineas).ToArray());
